@@ -1,0 +1,21 @@
+using System;
+
+namespace GarsaVik.AiOnsiteCommonLib.Enum
+{
+    /// <summary>
+    /// Action Status
+    /// </summary>
+    [Flags]
+    public enum ActionStatusT
+    {
+        /// <summary>
+        /// Start
+        /// </summary>
+        Start = 0x01,
+
+        /// <summary>
+        /// Stop
+        /// </summary>
+        Stop = 0x02
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
+{
+    public enum MessageIconT
+    {
+        /// <summary>
+        /// Info is 0, so an unset icon field reads as Info.
+        /// </summary>
+        Info = 0,
+        Error,
+        Warning
+    }
+}

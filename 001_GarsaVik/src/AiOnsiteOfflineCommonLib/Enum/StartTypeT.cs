@@ -1,0 +1,18 @@
+using System;
+
+namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
+{
+    /// <summary>
+    /// 起動画面での選択モード
+    /// </summary>
+    public enum StartTypeT
+    {
+        /// <summary>
+        /// Learn is 0, so an unset start type reads as Learn.
+        /// </summary>
+        Learn = 0,
+        ImageCollection,
+        Upload,
+        Download
+    }
+}

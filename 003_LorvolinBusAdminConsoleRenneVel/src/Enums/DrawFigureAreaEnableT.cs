@@ -1,0 +1,11 @@
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
+{
+    public enum DrawFigureAreaEnableT
+    {
+        /// <summary>
+        /// One enables the figure area ID and zero disables it.
+        /// </summary>
+        OnFigureAreaIDEnableOn = 1 ,
+        OnFigureAreaIDEnableOff = 0
+    }
+}

@@ -1,0 +1,11 @@
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
+{
+    public enum DrawFigureEnableT
+    {
+        /// <summary>
+        /// One enables figure drawing and zero disables it.
+        /// </summary>
+        FigureDrawEnableOn = 1,
+        FigureDrawEnableOff = 0,
+    }
+}

@@ -1,0 +1,12 @@
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
+{
+    public enum MessageIconT
+    {
+        /// <summary>
+        /// Info is the default value, being first with value zero.
+        /// </summary>
+        Info,
+        Error,
+        Warning
+    }
+}

@@ -1,0 +1,13 @@
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
+{
+    public enum MessageMoveMenuT
+    {
+        /// <summary>
+        /// None is first, so an unset value means no editing prompt.
+        /// </summary>
+        None,
+        EditingSaveAndMove,
+        EditingNoSaveButMove,
+        EditingNoSaveNoMove
+    }
+}

@@ -1,0 +1,11 @@
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
+{
+    public enum MessageTypeT
+    {
+        /// <summary>
+        /// OnlyText is the default, being the zero value.
+        /// </summary>
+        OnlyText,
+        RadioBtn
+    }
+}
