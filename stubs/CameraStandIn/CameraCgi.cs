@@ -1,0 +1,351 @@
+// STAND-IN, not product code: the CGI of the camera stand-in (see CameraServer.cs). Each CGI that
+// 001 and 003 send is answered from the state below, in its plainest working form.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Web;
+
+namespace CameraStandIn
+{
+    public partial class CameraServer
+    {
+        /// <summary>getdata / setdata parameter store (name -> value).</summary>
+        public ConcurrentDictionary<string, string> Parameters { get; } = new ConcurrentDictionary<string, string>();
+
+        /// <summary>get_capability lines (key=value).</summary>
+        public ConcurrentDictionary<string, string> Capability { get; } = new ConcurrentDictionary<string, string>();
+
+        /// <summary>get_capability2 lines (key=value).</summary>
+        public ConcurrentDictionary<string, string> Capability2 { get; } = new ConcurrentDictionary<string, string>();
+
+        /// <summary>get_value_range lines (key=value).</summary>
+        public ConcurrentDictionary<string, string> ValueRange { get; } = new ConcurrentDictionary<string, string>();
+
+        /// <summary>The extension applications adam.cgi answers from (lock the list to change it).</summary>
+        public List<AdamApplication> Applications { get; } = new List<AdamApplication>();
+
+        /// <summary>data_download files by kind (for example "plugin").</summary>
+        public ConcurrentDictionary<string, byte[]> Downloads { get; } = new ConcurrentDictionary<string, byte[]>();
+
+        /// <summary>The last image received by image_upload.</summary>
+        public byte[] OverlayImage { get; private set; }
+
+        /// <summary>Alarm state; alarm_reset clears it.</summary>
+        public bool AlarmActive { get; set; }
+
+        /// <summary>Motion levels per area reported by vmd_report (sVmdRpt line).</summary>
+        public int[] MotionLevels { get; set; } = new int[4];
+
+        /// <summary>Pictures served by /cgi-bin/camera so far (also drawn into each picture).</summary>
+        public int PictureCount => _pictureCount;
+
+        private int _pictureCount;
+
+        /// <summary>Holder uid per detection area ("vmd", "scd", "ad"); a held area answers LOCK.</summary>
+        private readonly Dictionary<string, string> _areaHolders = new Dictionary<string, string>();
+
+        private void RegisterCgi()
+        {
+            Handle("/cgi-bin/getdata", GetData);
+            Handle("/cgi-bin/setdata", SetData);
+            Handle("/cgi-bin/get_capability", (q, r) => Lines(r, Capability));
+            Handle("/cgi-bin/get_capability2", (q, r) => Lines(r, Capability2));
+            Handle("/cgi-bin/get_value_range", (q, r) => Lines(r, ValueRange));
+            Handle("/cgi-bin/camera", StillPicture);
+            Handle("/cgi-bin/alarm_reset", (q, r) => { AlarmActive = false; Reply(r, 200, "text/plain", string.Empty); });
+            Handle("/cgi-bin/data_download", DataDownload);
+            Handle("/cgi-bin/image_upload", ImageUpload);
+            Handle("/cgi-bin/get_vmdarea", (q, r) => TakeArea(r, "vmd"));
+            Handle("/cgi-bin/get_scdarea", (q, r) => TakeArea(r, "scd"));
+            Handle("/cgi-bin/get_ad", (q, r) => TakeArea(r, "ad"));
+            Handle("/cgi-bin/vmd_report", (q, r) => AreaReport(q, r, q.Arg("kind") == "1" ? "scd" : "vmd"));
+            Handle("/cgi-bin/audiodetect_report", (q, r) => AreaReport(q, r, "ad"));
+            Handle("/cgi-bin/addon_uninstall", AddonUninstall);
+            Handle("/cgi-bin/adam.cgi", Adam);
+        }
+
+        /// <summary>req=p1,p2,... -> "p,value" CRLF lines; names the store lacks are left out.</summary>
+        private void GetData(CgiRequest q, HttpListenerResponse r)
+        {
+            var sb = new StringBuilder();
+            foreach (var name in (q.Arg("req") ?? string.Empty).Split(','))
+            {
+                var key = name.Trim();
+                if (key.Length > 0 && Parameters.TryGetValue(key, out var value))
+                {
+                    // The client HTML-decodes each line and turns "\\" back into "\".
+                    sb.Append(key).Append(',').Append(HttpUtility.HtmlEncode(value).Replace("\\", "\\\\")).Append("\r\n");
+                }
+            }
+            Reply(r, 200, "text/plain", sb.ToString());
+        }
+
+        /// <summary>k=v&amp;...&amp;Randomnum=... -> stores every k except Randomnum.</summary>
+        private void SetData(CgiRequest q, HttpListenerResponse r)
+        {
+            foreach (var pair in q.Args)
+            {
+                if (!pair.Key.Equals("Randomnum", StringComparison.OrdinalIgnoreCase))
+                {
+                    Parameters[pair.Key] = pair.Value;
+                }
+            }
+            Reply(r, 200, "text/plain", string.Empty);
+        }
+
+        private static void Lines(HttpListenerResponse r, IDictionary<string, string> store)
+        {
+            Reply(r, 200, "text/plain", string.Concat(store.Select(p => p.Key + "=" + p.Value + "\r\n")));
+        }
+
+        /// <summary>camera?resolution=N -> a JPEG N wide and N*9/16 high, drawn here.</summary>
+        private void StillPicture(CgiRequest q, HttpListenerResponse r)
+        {
+            int width = 640;
+            var resolution = q.Arg("resolution");
+            if (resolution != null && (!int.TryParse(resolution, out width) || width <= 0 || width > 8192))
+            {
+                Reply(r, 400, "text/plain", "400 Bad Request");
+                return;
+            }
+            int height = Math.Max(1, width * 9 / 16);
+            int count = System.Threading.Interlocked.Increment(ref _pictureCount);
+            using (var bitmap = new Bitmap(width, height))
+            using (var g = Graphics.FromImage(bitmap))
+            using (var memory = new MemoryStream())
+            {
+                g.Clear(Color.FromArgb(200, 200, 200));
+                // A standing figure and a car that move a little with each picture.
+                int shift = (count * width / 50) % Math.Max(1, width / 2);
+                g.FillRectangle(Brushes.DarkBlue, width / 8 + shift, height / 4, width / 16, height / 2);
+                g.FillRectangle(Brushes.DarkRed, width / 2, height * 5 / 8, width / 4, height / 6);
+                try
+                {
+                    using (var font = new Font(FontFamily.GenericSansSerif, Math.Max(6, height / 30)))
+                    {
+                        g.DrawString("CameraStandIn " + width + "x" + height + " #" + count, font, Brushes.Black, 4, 4);
+                    }
+                }
+                catch (Exception)
+                {
+                    // No font installed: the picture goes without its caption.
+                }
+                bitmap.Save(memory, ImageFormat.Jpeg);
+                Reply(r, 200, "image/jpeg", memory.ToArray());
+            }
+        }
+
+        private void DataDownload(CgiRequest q, HttpListenerResponse r)
+        {
+            if (Downloads.TryGetValue(q.Arg("kind") ?? string.Empty, out var data))
+            {
+                Reply(r, 200, "application/octet-stream", data);
+            }
+            else
+            {
+                Reply(r, 404, "text/plain", "404 Not Found");
+            }
+        }
+
+        /// <summary>multipart/form-data with a file part named overlay_image.</summary>
+        private void ImageUpload(CgiRequest q, HttpListenerResponse r)
+        {
+            var marker = "boundary=";
+            var at = q.ContentType.IndexOf(marker, StringComparison.OrdinalIgnoreCase);
+            var file = at < 0 ? null : MultipartFile(q.Body, q.ContentType.Substring(at + marker.Length).Trim('"'), "overlay_image");
+            if (file == null)
+            {
+                Reply(r, 400, "text/plain", "400 Bad Request");
+                return;
+            }
+            OverlayImage = file;
+            Reply(r, 200, "text/plain", string.Empty);
+        }
+
+        private static byte[] MultipartFile(byte[] body, string boundary, string name)
+        {
+            var latin = Encoding.GetEncoding("ISO-8859-1");
+            var text = latin.GetString(body);
+            foreach (var part in text.Split(new[] { "--" + boundary }, StringSplitOptions.None))
+            {
+                var headEnd = part.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+                if (headEnd < 0 || part.Substring(0, headEnd).IndexOf("name=\"" + name + "\"", StringComparison.Ordinal) < 0)
+                {
+                    continue;
+                }
+                var content = part.Substring(headEnd + 4);
+                if (content.EndsWith("\r\n", StringComparison.Ordinal))
+                {
+                    content = content.Substring(0, content.Length - 2);
+                }
+                return latin.GetBytes(content);
+            }
+            return null;
+        }
+
+        /// <summary>get_vmdarea / get_scdarea / get_ad: a new giuid when the area is free, else LOCK.</summary>
+        private void TakeArea(HttpListenerResponse r, string area)
+        {
+            string uid;
+            lock (_areaHolders)
+            {
+                if (_areaHolders.TryGetValue(area, out var holder) && holder != null)
+                {
+                    uid = "LOCK";
+                }
+                else
+                {
+                    uid = Guid.NewGuid().ToString("N");
+                    _areaHolders[area] = uid;
+                }
+            }
+            Reply(r, 200, "text/plain", "giuid=" + uid + ";\r\n");
+        }
+
+        /// <summary>vmd_report / audiodetect_report: uid must hold the area; connect=stop frees it.</summary>
+        private void AreaReport(CgiRequest q, HttpListenerResponse r, string area)
+        {
+            lock (_areaHolders)
+            {
+                if (!_areaHolders.TryGetValue(area, out var holder) || holder == null || holder != q.Arg("uid"))
+                {
+                    Reply(r, 403, "text/plain", "403 Forbidden");
+                    return;
+                }
+                if (q.Arg("connect") == "stop")
+                {
+                    _areaHolders[area] = null;
+                    Reply(r, 200, "text/plain", string.Empty);
+                    return;
+                }
+            }
+            Reply(r, 200, "text/plain", area == "vmd" ? "sVmdRpt=" + string.Join(",", MotionLevels) + ";\r\n" : string.Empty);
+        }
+
+        private void AddonUninstall(CgiRequest q, HttpListenerResponse r)
+        {
+            var app = FindApplication(q);
+            if (app == null)
+            {
+                Reply(r, 404, "text/plain", "404 Not Found");
+                return;
+            }
+            app.AddonInstalled = false;
+            Reply(r, 200, "text/plain", string.Empty);
+        }
+
+        private AdamApplication FindApplication(CgiRequest q)
+        {
+            var installId = q.Arg("installId");
+            var appName = q.Arg("appName");
+            lock (Applications)
+            {
+                return Applications.FirstOrDefault(a =>
+                    (!string.IsNullOrEmpty(installId) && a.InstallId == installId)
+                    || (string.IsNullOrEmpty(installId) && !string.IsNullOrEmpty(appName) && a.AppName == appName));
+            }
+        }
+
+        /// <summary>adam.cgi?methodName=... (GET or POST form).</summary>
+        private void Adam(CgiRequest q, HttpListenerResponse r)
+        {
+            var method = q.Arg("methodName") ?? string.Empty;
+            if (method == "getApplicationList")
+            {
+                List<AdamApplication> apps;
+                lock (Applications)
+                {
+                    apps = Applications.ToList();
+                }
+                Reply(r, 200, "application/json", "{\"appList\":[" + string.Join(",", apps.Select(a => a.ListJson())) + "]}");
+                return;
+            }
+            if (method == "getRegistrationKeyList")
+            {
+                List<AdamApplication> apps;
+                lock (Applications)
+                {
+                    apps = Applications.Where(a => a.RegistrationKey != null).ToList();
+                }
+                Reply(r, 200, "application/json", "{\"regList\":[" + string.Join(",", apps.Select(a =>
+                    "{\r\n\"funcId\": " + Json.Str(a.FuncId) + ",\r\n\"key\": " + Json.Str(a.RegistrationKey) + "\r\n}")) + "]}");
+                return;
+            }
+            if (method != "getApplicationPreference" && method != "sendDataToAdamApplication"
+                && method != "resetApplicationPreference" && method != "uninstallApplication")
+            {
+                // Any other call gets the application page with its one-time random parameter.
+                Reply(r, 200, "text/html", "<script>\r\nlet random_param = \"" + Guid.NewGuid().ToString("N").Substring(0, 16).ToUpperInvariant() + "\";\r\n</script>\r\n");
+                return;
+            }
+            var app = FindApplication(q);
+            if (app == null)
+            {
+                Reply(r, 404, "application/json", "{\"error\":\"application not found\"}");
+                return;
+            }
+            switch (method)
+            {
+                case "getApplicationPreference":
+                    Reply(r, 200, "application/json", "{\"preference\":" + app.PreferenceJson() + "}");
+                    break;
+                case "resetApplicationPreference":
+                    lock (app.Preferences)
+                    {
+                        app.Preferences.ForEach(p => p.Value = p.DefaultValue);
+                    }
+                    Reply(r, 200, "application/json", "{\"preference\":" + app.PreferenceJson() + "}");
+                    break;
+                case "uninstallApplication":
+                    lock (Applications)
+                    {
+                        Applications.Remove(app);
+                    }
+                    Reply(r, 200, "application/json", "{}");
+                    break;
+                default:
+                    SendData(q, r, app);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// sendDataToAdamApplication: s_appData is Base64 of "{{appMethod:M},{k:v},...}". POST and
+        /// set_data store each k:v as a preference; any other method answers the preferences as
+        /// "name=value" CRLF lines.
+        /// </summary>
+        private void SendData(CgiRequest q, HttpListenerResponse r, AdamApplication app)
+        {
+            List<KeyValuePair<string, string>> items;
+            try
+            {
+                items = AppData.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(q.Arg("s_appData") ?? string.Empty)));
+            }
+            catch (FormatException)
+            {
+                Reply(r, 400, "text/plain", "400 Bad Request");
+                return;
+            }
+            var method = items.Where(i => i.Key == "appMethod").Select(i => i.Value).FirstOrDefault();
+            if (method == "POST" || method == "set_data")
+            {
+                foreach (var item in items.Where(i => i.Key != "appMethod"))
+                {
+                    app.SetPreference(item.Key, item.Value);
+                }
+                Reply(r, 200, "text/plain", string.Empty);
+                return;
+            }
+            lock (app.Preferences)
+            {
+                Reply(r, 200, "text/plain", string.Concat(app.Preferences.Select(p => p.PrefName + "=" + p.Value + "\r\n")));
+            }
+        }
+    }
+}
