@@ -58,6 +58,16 @@ namespace CameraStandIn
         /// <summary>Every request received, as "METHOD path", in order (also the unauthorised ones).</summary>
         public ConcurrentQueue<string> RequestLog { get; } = new ConcurrentQueue<string>();
 
+        /// <summary>A TCP port on 127.0.0.1 that is free at the moment, for a test to start on.</summary>
+        public static int FreePort()
+        {
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
         /// <summary>Adds or replaces the handler of a path such as "/cgi-bin/getdata".</summary>
         public void Handle(string path, CgiHandler handler)
         {
