@@ -12,9 +12,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         {
 
         }
-        public BaseEnumAttribute(int lanId)
+        public BaseEnumAttribute(int tStrID)
         {
-            LanId = lanId;
+            LanId = tStrID;
         }
     }
 }

@@ -1,5 +1,5 @@
-using static Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Enum = Lorvolin.Bus.AdminConsole.RenneVel.Common.Enum;
+using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Enum = Lorvolin.Bus.AdminConsole.RenneVel.Common.EnumAttribute;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 {

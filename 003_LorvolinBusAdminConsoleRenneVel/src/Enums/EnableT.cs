@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using static Lorvolin.Bus.AdminConsole.RenneVel.Application;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 {

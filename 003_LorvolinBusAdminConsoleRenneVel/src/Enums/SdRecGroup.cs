@@ -1,4 +1,3 @@
-using Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
