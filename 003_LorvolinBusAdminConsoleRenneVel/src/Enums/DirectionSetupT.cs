@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Enum = Lorvolin.Bus.AdminConsole.RenneVel.Common.EnumAttribute;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 {
