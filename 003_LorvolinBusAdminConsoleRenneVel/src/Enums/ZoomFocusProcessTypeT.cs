@@ -70,5 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         [ZoomFocusProcessType(typeof(ExecuteSetAbfAreaCommandModel), typeof(int), typeof(int), typeof(int), typeof(int))]
         AutoFocusExecuteManual,
+        [ZoomFocusProcessType(typeof(PanAndTiltModel), typeof(bool), typeof(int), typeof(int), typeof(System.Action))]
+        ExcuteLongPressPanOrTilt,
     }
 }
