@@ -16,6 +16,16 @@ namespace GarsaVik.AiOnsiteCommonLib.Enum
         /// <summary>
         /// Stop
         /// </summary>
-        Stop = 0x02
+        Stop = 0x02,
+
+        /// <summary>
+        /// Completed
+        /// </summary>
+        Completed = 0x04,
+
+        /// <summary>
+        /// Running
+        /// </summary>
+        Runing = 0x08
     }
 }

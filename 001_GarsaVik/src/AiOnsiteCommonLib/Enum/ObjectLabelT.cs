@@ -16,6 +16,12 @@ namespace GarsaVik.AiOnsiteCommonLib.Enum
         PYLOON,
         ONLY_BIKE,
         OTHER,
-        ANIMAL
+        ANIMAL,
+        // Labels of the self-trained model
+        Pedestrians,
+        Riders,
+        People,
+        Cars,
+        Tricycles
     }
 }

@@ -24,7 +24,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
         private static extern int DeleteObject(IntPtr o);
         private System.Windows.Media.ImageSource ImageSource { get; set; }
 
-        private void DetAreaLoaded()
+        internal void DetAreaLoaded()
         {
             if (DetAreaLoadedEvent != null && IsLoaded == false)
             {

@@ -338,7 +338,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
                 {
                     // Entries go through the normal path when AI display is on or the entry is a
                     // plain rectangle. Otherwise they become simulation entries.
-                    if (IsShowAI || rectInfo.GraphicsType == GraphicsTypeT.Normal)
+                    if (IsShowAI || rectInfo.GraphicsType == GraphicsTypeT.Nothing)
                     {
                         SetRectPoints(rectData.Key, rectInfo.Area, rectInfo.StartPoint, rectInfo.EndPoint, true, true, true, rectInfo.GraphicsType);
                     }
@@ -1600,7 +1600,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
         {
             // Icons are drawn only for AI category shapes with both AI flags on and a non-plain
             // type.
-            if (!(IsShowAI && IsShowAIIcon && rectangleInfo.GraphicsType != GraphicsTypeT.Normal && rectangleInfo.Category == CategoryT.AI))
+            if (!(IsShowAI && IsShowAIIcon && rectangleInfo.GraphicsType != GraphicsTypeT.Nothing && rectangleInfo.Category == CategoryT.AI))
             {
                 return;
             }
@@ -1733,7 +1733,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
             {
                 return true;
             }
-            if (rectangleInfo.GraphicsType != GraphicsTypeT.Normal)
+            if (rectangleInfo.GraphicsType != GraphicsTypeT.Nothing)
             {
                 OnsiteCanvas.Children.Remove(rectangleInfo.ImageLabel);
                 OnsiteCanvas.Children.Remove(rectangleInfo.NewImageLabel);
@@ -1964,7 +1964,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
                 FontSize = CommonConsts.LabelFontSize,
                 Margin = new Thickness(startPos.X, startPos.Y, 0, 0)
             };
-            if (SimulationData != null && rectData.GraphicsType != GraphicsTypeT.Normal)
+            if (SimulationData != null && rectData.GraphicsType != GraphicsTypeT.Nothing)
             {
                 rectData.Rectangle.Stroke = new SolidColorBrush(CommonConsts.DRAW_SIMULATOR_BLUE);
                 rectData.Text.Foreground = new SolidColorBrush(CommonConsts.DRAW_SIMULATOR_BLUE);

@@ -17,6 +17,16 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
 
         Yellow,
 
-        AI
+        AI,
+
+        /// <summary>Frames of the learning labels 1 to 5.</summary>
+        ClassType1,
+        ClassType2,
+        ClassType3,
+        ClassType4,
+        ClassType5,
+
+        /// <summary>Frames found by the learned model (inference).</summary>
+        Infer
     }
 }

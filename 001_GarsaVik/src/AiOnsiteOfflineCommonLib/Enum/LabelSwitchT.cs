@@ -12,6 +12,10 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
         /// <summary>欠落が存在しないことを示す </summary>
         LostReport_switch,
         /// <summary>対象が欠落していないかを示す </summary>
-        AddTarget_switch
+        AddTarget_switch,
+        /// <summary>Test frame of a label</summary>
+        Test_switch,
+        /// <summary>No label switch (a detector frame)</summary>
+        NONE
     }
 }

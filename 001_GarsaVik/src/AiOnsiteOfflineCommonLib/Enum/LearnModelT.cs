@@ -12,6 +12,10 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
         /// </summary>
         LearnModel_1,
         LearnModel_2,
-        LearnModel_3
+        LearnModel_3,
+        /// <summary>
+        /// No learned model: the detector's own frames (detection check).
+        /// </summary>
+        Normal
     }
 }

@@ -9,6 +9,10 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
         /// </summary>
         Info = 0,
         Error,
-        Warning
+        Warning,
+        /// <summary>
+        /// A question to the user.
+        /// </summary>
+        Ask
     }
 }

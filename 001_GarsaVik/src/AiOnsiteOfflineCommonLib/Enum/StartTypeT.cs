@@ -13,6 +13,10 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
         Learn = 0,
         ImageCollection,
         Upload,
-        Download
+        Download,
+        /// <summary>Learning tool set up from the installed program (opens the learning window).</summary>
+        EXE_Setup,
+        /// <summary>Image collection from a camera (opens the image collection window).</summary>
+        EXE_PI_HIGH
     }
 }

@@ -806,7 +806,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
 
                 // The dialog has to be created on the WPF UI thread. Invoke blocks until it
                 // closes, so toFileName and res are already set when the method continues.
-                Application.Current.Dispatcher.Invoke(new Action(() =>
+                InvokeOnUiThread(new Action(() =>
                 {
                     folderBrowser = new System.Windows.Forms.FolderBrowserDialog()
                     {
@@ -872,6 +872,15 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
             // Returns true whenever the dialog was not cancelled. Errors during copying or zipping
             // are thrown, not returned.
             return true;
+        }
+
+        /// <summary>
+        /// Runs the action on the WPF UI thread. Kept apart so that WPF is loaded only when a
+        /// dialog is needed.
+        /// </summary>
+        private static void InvokeOnUiThread(Action action)
+        {
+            Application.Current.Dispatcher.Invoke(action);
         }
 
         public OnsiteCgiJsonData InitLearnData(OnsiteCgiJsonData onsiteCgiJsonData)

@@ -1,0 +1,3 @@
+namespace GarsaVik.AiOnsiteOfflineCommonLib.Utils.Log
+{
+}
