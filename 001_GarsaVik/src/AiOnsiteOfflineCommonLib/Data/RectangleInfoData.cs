@@ -157,7 +157,23 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Data
                 case CategoryT.Yellow:
                     color = CommonConsts.DRAW_YELLOW;
                     break;
+                case CategoryT.ClassType1:
+                    color = CommonConsts.DRAW_WHITE;
+                    break;
+                case CategoryT.ClassType2:
+                    color = CommonConsts.DRAW_BLUE;
+                    break;
+                case CategoryT.ClassType3:
+                    color = CommonConsts.DRAW_GREEN;
+                    break;
+                case CategoryT.ClassType4:
+                    color = CommonConsts.DRAW_ORANGE;
+                    break;
+                case CategoryT.ClassType5:
+                    color = CommonConsts.DRAW_YELLOW;
+                    break;
                 case CategoryT.AI:
+                case CategoryT.Infer:
                     color = CommonConsts.LIGHT_BLUE;
                     break;
                 default:

@@ -444,6 +444,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
                                 // default the local model 1 list stays as it is.
                                 if (i != 1 || isSaveImageListByModel1)
                                 {
+                                    Directory.CreateDirectory(srcToModelPath);
                                     foreach (string line in File.ReadAllLines(fileName, encoding))
                                     {
                                         File.AppendAllText(Path.Combine(srcToModelPath, "image_list.csv"), $"{line}\r\n", encoding);
