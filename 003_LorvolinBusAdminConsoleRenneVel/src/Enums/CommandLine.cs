@@ -90,6 +90,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
   public enum CapabilityT
   {
     CAPABILITY = 1,
-    CAPABILITY_2 = 2
+    CAPABILITY_2 = 2,
+    /// <summary>
+    /// The last capability kind (the end of the capability request loop).
+    /// </summary>
+    CAPABILITY_v = CAPABILITY_2
   }
 }
