@@ -1,0 +1,50 @@
+using System;
+
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
+{
+    /// <summary>
+    /// Start-up data of one camera that the launcher hands to this tool (the same shape that this
+    /// tool hands to BestShotMatching). The password is kept as plain text only here; CameraInfoModel
+    /// keeps it as a SecureString.
+    /// </summary>
+    [Serializable]
+    public class GarsaVikConfigurationToolStartUpClass
+    {
+        public int No { get; set; }
+        public string IpAddress { get; set; }
+        public string MacAddress { get; set; }
+        public int HttpPort { get; set; }
+        public bool HttpsState { get; set; }
+        public string UserName { get; set; }
+        public string Password { get; set; }
+
+        /// <summary>
+        /// 機種名(例: WV-X5550)
+        /// </summary>
+        public string CameraModel { get; set; }
+
+        /// <summary>
+        /// 機種種別(CameraTypeT)
+        /// </summary>
+        public int CameraType { get; set; }
+
+        /// <summary>
+        /// チャンネル(CameraChannelNoT)
+        /// </summary>
+        public int CameraChannelNo { get; set; }
+
+        public string CameraTitle { get; set; }
+
+        /// <summary>
+        /// ファームウェアバージョン
+        /// </summary>
+        public string Version { get; set; }
+
+        public OptionDataClass OptionDataClass { get; set; }
+
+        public string OnvifServiceURI { get; set; }
+        public string OnvifPTZServiceURI { get; set; }
+        public string OnvifProfileTokenH264 { get; set; }
+        public string OnvifProfileTokenJPEG { get; set; }
+    }
+}
