@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
     /// <summary>
     /// Adds no members of its own; all behavior comes from ElementCtrlBase.
     /// </summary>
-    public class ElementCtrl_AI_X : ElementCtrlBase
+    public partial class ElementCtrl_AI_X : ElementCtrlBase
     {
         public ElementCtrl_AI_X()
         {

@@ -3,7 +3,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
     /// <summary>
     /// ライセンス取得によるパラーメータ制御クラス_High_Sタイプ
     /// </summary>
-    public class ElementCtrl_High_S : ElementCtrlBase
+    public partial class ElementCtrl_High_S : ElementCtrlBase
     {       
         /// <summary>
         /// コンストラクタ

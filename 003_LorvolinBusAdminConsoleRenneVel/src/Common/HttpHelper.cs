@@ -873,7 +873,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             return returnValue;
         }
 
-        public static string[] HttpPost(string mac, string path, Dictionary<string, string> postData, string randomnum, string addUrl = "", string downLoadFilePath = "")
+        public static string[] HttpPost(string mac, string path, Dictionary<string, string> postData, string randomnum = null, string addUrl = "", string downLoadFilePath = "")
         {
             LogHelper.WriteLogFuncIn();
 

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+
+namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
+{
+    /// <summary>
+    /// The one builder behind every camera model's CGI parameter table
+    /// (CgiParamModelCtrl_*.GetCgiParamModelDic). The code holds no table of CGI names, so:
+    /// - the CgiReqT member's name is the parameter name, for reading (getdata) and writing;
+    /// - "setdata" is the CGI that writes it (SetParamStr);
+    /// - the allowed values come from the enum members whose [Enum] attribute lists the request;
+    /// - a request is left out for a model only where the code says so: when enum attributes list
+    ///   it, but none of them for that model's CameraTypeT.
+    /// </summary>
+    public static class CgiParamManage
+    {
+        /// <summary>
+        /// 書き込み用CGI
+        /// </summary>
+        public const string SetDataCgi = "setdata";
+
+        /// <summary>
+        /// The credentials are sent encrypted into a fixed-size field (HttpHelper.GetParamString);
+        /// the SMTP password can grow to 128 (CgiParamModel.ChangeLengthForSmtpPassword).
+        /// </summary>
+        public const int CredentialMaxLength = 32;
+
+        private static readonly CgiReqT[] s_CredentialCgiList = { CgiReqT.Inuser_name, CgiReqT.Inpassword, CgiReqT.setdata_Inuser_name, CgiReqT.setdata_Inpassword };
+
+        private static Dictionary<CgiReqT, List<Tuple<Type, EnumAttribute>>> s_AttributesByCgiReq;
+
+        /// <summary>
+        /// Every [Enum] attribute of the assembly's enums, by the requests it lists.
+        /// </summary>
+        private static Dictionary<CgiReqT, List<Tuple<Type, EnumAttribute>>> AttributesByCgiReq
+        {
+            get
+            {
+                if (s_AttributesByCgiReq == null)
+                {
+                    var dic = new Dictionary<CgiReqT, List<Tuple<Type, EnumAttribute>>>();
+                    foreach (Type type in typeof(CgiParamManage).Assembly.GetTypes().Where(t => t.IsEnum))
+                    {
+                        foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
+                        {
+                            foreach (EnumAttribute attribute in field.GetCustomAttributes(typeof(EnumAttribute), false))
+                            {
+                                foreach (CgiReqT cgiReq in attribute.CgiReqList.Distinct())
+                                {
+                                    List<Tuple<Type, EnumAttribute>> list;
+                                    if (!dic.TryGetValue(cgiReq, out list))
+                                    {
+                                        list = new List<Tuple<Type, EnumAttribute>>();
+                                        dic.Add(cgiReq, list);
+                                    }
+                                    list.Add(new Tuple<Type, EnumAttribute>(type, attribute));
+                                }
+                            }
+                        }
+                    }
+                    s_AttributesByCgiReq = dic;
+                }
+                return s_AttributesByCgiReq;
+            }
+        }
+
+        /// <summary>
+        /// The parameter table of one camera model.
+        /// </summary>
+        public static Dictionary<CgiReqT, CgiParamModel> GetCgiParamModelDic(CameraTypeT cameraType)
+        {
+            var dic = new Dictionary<CgiReqT, CgiParamModel>();
+            foreach (CgiReqT cgiReq in Enum.GetValues(typeof(CgiReqT)))
+            {
+                if (cgiReq == CgiReqT.NULL || cgiReq == CgiReqT.None || dic.ContainsKey(cgiReq))
+                {
+                    continue;
+                }
+
+                Type type = typeof(string);
+                List<string> capability = null;
+                List<Tuple<Type, EnumAttribute>> attributes;
+                if (AttributesByCgiReq.TryGetValue(cgiReq, out attributes))
+                {
+                    var forModel = attributes.Where(a => a.Item2.CameraType.HasFlag(cameraType)).ToList();
+                    if (forModel.Count == 0)
+                    {
+                        // Listed by the enums, but not for this model.
+                        continue;
+                    }
+                    type = forModel[0].Item1;
+                    capability = forModel.Select(a => a.Item2.Value).Where(v => v != null).Distinct().ToList();
+                }
+
+                int? maxLength = s_CredentialCgiList.Contains(cgiReq) ? CredentialMaxLength : (int?)null;
+                string name = cgiReq.ToString();
+                var inputLimitModel = new InputLimitModel
+                {
+                    CgiID = cgiReq,
+                    MaxLength = maxLength,
+                    AcceptEmpty = true,
+                };
+                dic.Add(cgiReq, new CgiParamModel(cgiReq, cameraType, null, null, null, string.Empty, type,
+                    SetDataCgi, name, name, capability, null, maxLength, null, null, inputLimitModel));
+            }
+            return dic;
+        }
+    }
+}
