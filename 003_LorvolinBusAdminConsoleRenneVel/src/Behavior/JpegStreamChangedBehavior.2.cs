@@ -5,8 +5,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Models;
-using Lorvolin.Bus.AdminConsole.RenneVel.ViewModels;
 using System.Windows;
 using System.Windows.Interactivity;
 

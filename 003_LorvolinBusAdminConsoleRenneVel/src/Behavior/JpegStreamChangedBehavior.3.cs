@@ -6,7 +6,6 @@ using System.Windows.Threading;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Func;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior

@@ -4,12 +4,8 @@ using System.Linq;
 using System.Windows;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
-using Lorvolin.Bus.AdminConsole.RenneVel.CustomEventArgs;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.EventArgss;
-using Lorvolin.Bus.AdminConsole.RenneVel.Service;
-using Lorvolin.Bus.AdminConsole.RenneVel.Views;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
 {

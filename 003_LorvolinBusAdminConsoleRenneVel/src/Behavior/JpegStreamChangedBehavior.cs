@@ -1,3 +1,6 @@
+// JpegStreamChangedBehavior.2.cs holds the copy of these five static fields that is built (issue 9); this piece's copy, with the
+// ONVIF/old-protocol names it alone uses, is kept out with JPEGSTREAM_PROTOCOL_PIECE.
+#if JPEGSTREAM_PROTOCOL_PIECE
 using AcCommon.Configuration;
 using AcControl.Controls;
 using AcOnvifProtocol.Enums;
@@ -10,8 +13,10 @@ using AcOnvifProtocol.Response;
 using AxIPROPSAPIONVIFLib;
 using IPROPSLIB;
 using Lorvolin.Bus.AdminConsole.RenneVel.Constants;
+#endif
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+#if JPEGSTREAM_PROTOCOL_PIECE
 using Lorvolin.Bus.AdminConsole.RenneVel.Helper;
 using Lorvolin.Bus.AdminConsole.RenneVel.Pages;
 using Lorvolin.Bus.AdminConsole.RenneVel.Tabulation;
@@ -20,6 +25,7 @@ using Lorvolin.Bus.AdminConsoleCommon.Enum;
 using Lorvolin.Bus.AdminConsoleCommon.IConnection;
 using Lorvolin.Bus.AdminConsoleCommon.IConnection.IConnect;
 using Lorvolin.Bus.AdminConsoleCommon.IConnection.Onvif;
+#endif
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -34,6 +40,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #region 定义方法字典，方便后续调用
 
 
+#if JPEGSTREAM_PROTOCOL_PIECE
         /// <summary>
         /// Jpeg LIVE/REC更换的方法字典
         /// </summary>
@@ -97,10 +104,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// </summary>
         private static int m_MinBandWidth = 128;
         private static int m_MaxBandWidth = 20480;
+#endif
 
         #endregion
 
 
+#if JPEGSTREAM_PROTOCOL_PIECE
         /// <summary>
         /// Registered as an attached property, so setting it from XAML or a binding runs the
         /// callback once per change. Setting the same value again does not run it.
@@ -134,6 +143,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
        }
 
    }));
+#endif
 
         const int SCOPE_LENGTH = 2;
     }

@@ -1,7 +1,6 @@
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Properties;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
 {

@@ -8,7 +8,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Behavior;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Resources;
 using System.ComponentModel;
 using MaterialDesignThemes.Wpf;
 

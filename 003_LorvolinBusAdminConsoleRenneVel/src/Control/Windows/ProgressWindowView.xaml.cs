@@ -1,7 +1,6 @@
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel.Expansion;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
