@@ -48,6 +48,7 @@ namespace CameraStandIn
             User = user;
             Password = password;
             RegisterCgi();
+            RegisterOnvif();
         }
 
         public string Host { get; }
@@ -125,7 +126,7 @@ namespace CameraStandIn
             {
                 var request = ReadRequest(context.Request);
                 RequestLog.Enqueue(request.Method + " " + request.Path);
-                if (!IsAuthorised(context.Request.Headers["Authorization"]))
+                if (!IsOnvifPath(request.Path) && !IsAuthorised(context.Request.Headers["Authorization"]))
                 {
                     response.AddHeader("WWW-Authenticate", "Basic realm=\"CameraStandIn\"");
                     Reply(response, 401, "text/plain", "401 Unauthorized");
