@@ -29,6 +29,28 @@ namespace GarsaVik.AiOnsiteOfflineTools.View
         }
 
         /// <summary>
+        /// Saves the rows: a row's function key 1-3 is FunctionId 0-2, the blank key 0 deletes
+        /// the label, and the target index 0-2 is ObjectId 1-3.
+        /// </summary>
+        private void SaveButton_Click(object sender, RoutedEventArgs e)
+        {
+            AiOnsiteFrameSettingWindowModel model = (AiOnsiteFrameSettingWindowModel)DataContext;
+            OnsiteLearnObjectSetData setData = new OnsiteLearnObjectSetData();
+            foreach (GarsaVik.AiOnsiteOfflineCommonLib.Data.DetObjectData row in model.DetObjectDataList.DetObjectDatas)
+            {
+                int functionKey = System.Linq.Enumerable.ElementAt(row.DetFunctionComboxSource.Keys, Math.Max(0, row.DetFunctionComboxIndex));
+                setData.ObjectSetData[row.No] = new OnsiteLearnObjectSetDetailData
+                {
+                    Name = row.Name,
+                    ObjectId = row.DetObjectComboxIndex + 1,
+                    FunctionId = functionKey - 1,
+                    IsDelete = row.IsDelete || functionKey == 0
+                };
+            }
+            model.DetObjectSettingCommand.Execute(setData);
+        }
+
+        /// <summary>
         /// Swaps which column takes the remaining space: the content column shrinks to its content
         /// and the hint column fills the rest, or the reverse.
         /// </summary>

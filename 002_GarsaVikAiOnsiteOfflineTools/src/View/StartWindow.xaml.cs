@@ -1,5 +1,4 @@
 using GarsaVik.AiOnsiteOfflineCommonLib.Common;
-using GarsaVik.AiOnsiteOfflineCommonLib.Entity.Base;
 using GarsaVik.AiOnsiteOfflineTools.Utils;
 using System.Security.Cryptography;
 using System.Windows;

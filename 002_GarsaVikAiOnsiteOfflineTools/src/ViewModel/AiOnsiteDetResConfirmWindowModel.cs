@@ -489,7 +489,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
 
             // With the large font setting the height is recalculated from the 1000×850 base, so
             // the window is sized before it is positioned.
-            if (GlobalVariable.FontSize == global::AiOnsiteCommonLib.Enum.FontSizeT.Lg)
+            if (GlobalVariable.FontSize == global::AiOnsiteCommonLib.Enum.FontSizeT.Large)
                 Height = CommonUtils.GetNewSize(Width, Height).Height;
 
             // The start position depends on the final size, so this must run after Height is
@@ -708,7 +708,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             // The helper is flagged horizontal for every ratio except Fourth3. In that case the
             // width and height are swapped before the size check below.
             m_DrawGraphicsExtOnsiteHelper.ImageRotateHorizontalDirection = CommonUtils.GetImageRatio(ImageSource.Width, ImageSource.Height) !=
-                                                                           ImageRatioT.Fourth3;
+                                                                           ImageRatioT.Ratio9_16;
             if (!m_DrawGraphicsExtOnsiteHelper.ImageRotateHorizontalDirection)
                 (height, width) = (width, height);
             // Images are only ever shrunk, to fit 640×640. For example, 1920×1080 is resized by
@@ -811,7 +811,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                                 canvas.DrawGraphicsExtOnsiteHelper.DetAreaLoadedEvent += DrawGraphicsExtOnsiteHelper_SaveDetAreaLoadedEvent;
 
                                 canvas.ImageSrc = imageSource;
-                                canvas.DrawModel = DrawModelT.SecondPresson;
+                                canvas.DrawModel = DrawModelT.DISABLE;
                                 // The output keeps the input file name, so two inputs with the
                                 // same name from different folders write to the same file.
                                 canvas.ImagePath = Path.Combine(SaveImagePath, new FileInfo(path).Name);
@@ -869,7 +869,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             CommonUtils.CreateCanvasToImage(drawGraphicsExtOnsiteHelper.OnsiteCanvas.ImagePath, drawGraphicsExtOnsiteHelper.OnsiteCanvas);
             // The boxes are removed and the helper is closed only after the image is written, so
             // each off-screen canvas is drawn exactly once.
-            drawGraphicsExtOnsiteHelper?.RemoveRectGraphics(DetectorDrawAreaT.HumanRect, CategoryT.Infer);
+            drawGraphicsExtOnsiteHelper?.RemoveRectGraphics(DetectorDrawAreaT.ALL, CategoryT.Infer);
             drawGraphicsExtOnsiteHelper?.Close();
         }
 

@@ -11,6 +11,7 @@ using GarsaVik.AiOnsiteOfflineCommonLib.Common;
 using GarsaVik.AiOnsiteOfflineCommonLib.Data;
 using GarsaVik.AiOnsiteOfflineCommonLib.Utils;
 using GarsaVik.AiOnsiteOfflineTools.Common;
+using GarsaVik.AiOnsiteOfflineTools.Entity;
 using GarsaVik.AiOnsiteOfflineTools.View;
 
 namespace GarsaVik.AiOnsiteOfflineTools.ViewModel

@@ -720,7 +720,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
         /// 绘图类型
         /// </summary>
         public DetectorDrawAreaT SelectedAreaId
-        { get => selectedAreaId; set { selectedAreaId = value; if (value != DetectorDrawAreaT.Drawing) { IsSelected = true; } else { IsSelected = false; } } }
+        { get => selectedAreaId; set { selectedAreaId = value; if (value != DetectorDrawAreaT.NOTHING) { IsSelected = true; } else { IsSelected = false; } } }
 
         /// <summary>
         /// 向前按钮是否可以
@@ -964,7 +964,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                     closingArgs.Cancel = true;
                 }
 
-                var result = ToolsUtils.ShowMessageWindow(m_AiOnsiteLearnFrameSettingWindow, new List<object> { LanguageUtils.GetLangStr("10000075") }, MessageBoxButton.YesNoCancel, MessageIconT.Attention);
+                var result = ToolsUtils.ShowMessageWindow(m_AiOnsiteLearnFrameSettingWindow, new List<object> { LanguageUtils.GetLangStr("10000075") }, MessageBoxButton.YesNoCancel, MessageIconT.Warning);
                 if (result == MessageBoxResult.Yes)
                 {
                     // An empty parameter saves the boxes and shows the progress window. On success
@@ -1081,7 +1081,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             m_DrawGraphicsExtOnsiteHelper?.RemoveRectGraphics(DetectorDrawAreaT.ALL);
             m_DrawGraphicsExtOnsiteHelper.SetGraphicsColor(tempColor);
             IsSelected = false;
-            SelectedAreaId = DetectorDrawAreaT.Drawing;
+            SelectedAreaId = DetectorDrawAreaT.NOTHING;
             // Clearing counts as an edit, so closing will offer to save the empty result.
             IsEdit = true;
             DeleteAllDetEvent?.Invoke(inputData, new System.EventArgs());
@@ -1145,7 +1145,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
         {
             if (m_OnsiteImageGrid != null)
             {
-                m_OnsiteImageGrid.SetDrawModel = DrawModelT.DrawInRect;
+                m_OnsiteImageGrid.SetDrawModel = DrawModelT.DRAW_RECTANGLE;
             }
         }
         /// <summary>
@@ -1227,7 +1227,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             // The two must stay in step with the save block below.
             if (string.IsNullOrEmpty(par) || par == "Paging")
             {
-                points = m_DrawGraphicsExtOnsiteHelper.GetRectPoints(DetectorDrawAreaT.ALL);
+                points = m_DrawGraphicsExtOnsiteHelper.GetRectPoints(DetectorDrawAreaT.ALL, null);
             }
 
             // Annotation lines are built off the UI thread. When points is null (a non-empty
@@ -1374,19 +1374,19 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 // exactly.
                 height = 480;
                 width = height / 3 * 4;
-                if (imageInfo.ImageRatio == ImageRatioT.FreeModel)
+                if (imageInfo.ImageRatio == ImageRatioT.Ratio1_1)
                 {
                     width = height;
                 }
-                else if (imageInfo.ImageRatio == ImageRatioT.Ratio_4_3)
+                else if (imageInfo.ImageRatio == ImageRatioT.Ratio4_3)
                 {
                     width = height / 3 * 4;
                 }
-                else if (imageInfo.ImageRatio == ImageRatioT.Ratio_9_16)
+                else if (imageInfo.ImageRatio == ImageRatioT.Ratio9_16)
                 {
                     width = height / 16 * 9;
                 }
-                else if (imageInfo.ImageRatio == ImageRatioT.Ratio_16_9)
+                else if (imageInfo.ImageRatio == ImageRatioT.Ratio16_9)
                 {
                     height = width / 16 * 9;
                 }
@@ -1478,7 +1478,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
 
             // A larger font setting adds 10% to the height. This applies on every call, on top of
             // whatever height is already set.
-            if (GlobalVariable.FontSize == global::AiOnsiteCommonLib.Enum.FontSizeT.Larger)
+            if (GlobalVariable.FontSize == global::AiOnsiteCommonLib.Enum.FontSizeT.Large)
             {
                 Height = (Height * 1.10).ToInt();
             }
@@ -1495,7 +1495,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 // Selecting a box switches the category radio to that box's category and redraws,
                 // so the picked box shows as selected.
                 SelectedAreaId = selectgraphicsData.Area;
-                if (SelectedAreaId != DetectorDrawAreaT.Drawing)
+                if (SelectedAreaId != DetectorDrawAreaT.NOTHING)
                 {
                     if (selectgraphicsData.CategoryColor == CategoryT.ClassType1)
                     {
@@ -1554,7 +1554,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             var inputData = DataIsExistByIndex();
             // Boxes are copied from the helper stored on the image data into the new canvas
             // helper, so drawings carry over when the page is rebuilt.
-            var rectPoints = inputData.DrawGraphicsExtOnsiteHelper.GetRectPoints(DetectorDrawAreaT.ALL);
+            var rectPoints = inputData.DrawGraphicsExtOnsiteHelper.GetRectPoints(DetectorDrawAreaT.ALL, null);
             var data = m_DrawGraphicsExtOnsiteHelper.OnsiteCanvas.OnsiteImageListControlData;
             if (data == null)
             {
@@ -1618,7 +1618,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
 
             m_DrawGraphicsExtOnsiteHelper.ImageBaseSize = new Point(data.OnsiteImageInputSource.Width, data.OnsiteImageInputSource.Height);
             // Only the 9:16 ratio is treated as not horizontal.
-            m_DrawGraphicsExtOnsiteHelper.ImageRotateHorizontalDirection = data.ImageRatio != ImageRatioT.Ratio_9_16;
+            m_DrawGraphicsExtOnsiteHelper.ImageRotateHorizontalDirection = data.ImageRatio != ImageRatioT.Ratio9_16;
             m_DrawGraphicsExtOnsiteHelper.ShowAiGraphics(IsAiGraphics, true);
             m_DrawGraphicsExtOnsiteHelper.SetRectPoints(rectPoints);
             m_DrawGraphicsExtOnsiteHelper.SetGraphicsColor(categoryColor);
@@ -1638,7 +1638,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
         {
             if (m_OnsiteImageGrid != null)
             {
-                m_OnsiteImageGrid.SetDrawModel = DrawModelT.SelectMode;
+                m_OnsiteImageGrid.SetDrawModel = DrawModelT.SELECTED;
             }
         }
 

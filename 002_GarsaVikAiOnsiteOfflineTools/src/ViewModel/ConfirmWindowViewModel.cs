@@ -474,7 +474,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                                             DOUBLE_MESSAGEBOX_TITLE_HEIGHT - BtnHeight);
 
             //消息提示图标
-            string icon = m_MessageModel.PopupIcon == MessageIconT.Information ? STR_ICON_INFORMATION : STR_ICON_WARNING;
+            string icon = m_MessageModel.PopupIcon == MessageIconT.Info ? STR_ICON_INFORMATION : STR_ICON_WARNING;
             // If the icon resource is missing, the icon and its size stay unset rather than
             // failing.
             if (Application.Current.Resources.Contains(icon))
@@ -491,7 +491,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
 
             // Only the plain-message popup type shows text. For the other types the message area
             // is cleared and collapsed.
-            if (m_MessageModel.PopupType == MessageTypeT.OnlyMessage)
+            if (m_MessageModel.PopupType == MessageTypeT.OnlyText)
             {
                 MessageInfo = m_MessageModel.MessageStr;
                 MessageInfoVisibility = Visibility.Visible;

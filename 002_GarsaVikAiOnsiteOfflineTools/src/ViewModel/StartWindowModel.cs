@@ -51,7 +51,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 {
                     ParameterData parameterData = CommonUtils.GetParameterData();
                     //初始化语言
-                    LanguageUtils.InitLangData(LangT.Practice);
+                    LanguageUtils.InitLangData(LangT.LANG_ENG);
                     LanguageUtils.AppLang = parameterData.Lang;
 
                     if (parameterData.StartType == StartTypeT.EXE_Setup)

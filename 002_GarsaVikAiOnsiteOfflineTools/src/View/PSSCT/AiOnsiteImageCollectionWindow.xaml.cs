@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;
 using GarsaVik.AiOnsiteOfflineCommonLib.Enum;
-using GarsaVik.AiOnsiteOfflineCommonLib.ExtensionCommon;
 using GarsaVik.AiOnsiteOfflineTools.ViewModel;
 using GarsaVik.AiOnsiteOfflineTools.ViewModel.PSSCT;
 
@@ -40,6 +39,11 @@ namespace GarsaVik.AiOnsiteOfflineTools.View.PSSCT
                 // left after the two Auto columns.
                 mainGrid.ColumnDefinitions[3].Width = new GridLength(1, GridUnitType.Star);
             }
+        }
+
+        private void MetroWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            (DataContext as BaseViewModel)?.ClosingProcess(e);
         }
     }
 }
