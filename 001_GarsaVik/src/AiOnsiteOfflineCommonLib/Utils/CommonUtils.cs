@@ -258,50 +258,6 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Utils
         }
 
         /// <summary>
-        /// Start settings of the tool, from its start parameters (GlobalVariable.StartParameter),
-        /// each "Name=Value" with a ParameterData property name (any case; enums by name or number).
-        /// Without IsHttps/NetworkTP the scheme is "http://".
-        /// </summary>
-        public static ParameterData GetParameterData()
-        {
-            ParameterData data = new ParameterData() { NetworkTP = "http://" };
-            PropertyInfo[] properties = typeof(ParameterData).GetProperties();
-            foreach (string parameter in GlobalVariable.StartParameter ?? new string[0])
-            {
-                int index = parameter == null ? -1 : parameter.IndexOf('=');
-                if (index <= 0)
-                {
-                    continue;
-                }
-                string name = parameter.Substring(0, index).Trim();
-                string value = parameter.Substring(index + 1);
-                PropertyInfo property = properties.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
-                if (property == null)
-                {
-                    continue;
-                }
-                Type type = property.PropertyType;
-                if (type == typeof(string))
-                {
-                    property.SetValue(data, value);
-                }
-                else if (type.IsEnum)
-                {
-                    property.SetValue(data, System.Enum.Parse(type, value, true));
-                }
-                else
-                {
-                    property.SetValue(data, Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture));
-                }
-                if (property.Name == nameof(ParameterData.IsHttps))
-                {
-                    data.NetworkTP = data.IsHttps ? "https://" : "http://";
-                }
-            }
-            return data;
-        }
-
-        /// <summary>
         /// Folder of the running program.
         /// </summary>
         public static string GetCurrentDirectory()
