@@ -20,12 +20,12 @@ namespace GarsaVik.AiOnsiteOfflineTools.Utils
         /// <summary>
         /// Shows a modal message and returns the pressed button; a one-button box gives OK.
         /// </summary>
-        public static MessageBoxResult ShowMessageWindow(Window owner, List<object> msgList, MessageBoxButton msgBoxBtn = MessageBoxButton.OK, MessageIconT icon = MessageIconT.Info, string title = "")
+        public static MessageBoxResult ShowMessageWindow(Window owner, List<object> msgList, MessageBoxButton msgBoxBtn = MessageBoxButton.OK, MessageIconT icon = MessageIconT.Info)
         {
             object result = null;
             Application.Current.Dispatcher.Invoke(new Action(() =>
             {
-                result = new ConfirmWindow().ShowMessage(owner, msgList, msgBoxBtn, icon, MessageTypeT.OnlyText, title);
+                result = new ConfirmWindow().ShowMessage(owner, msgList, msgBoxBtn, icon, MessageTypeT.OnlyText, string.Empty);
             }));
             return result is MessageBoxResult res ? res : MessageBoxResult.OK;
         }
@@ -39,13 +39,13 @@ namespace GarsaVik.AiOnsiteOfflineTools.Utils
         /// Shows a modal message whose text the action may change (UpdateMessageBoxInfo) while it
         /// runs on a worker thread; the action closes it with CloseMessageBox.
         /// </summary>
-        public static MessageBoxButton? ShowMessageWindowByUpdMsg(Window owner, List<object> msgList, Action action, MessageIconT icon = MessageIconT.Info, string title = "")
+        public static MessageBoxButton? ShowMessageWindowByUpdMsg(Window owner, List<object> msgList, Action action)
         {
             MessageBoxButton? result = null;
             Application.Current.Dispatcher.Invoke(new Action(() =>
             {
                 _messageBox = new ConfirmWindow();
-                result = _messageBox.ShowMessageAsync(owner, msgList, 0, icon, MessageTypeT.OnlyText, action, title);
+                result = _messageBox.ShowMessageAsync(owner, msgList, 0, MessageIconT.Info, MessageTypeT.OnlyText, action, string.Empty);
                 _messageBox = null;
             }));
             return result;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using GarsaVik.AiOnsiteCommonLib.Data;
 using GarsaVik.AiOnsiteCommonLib.Utils;
 using GarsaVik.AiOnsiteOfflineCommonLib.Common;
-using GarsaVik.AiOnsiteOfflineTools.Common;
 
 namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
 {
@@ -60,23 +59,10 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
         /// </summary>
         public string ErrorDescription { get; private set; }
 
-        /// <summary>
-        /// Raised when learning has ended, finished or not.
-        /// </summary>
-        public event EventHandler LearnEndEvent;
-
-        public ControlCommand StopCommand { get; set; }
-
         public override void InitLanguage()
         {
             base.InitLanguage();
             Title = LanguageUtils.GetLangStr(LanguageConsts.Learning_Status_Title);
-        }
-
-        public override void InitCommand()
-        {
-            base.InitCommand();
-            StopCommand = new ControlCommand(async obj => await StopLearn());
         }
 
         /// <summary>
@@ -144,7 +130,6 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             {
                 ProgressText = LanguageUtils.GetLangStr(LanguageConsts.Learning_LearnError) + " " + ErrorDescription;
             }
-            LearnEndEvent?.Invoke(this, EventArgs.Empty);
             return IsFinished;
         }
 
@@ -165,9 +150,12 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             }
         }
 
-        public override void ClosingProcess(object obj)
+        /// <summary>
+        /// Closing the window stops a running learning.
+        /// </summary>
+        public override async void ClosingProcess(object obj)
         {
-            StopCommand?.Execute(null);
+            await StopLearn();
         }
     }
 }
