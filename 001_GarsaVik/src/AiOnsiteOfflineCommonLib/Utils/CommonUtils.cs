@@ -131,15 +131,13 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Utils
         }
 
         /// <summary>
-        /// Saves the image in the folder as "yyyyMMdd_HHmmss.jpg" and returns the file path.
+        /// Saves the image as JPEG and returns the file path. A path with an extension is the file
+        /// itself (image collection); else it is the folder, and the file is "yyyyMMdd_HHmmss.jpg".
         /// </summary>
         public static string SaveImage(string path, Image image)
         {
-            if (!Directory.Exists(path))
-            {
-                Directory.CreateDirectory(path);
-            }
-            string fileName = Path.Combine(path, DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg");
+            string fileName = Path.HasExtension(path) ? path : Path.Combine(path, DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg");
+            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
             image.Save(fileName, ImageFormat.Jpeg);
             return fileName;
         }
