@@ -964,7 +964,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                     closingArgs.Cancel = true;
                 }
 
-                var result = ToolsUtils.ShowMessageWindow(m_AiOnsiteLearnFrameSettingWindow, new List<object> { LanguageUtils.GetLangStr("10000075") }, MessageBoxButton.YesNoCancel, MessageIconT.Warning);
+                var result = ToolsUtils.ShowMessageWindow(m_AiOnsiteLearnFrameSettingWindow, new List<object> { LanguageUtils.GetLangStr("10000075") }, MessageBoxButton.YesNoCancel, MessageIconT.Attention);
                 if (result == MessageBoxResult.Yes)
                 {
                     // An empty parameter saves the boxes and shows the progress window. On success

@@ -13,6 +13,10 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Enum
         /// <summary>
         /// A question to the user.
         /// </summary>
-        Ask
+        Ask,
+        /// <summary>
+        /// A notice before going on (save the changes?); the 002 tool uses it beside Warning.
+        /// </summary>
+        Attention
     }
 }
