@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using GarsaVik.AiOnsiteOfflineCommonLib.Common;
+using GarsaVik.AiOnsiteOfflineCommonLib.Control;
 using GarsaVik.AiOnsiteOfflineCommonLib.Data;
 using GarsaVik.AiOnsiteOfflineCommonLib.Draw;
 using GarsaVik.AiOnsiteOfflineCommonLib.Enum;
@@ -231,7 +232,25 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 IsAiGraphics = false
             };
             AiOnsiteLearnFrameSettingWindow view = new AiOnsiteLearnFrameSettingWindow(model) { Owner = m_AiOnsiteLearnExeWindow };
-            ImageList.ForEach(x => x.DrawGraphicsExtOnsiteHelper = new DrawGraphicsExtOnsiteHelper(view));
+            // Each image keeps its frames on a helper of a 1920x1080 canvas (the csv's scale); the
+            // window copies them onto its own canvas and hands the saved ones back when it pages.
+            Dictionary<string, List<string>> annotations = CommonLibInterface.GetAnnotationDataByModel(LearnModelT.LearnModel_1, ImageList.Select(x => x.ImageId).ToList());
+            foreach (OnsiteImageListControlData image in ImageList)
+            {
+                image.DrawGraphicsExtOnsiteHelper = new DrawGraphicsExtOnsiteHelper(view);
+                image.DrawGraphicsExtOnsiteHelper.InitGraphicsHelper(new OnsiteCanvas { CanvasWidth = 1920, CanvasHeight = 1080 });
+                image.DrawGraphicsExtOnsiteHelper.SetRectPoints((annotations.ContainsKey(image.ImageId) ? annotations[image.ImageId] : new List<string>())
+                    .Select(x => x.Split(',').Select(int.Parse).ToArray()).GroupBy(x => CategoryT.ClassType1 + x[0] - 1)
+                    .ToDictionary(g => g.Key, g => g.Select((x, i) => new RectInfoData { Area = (DetectorDrawAreaT)(i + 1), StartPoint = new Point(x[1], x[2]), EndPoint = new Point(x[3], x[4]) }).ToList()));
+            }
+            model.DrawGraphicsOverEvent += (sender, e) =>
+            {
+                OnsiteImageListControlData data = (OnsiteImageListControlData)sender;
+                if (data.RectInfoData != null)
+                {
+                    data.DrawGraphicsExtOnsiteHelper.SetRectPoints(data.RectInfoData);
+                }
+            };
             view.Closing += (sender, e) => model.ClosingProcess(e);
             model.Loaded(view);
             view.ShowDialog();
