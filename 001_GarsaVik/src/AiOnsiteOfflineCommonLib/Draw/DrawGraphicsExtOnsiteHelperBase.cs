@@ -1568,8 +1568,8 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
         {
             if (RectDataGroup == null)
             {
-                // The first call creates all six category arrays. With a category, only that one
-                // is recreated empty, or added when missing.
+                // The first call creates the arrays of every category. With a category, only that
+                // one is recreated empty, or added when missing.
                 RectDataGroup = new Dictionary<CategoryT, RectangleInfoData[]>
             {
                 {CategoryT.AI,SetDataGroup(null,CategoryT.AI) },
@@ -1577,7 +1577,13 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
                 {CategoryT.Blue,SetDataGroup(null,CategoryT.Blue) },
                 {CategoryT.Green,SetDataGroup(null,CategoryT.Green) },
                 {CategoryT.Orange,SetDataGroup(null,CategoryT.Orange) },
-                {CategoryT.Yellow,SetDataGroup(null,CategoryT.Yellow) }
+                {CategoryT.Yellow,SetDataGroup(null,CategoryT.Yellow) },
+                {CategoryT.ClassType1,SetDataGroup(null,CategoryT.ClassType1) },
+                {CategoryT.ClassType2,SetDataGroup(null,CategoryT.ClassType2) },
+                {CategoryT.ClassType3,SetDataGroup(null,CategoryT.ClassType3) },
+                {CategoryT.ClassType4,SetDataGroup(null,CategoryT.ClassType4) },
+                {CategoryT.ClassType5,SetDataGroup(null,CategoryT.ClassType5) },
+                {CategoryT.Infer,SetDataGroup(null,CategoryT.Infer) }
             };
                  return;
             }
