@@ -82,5 +82,15 @@ namespace Tests.Part002
                 Assert.Equal(new Size(1920, 1080), LearnDataFolder.SizeOf(file));
             }
         }
+
+        [Fact]
+        public void Given_a_folder_SaveImage_names_the_file_by_the_time()
+        {
+            string saveFolder = Path.Combine(folder.Root, "still");
+
+            new CommonLibInterface().SaveImageToFile(new Bitmap(64, 36), saveFolder);
+
+            Assert.Matches(@"^\d{8}_\d{6}\.jpg$", Path.GetFileName(Assert.Single(Directory.GetFiles(saveFolder))));
+        }
     }
 }

@@ -131,12 +131,13 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Utils
         }
 
         /// <summary>
-        /// Saves the image as JPEG and returns the file path. A path with an extension is the file
-        /// itself (image collection); else it is the folder, and the file is "yyyyMMdd_HHmmss.jpg".
+        /// Saves the image as JPEG and returns the file path. An existing folder, or a path without
+        /// an extension, is the folder, and the file is "yyyyMMdd_HHmmss.jpg" in it; else the path
+        /// is the file itself (image collection).
         /// </summary>
         public static string SaveImage(string path, Image image)
         {
-            string fileName = Path.HasExtension(path) ? path : Path.Combine(path, DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg");
+            string fileName = Directory.Exists(path) || !Path.HasExtension(path) ? Path.Combine(path, DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".jpg") : path;
             Directory.CreateDirectory(Path.GetDirectoryName(fileName));
             image.Save(fileName, ImageFormat.Jpeg);
             return fileName;
