@@ -18,6 +18,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// <summary>
         /// フォーカスが消失時
         /// </summary>
-        LostFocus
+        LostFocus,
+        // Names the code uses besides the members above
+        LoadData = Init
     }
 }

@@ -17,6 +17,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         DdnsRegion_0 = 1,
 
         [Enum("1", 63705, CameraTypeT.Next_S_Camera | CameraTypeT.AI_X_Camera | CameraTypeT.Next_Multi_Camera | CameraTypeT.High_S_Camera, new CgiReqT[] { CgiReqT.Region })]
-        DdnsRegion_1 = 2
+        DdnsRegion_1 = 2,
+        // Names the code uses besides the members above
+        ddns4 = 3
     }
 }

@@ -31,6 +31,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         [Enum("4", 63714, CameraTypeT.Next_S_Camera | CameraTypeT.AI_X_Camera | CameraTypeT.Next_Multi_Camera
                    | CameraTypeT.High_S_Camera,
                    new CgiReqT[] { CgiReqT.DDNS })]
-        DdnsService_4 = 4
+        DdnsService_4 = 4,
+        // Names the code uses besides the members above
+        DdnsService488ne = 5,
+        DdnsService_1 = 6
     }
 }

@@ -589,6 +589,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
             CgiReqT.adam_cgi_Det_fig6_line_360Degree,
             CgiReqT.adam_cgi_Det_fig7_line_360Degree,
             CgiReqT.adam_cgi_Det_fig8_line_360Degree)]
-        DirectionSetup_11
+        DirectionSetup_11,
+        // Names the code uses besides the members above
+        DirectionSetup_0 = DirectionSetup_1
     }
 }

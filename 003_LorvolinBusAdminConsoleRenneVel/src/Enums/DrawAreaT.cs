@@ -58,5 +58,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         AreaId46 = 46 ,
         AreaId47 = 47 ,
         AreaId48 = 48 ,
+        // Names the code uses besides the members above
+        AreaId0 = DeleteFigureDrawTypeAll,
+        AreaIdMin = DeleteFigureDrawTypeAll
     }
 }

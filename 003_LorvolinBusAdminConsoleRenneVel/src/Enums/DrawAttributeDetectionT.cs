@@ -32,7 +32,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         IntelligentViewCommand_NotShow = 0 ,
         IntelligentViewCommand_Show = 1 ,
-        IntelligentViewCommand_Show_NoCharacter = 2
-
+        IntelligentViewCommand_Show_NoCharacter = 2,
+        // Names the code uses besides the members above
+        None = -1
     }
 }

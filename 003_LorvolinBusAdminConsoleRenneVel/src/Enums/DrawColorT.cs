@@ -15,5 +15,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         Color_Pink = 0x00EA80FC,
         Color_Orange = 0x0003A2F0,
         Color_LightBlue_ViewColor = 0x00FFFF00,
+        // Names the code uses besides the members above
+        None = -1
     }
 }

@@ -6,6 +6,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// One enables the figure area ID and zero disables it.
         /// </summary>
         OnFigureAreaIDEnableOn = 1 ,
-        OnFigureAreaIDEnableOff = 0
+        OnFigureAreaIDEnableOff = 0,
+        // Names the code uses besides the members above
+        None = -1
     }
 }

@@ -7,5 +7,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         FigureDrawEnableOn = 1,
         FigureDrawEnableOff = 0,
+        // Names the code uses besides the members above
+        None = -1
     }
 }

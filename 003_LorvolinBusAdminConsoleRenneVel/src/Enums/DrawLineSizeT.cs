@@ -10,5 +10,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         Size_NumberThree = 3,
         Size_NumberFour = 4,
         Size_NumberFive = 5,
+        // Names the code uses besides the members above
+        None = -1
     }
 }

@@ -19,5 +19,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         FigureDrawType_DirectionArrowOutAToInB = 101,
         FigureDrawType_DirectionArrowInBToOutA = 102,
         FigureDrawType_DirectionArrowOutATowWayInB = 103,
+        // Names the code uses besides the members above
+        None = -1,
+        Default = -2,
+        FigureDrawType_Vertices = 7,
+        FigureDrawType_DrawGraphics = 8
     }
 }

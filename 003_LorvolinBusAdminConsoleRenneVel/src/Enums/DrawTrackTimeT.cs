@@ -14,6 +14,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         IntelligentViewTrackTime7 = 7 ,
         IntelligentViewTrackTime8 = 8 ,
         IntelligentViewTrackTime9 = 9 ,
-        IntelligentViewTrackTime10 = 10
+        IntelligentViewTrackTime10 = 10,
+        // Names the code uses besides the members above
+        None = -1
     }
 }

@@ -55,5 +55,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         [Enum("285", 81237, (CameraTypeT.AI_360Degree_Camera), new CgiReqT[] { CgiReqT.installid })]
         AI360DegreeApp,
+        // Names the code uses besides the members above
+        KEEP = 10,
+        NoSetting = 11,
+        OffAppSelecte = 12
     }
 }

@@ -37,5 +37,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         [Enum("5", 61914, (CameraTypeT.Next_S_Camera | CameraTypeT.AI_X_Camera | CameraTypeT.Next_Multi_Camera | CameraTypeT.High_S_Camera), new CgiReqT[] { CgiReqT.H264RINT, CgiReqT.H264RINT_2, CgiReqT.H264RINT_3, CgiReqT.H264RINT_4 })]
         H264Rint_5,
+        // Names the code uses besides the members above
+        H264Rint_8 = H264Rint_5
     }
 }

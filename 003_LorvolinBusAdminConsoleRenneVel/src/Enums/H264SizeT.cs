@@ -47,6 +47,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         [Enum("400", R.H264Size_400x300, (CameraTypeT.High_S_Camera), CgiReqT.LIVESIZE, CgiReqT.LIVESIZE2, CgiReqT.H264SIZE, CgiReqT.H264SIZE_2, CgiReqT.H264SIZE_3, CgiReqT.H264SIZE_4)] H264Size_400x300,
         [Enum("320", R.H264Size_320x320, (CameraTypeT.AI_360Degree_Camera), CgiReqT.LIVESIZE, CgiReqT.LIVESIZE2, CgiReqT.H264SIZE, CgiReqT.H264SIZE_2, CgiReqT.H264SIZE_3, CgiReqT.H264SIZE_4)] H264Size_320x320,
         [Enum("320", R.H264Size_320x240, (CameraTypeT.Next_S_Camera | CameraTypeT.AI_360Degree_Camera | CameraTypeT.IPROmini_AI_Camera | CameraTypeT.High_S_Camera), CgiReqT.LIVESIZE, CgiReqT.LIVESIZE2, CgiReqT.H264SIZE, CgiReqT.H264SIZE_2, CgiReqT.H264SIZE_3, CgiReqT.H264SIZE_4)] H264Size_320x240,
-        [Enum("320", R.H264Size_320x180, (CameraTypeT.All_Camera), CgiReqT.LIVESIZE, CgiReqT.LIVESIZE2, CgiReqT.H264SIZE, CgiReqT.H264SIZE_2, CgiReqT.H264SIZE_3, CgiReqT.H264SIZE_4)] H264Size_320x180
+        [Enum("320", R.H264Size_320x180, (CameraTypeT.All_Camera), CgiReqT.LIVESIZE, CgiReqT.LIVESIZE2, CgiReqT.H264SIZE, CgiReqT.H264SIZE_2, CgiReqT.H264SIZE_3, CgiReqT.H264SIZE_4)] H264Size_320x180,
+        // Names the code uses besides the members above
+        WXGA = H264Size_1280x720
     }
 }

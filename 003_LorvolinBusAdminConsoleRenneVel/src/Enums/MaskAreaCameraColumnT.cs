@@ -38,5 +38,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         [Common.MaskAreaColumn(MaskAreaCameraColumnT.Column8, MaskAreaColumnT.Column15, MaskAreaColumnT.Column16)]
         Column8 = 0x80,
+        // Names the code uses besides the members above
+        AreaNone = 0
     }
 }

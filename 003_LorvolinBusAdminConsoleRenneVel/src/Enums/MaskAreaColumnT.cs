@@ -24,5 +24,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         Column14 = 0x2000,
         Column15 = 0x4000,
         Column16 = 0x8000,
+        // Names the code uses besides the members above
+        AreaNone = 0
     }
 }

@@ -7,6 +7,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         Info,
         Error,
-        Warning
+        Warning,
+        // Names the code uses besides the members above
+        Information = Info
     }
 }

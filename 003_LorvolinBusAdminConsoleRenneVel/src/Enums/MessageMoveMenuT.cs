@@ -8,6 +8,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         None,
         EditingSaveAndMove,
         EditingNoSaveButMove,
-        EditingNoSaveNoMove
+        EditingNoSaveNoMove,
+        // Names the code uses besides the members above
+        MenuClick = 4
     }
 }

@@ -6,6 +6,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// OnlyText is the default, being the zero value.
         /// </summary>
         OnlyText,
-        RadioBtn
+        RadioBtn,
+        // Names the code uses besides the members above
+        Message = OnlyText
     }
 }

@@ -53,6 +53,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
             arrCameraTypes: CameraTypeT.Next_S_Camera | CameraTypeT.AI_X_Camera | CameraTypeT.IPROmini_AI_Camera | CameraTypeT.High_S_Camera,
             arrCgiReqEnums: new[] { CgiReqT.prvgrd_targetStream }
             )]
-        PrvTargetStream_2_4
+        PrvTargetStream_2_4,
+        // Names the code uses besides the members above
+        PrvTargetStream_5 = PrvTargetStream_2_4
     }
 }

@@ -58,6 +58,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         [Common.Enum("double_1_f", 61770, CameraTypeT.AI_360Degree_Camera, CgiReqT.ImagePattern)]      // 魚眼＋パノラマ
         Wall_FishEye_Panorama,     // 壁
+        // Names the code uses besides the members above
+        Wall = 11,
+        Wall_PanomorphSurround = 12,
+        Wall_TrimmingHalfView = 13,
+        Wall_PanomorphSurround_TrimmingHalfView = 14
     }
 
     /// <summary>
@@ -130,7 +135,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 
         [Common.Enum("270", 61027, CameraTypeT.All_Camera, CgiReqT.IMAGE_ROTATION, CgiReqT.IMAGE_ROTATION_CH2, CgiReqT.IMAGE_ROTATION_CH3, CgiReqT.IMAGE_ROTATION_CH4)]      // 270
         ImageRotation_270,
-
+        // Names the code uses besides the members above
+        EqualsImageRotationOn = 4
     }
     /// <summary>
     /// LED
@@ -243,7 +249,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         Ceiling,     // 天井
 
         [Common.Enum("wall", 61761, CameraTypeT.AI_360Degree_Camera, CgiReqT.Layout)]    // 壁
-        Wall     // 壁
+        Wall,     // 壁
+        // Names the code uses besides the members above
+        CeilingWallFisheye = 3,
+        PlurinomialFisheye = 4
     }
 
     /// <summary>
@@ -293,6 +302,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         AutoChangeStreamFps,
         AutoChangeByRtspMode,
         AutoChangeByTransmissionType,
+        // Names the code uses besides the members above
+        SetJpegStreamPath = 13,
+        ForbitChangedEvent = 14,
+        RecoverChangedEvent = 15,
+        RequestData = 16
     }
 
     /// <summary>
@@ -334,6 +348,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         Stream2TransmissionType,
         Stream3TransmissionType,
         Stream4TransmissionType,
+        // Names the code uses besides the members above
+        RecoverChangedEventAndRequest = 29,
+        SetJpegStreamPathAndForbitChangedEvent = 30
     }
     #endregion
 
@@ -587,6 +604,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 
         [Common.BaseEnum(60548)]
         DiffrencePassword,
+        // Names the code uses besides the members above
+        INPUT_LIMIT_OFF = OK,
+        NoError = OK
     }
     #endregion
 }

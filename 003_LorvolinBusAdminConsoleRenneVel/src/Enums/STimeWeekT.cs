@@ -35,5 +35,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
             arrCameraTypes: CameraTypeT.Next_S_Camera | CameraTypeT.AI_X_Camera | CameraTypeT.Next_Multi_Camera | CameraTypeT.High_S_Camera,
             arrCgiReqEnums: new[] { CgiReqT.Start_week, CgiReqT.End_week })]
         STimeWeek_5,
+        // Names the code uses besides the members above
+        StrTimeWeek_5thStrWeek = STimeWeek_5,
+        StrTimeWeek_lastStrWeek = 5
     }
 }

@@ -208,6 +208,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
             CgiReqT.SCHEFUNC5
         })]
         reset = 17,
+        // Names the code uses besides the members above
+        disable = ScheFunc_0,
+        none = ScheFunc_0
     }
 
     /// <summary>

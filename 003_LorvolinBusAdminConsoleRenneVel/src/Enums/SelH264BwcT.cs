@@ -326,5 +326,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
             CameraTypeT.All_Camera,
             new[] { CgiReqT.SelH264BWC, CgiReqT.SelH264BWC_2, CgiReqT.SelH264BWC_3, CgiReqT.SelH264BWC_4 })]
         Free = 31,
+        // Names the code uses besides the members above
+        OFF = Free,
+        選択なし = Free
     }
 }

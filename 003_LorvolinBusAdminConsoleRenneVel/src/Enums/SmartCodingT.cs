@@ -34,5 +34,17 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 		SmartCoding_4_AI,
 		[Enum("5", (int)ResourceT.STR_AI_SCDAREA_4, CameraTypeT.AI_X_Camera | CameraTypeT.AI_360Degree_Camera, new CgiReqT[] { CgiReqT.SMARTCODING, CgiReqT.SMARTCODING_2, CgiReqT.SMARTCODING_3, CgiReqT.SMARTCODING_4 })]
 		SmartCoding_5_AI,
-	}
+		// Names the code uses besides the members above
+		Off = SmartCoding_0,
+		Disable = SmartCoding_0,
+		Stationary = 9,
+		Moving_normal = 10,
+		Moving_incl_vp = 11,
+		Motion = 12,
+		Wait = 13,
+		Walk = 14,
+		Wave = 15,
+		VehicleLicence = 16,
+		ProtectArea = 17
+}
 }

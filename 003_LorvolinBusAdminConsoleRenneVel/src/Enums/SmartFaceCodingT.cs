@@ -14,5 +14,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 		SmartFaceCoding_1,
 		[Enum("2", (int)ResourceT.STR_FC_3, CameraTypeT.AI_X_Camera, new CgiReqT[] { CgiReqT.SMART_FACE })]
 		SmartFaceCoding_2,
-	}
+		// Names the code uses besides the members above
+		OFF = SmartFaceCoding_0,
+		Prio1 = SmartFaceCoding_1,
+		Precence = SmartFaceCoding_2
+}
 }

@@ -24,6 +24,16 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 		[Enum("ENCODE_TYPE_4", 60517, CameraTypeT.All_Camera, new CgiReqT[] { CgiReqT.H264SIZE_4 })]
         Stream4 = 4,
         JPEG2 = 5,
-		All = 999
+		All = 999,
+        // Names the code uses besides the members above
+        None = 100,
+        Live = 101,
+        Rec = 102,
+        MULTI_3 = 103,
+        QUAD_4 = 104,
+        QUAD_5 = 105,
+        Medium = 106,
+        Panorama = 107,
+        Other = 108
     }
 }

@@ -40,5 +40,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 		StreamQual_8,
 		[Enum("9", (int)ResourceT.STR_BR_9, CameraTypeT.Next_S_Camera | CameraTypeT.Next_Multi_Camera | CameraTypeT.High_S_Camera | CameraTypeT.AI_X_Camera, new CgiReqT[] { CgiReqT.LIVEQUAL1280, CgiReqT.LIVEQUAL640, CgiReqT.STREAM_QUAL, CgiReqT.STREAM_QUAL_2, CgiReqT.STREAM_QUAL_3, CgiReqT.STREAM_QUAL_4 })]
 		StreamQual_9,
-	}
+		// Names the code uses besides the members above
+		標準 = normal,
+		高画質 = fine
+}
 }

@@ -58,6 +58,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         TabIndex45,
         TabIndex46,
         TabIndex47,
-        TabIndex48
+        TabIndex48,
+        // Names the code uses besides the members above
+        HttpAlarmTabItem1 = TabIndex1,
+        HttpAlarmTabItem2 = TabIndex2,
+        HttpAlarmTabItem3 = TabIndex3,
+        HttpAlarmTabItem4 = TabIndex4,
+        HttpAlarmTabItem5 = TabIndex5
     }
 }
