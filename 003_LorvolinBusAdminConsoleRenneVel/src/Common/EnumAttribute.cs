@@ -33,7 +33,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         }
 
         /// <summary>
-        /// [Enum("1", 60001, CameraTypeT.All_Camera, CgiReqT.A, CgiReqT.B)], cgi: ...
+        /// [Enum("1", 60001, CameraTypeT.All_Camera, request, request, ...)] and cgi: request
         /// </summary>
         public EnumAttribute(string value, int languagekey, CameraTypeT cameratype, params CgiReqT[] cgi)
             : base(languagekey)
