@@ -45,9 +45,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
                     var dic = new Dictionary<CgiReqT, List<Tuple<Type, EnumAttribute>>>();
                     foreach (Type type in typeof(CgiParamManage).Assembly.GetTypes().Where(t => t.IsEnum))
                     {
-                        foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Static))
+                        foreach (FieldInfo member in type.GetFields(BindingFlags.Public | BindingFlags.Static))
                         {
-                            foreach (EnumAttribute attribute in field.GetCustomAttributes(typeof(EnumAttribute), false))
+                            foreach (EnumAttribute attribute in member.GetCustomAttributes(typeof(EnumAttribute), false))
                             {
                                 foreach (CgiReqT cgiReq in attribute.CgiReqList.Distinct())
                                 {

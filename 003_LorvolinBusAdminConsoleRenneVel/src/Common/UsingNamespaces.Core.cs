@@ -1,5 +1,37 @@
-// CgiParam/CgiChannelMgr.cs carries a "using" line for this namespace, which holds no types in
-// this program. Declaring it lets that using line compile.
+// Files of CgiParam/, Common/ and Data/ carry "using" lines for these namespaces, which hold no
+// types in this program. Declaring them lets those using lines compile.
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel.Utility
+{
+}
+
+namespace Lorvolin.Bus.AdminConsole.Common.ExtensionMethods
+{
+}
+
+namespace Lorvolin.Bus.AdminConsole.AcProtocol
+{
+}
+
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Message
+{
+}
+
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Views
+{
+}
+
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.Common.ControlMgr
+{
+}
+
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.View
+{
+}
+
+namespace AcProtocol.Cgi
+{
+}
+
+namespace AcWpfControl.Controls
 {
 }

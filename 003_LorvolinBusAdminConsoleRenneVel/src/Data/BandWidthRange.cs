@@ -10,8 +10,6 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
 {
     public partial class BandWidthRangeMgr
     {
-        private static List<BandWidthRange> m_BandWidthRangeList;
-
         public static Tuple<int, int> GetBandWidthRange(
             H264FpriorityT h264Fpriority,
             H264SizeT h264Size,
@@ -28,8 +26,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
             BandWidthRange selectBandWidth = new BandWidthRange(h264Fpriority, h264Size, gopCtrl,
                 isMode, isAudioCodec, sdRecoderMode);
 
-            // m_BandWidthRangeList must be filled before this call, because a null list throws
-            // here. Entries are matched with IsEquals rather than Equals, so the camera model is
+            // m_BandWidthRangeList (BandWidthRangeMgr.cs) starts empty, so the fallback is returned
+            // until it is filled. Entries are matched with IsEquals rather than Equals, so the camera model is
             // checked as well as the settings.
             if (m_BandWidthRangeList.Any(b => b.IsEquals(selectBandWidth)))
             {

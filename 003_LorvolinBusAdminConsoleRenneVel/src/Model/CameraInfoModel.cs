@@ -51,6 +51,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
             OnvifPTZServiceURI = info.OnvifPTZServiceURI;
             OnvifProfileTokenH264 = info.OnvifProfileTokenH264;
             OnvifProfileTokenJPEG = info.OnvifProfileTokenJPEG;
+            IsOwnerWindowMaximized = info.IsOwnerWindowMaximized;
+            OwnerWindowTop = info.OwnerWindowTop;
+            OwnerWindowLeft = info.OwnerWindowLeft;
+            OwnerWindowWidth = info.OwnerWindowWidth;
+            OwnerWindowHeight = info.OwnerWindowHeight;
         }
 
         public int No { get; private set; }
@@ -89,6 +94,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
         public string OnvifPTZServiceURI { get; private set; }
         public string OnvifProfileTokenH264 { get; private set; }
         public string OnvifProfileTokenJPEG { get; private set; }
+
+        /// <summary>
+        /// 起動元ウィンドウの位置と状態
+        /// </summary>
+        public bool IsOwnerWindowMaximized { get; private set; }
+        public double OwnerWindowTop { get; private set; }
+        public double OwnerWindowLeft { get; private set; }
+        public double OwnerWindowWidth { get; private set; }
+        public double OwnerWindowHeight { get; private set; }
 
         #region Camera kind
         public bool IsNextCamera()

@@ -42,6 +42,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
 
         public OptionDataClass OptionDataClass { get; set; }
 
+        /// <summary>
+        /// 起動元ウィンドウの位置と状態(ダイアログの配置に使う)
+        /// </summary>
+        public bool IsOwnerWindowMaximized { get; set; }
+        public double OwnerWindowTop { get; set; }
+        public double OwnerWindowLeft { get; set; }
+        public double OwnerWindowWidth { get; set; }
+        public double OwnerWindowHeight { get; set; }
+
         public string OnvifServiceURI { get; set; }
         public string OnvifPTZServiceURI { get; set; }
         public string OnvifProfileTokenH264 { get; set; }

@@ -14,5 +14,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Xml
         /// 値
         /// </summary>
         public string SetDataValueString { get; set; }
+
+        /// <summary>
+        /// 値の表示用の短い文字列
+        /// </summary>
+        public string SimpleString { get; set; }
+
+        /// <summary>
+        /// この値を使う条件(SceneParamFlagTの名前)
+        /// </summary>
+        public string Flag { get; set; }
     }
 }
