@@ -43,7 +43,18 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
                 if (s_AttributesByCgiReq == null)
                 {
                     var dic = new Dictionary<CgiReqT, List<Tuple<Type, EnumAttribute>>>();
-                    foreach (Type type in typeof(CgiParamManage).Assembly.GetTypes().Where(t => t.IsEnum))
+                    Type[] types;
+                    try
+                    {
+                        types = typeof(CgiParamManage).Assembly.GetTypes();
+                    }
+                    catch (ReflectionTypeLoadException e)
+                    {
+                        // Types whose base cannot be loaded (UI types where WPF is missing) are
+                        // skipped; the enums always load.
+                        types = e.Types.Where(t => t != null).ToArray();
+                    }
+                    foreach (Type type in types.Where(t => t.IsEnum))
                     {
                         foreach (FieldInfo member in type.GetFields(BindingFlags.Public | BindingFlags.Static))
                         {

@@ -1,0 +1,138 @@
+using System.Reflection;
+using Lorvolin.Bus.AdminConsole.AcWpfControl;
+using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
+using Lorvolin.Bus.AdminConsole.RenneVel.Data;
+using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+using Lorvolin.Bus.AdminConsole.RenneVel.Model;
+using Lorvolin.Bus.AdminConsole.RenneVel.Xml;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The camera records (CameraInfoModelMgr) and the per-model CGI parameter tables behind
+    /// CgiParamMgr.
+    /// </summary>
+    public class CoreTablesTests
+    {
+        // The tool's first camera: the record that GetCameraModelInfo() gives and that CgiParamMgr
+        // builds its table for.
+        internal const string CurrentMac = "00-80-45-00-00-01";
+
+        internal static GarsaVikConfigurationToolStartUpClass StartUp(string mac, string ip, int port, CameraTypeT type, CameraChannelNoT channel = CameraChannelNoT.Undefined)
+        {
+            return new GarsaVikConfigurationToolStartUpClass
+            {
+                No = 1,
+                IpAddress = ip,
+                HttpPort = port,
+                UserName = "admin",
+                Password = "pass",
+                MacAddress = mac,
+                CameraType = (int)type,
+                CameraModel = "WV-X5550LT",
+                CameraChannelNo = (int)channel,
+                OptionDataClass = new OptionDataClass { PingCheck = false },
+            };
+        }
+
+        /// <summary>
+        /// Makes the tool's current camera one of this kind and lets CgiParamMgr build its table
+        /// again, as a new start of the tool would.
+        /// </summary>
+        internal static void UseCurrentCamera(CameraTypeT type, int port = 1, CameraChannelNoT channel = CameraChannelNoT.Undefined)
+        {
+            CameraInfoModelMgr.Instance.SetCameraModelInfo(StartUp(CurrentMac, "127.0.0.1", port, type, channel), new GarsaVikSettingData());
+            typeof(CgiParamMgr).GetField("m_CgiParamModelDic", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        [Fact]
+        public void CgiParamMgrServesTheCurrentModelsTable()
+        {
+            UseCurrentCamera(CameraTypeT.AI_X_Camera);
+
+            CgiParamModel audio = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Audio);
+            Assert.Equal("Audio", audio.GetParam);
+            Assert.Equal("Audio", audio.SetParam);
+            Assert.Equal("setdata", audio.SetParamStr);
+            Assert.Contains("inout_full", audio.CapabilityParam);
+            Assert.Same(audio, CgiParamMgr.GetCgiParamModelBySetParam("Audio"));
+            Assert.True(CgiParamMgr.IsParamStringSupport("Audio"));
+            Assert.Contains("3840", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
+            Assert.DoesNotContain("2992", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
+
+            // IMAGEFPS is listed by the enums for the 360-degree camera only.
+            Assert.False(CgiParamMgr.IsCgiSupport(CgiReqT.IMAGEFPS));
+            Assert.Null(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.IMAGEFPS));
+            Assert.Null(CgiParamMgr.GetInputLimitModelByIndex(CgiReqT.IMAGEFPS));
+            Assert.False(CgiParamMgr.IsParamStringSupport("IMAGEFPS"));
+
+            UseCurrentCamera(CameraTypeT.AI_360Degree_Camera);
+
+            Assert.True(CgiParamMgr.IsCgiSupport(CgiReqT.IMAGEFPS));
+            Assert.Contains("30", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.IMAGEFPS).CapabilityParam);
+            Assert.Contains("2992", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
+            Assert.DoesNotContain("3840", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
+        }
+
+        [Fact]
+        public void MultiChannelRequestsMapByTheirChannel()
+        {
+            UseCurrentCamera(CameraTypeT.Next_Multi_Camera, channel: CameraChannelNoT.Ch3);
+            foreach (FieldInfo field in typeof(CgiChannelMgr).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            {
+                if (field.Name.StartsWith("s_"))
+                {
+                    field.SetValue(null, null);
+                }
+            }
+
+            Assert.Equal(CgiReqT.Alc_elc_CH3, CgiChannelMgr.GetCgiReqByChannel1(CgiReqT.Alc_elc));
+            Assert.Equal(CgiReqT.Alc_elc_CH2, CgiChannelMgr.GetCgiReqByChannel1(CgiReqT.Alc_elc, CameraChannelNoT.Ch2));
+            Assert.Equal(CgiReqT.Audio, CgiChannelMgr.GetCgiReqByChannel1(CgiReqT.Audio));
+            Assert.Equal(CgiReqT.Alc_elc, CgiChannelMgr.GetCgiReq1ByChannelN(CgiReqT.Alc_elc_CH4));
+            Assert.Equal(CameraChannelNoT.Ch4, CgiChannelMgr.GetChannelNoByCgiReq(CgiReqT.Alc_elc_CH4));
+            Assert.Equal("Alc_elc_CH3", CgiChannelMgr.GetChannelNGetParamByChannel1("Alc_elc"));
+            Assert.Equal("Alc_elc", CgiChannelMgr.GetChannel1GetParamByChannelN("Alc_elc_CH2"));
+        }
+
+        [Fact]
+        public void SmtpPasswordLengthGrowsOnlyForTheSmtpPassword()
+        {
+            UseCurrentCamera(CameraTypeT.Next_S_Camera);
+
+            CgiParamModel password = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inpassword);
+            int? before = password.MaxLength;
+            password.Copy().ChangeLengthForSmtpPassword(128);
+            Assert.Equal(before, password.MaxLength);
+            Assert.Equal(128, password.InputLimitModel.MaxLength);
+
+            CgiParamModel user = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name);
+            user.ChangeLengthForSmtpPassword(128);
+            Assert.NotEqual(128, user.MaxLength);
+        }
+
+        [Fact]
+        public void CameraInfoModelMgrKeepsOneRecordPerMac()
+        {
+            var mgr = new CameraInfoModelMgr();
+            mgr.SetCameraModelInfo(StartUp("00-80-45-00-00-0A", "127.0.0.1", 1, CameraTypeT.Next_S_Camera), new GarsaVikSettingData());
+            mgr.SetCameraModelInfo(StartUp("00-80-45-00-00-0B", "127.0.0.2", 2, CameraTypeT.High_S_Camera), new GarsaVikSettingData());
+
+            CameraInfoModel a = mgr.GetCameraModelInfoByMac("00-80-45-00-00-0A");
+            CameraInfoModel b = mgr.GetCameraModelInfoByMac("00-80-45-00-00-0B");
+            Assert.Equal("127.0.0.1", a.IpAddress);
+            Assert.Equal(CameraTypeT.Next_S_Camera, a.CameraType);
+            Assert.Equal("http://", a.NetworkTP);
+            Assert.Equal(2, b.HttpPort);
+            Assert.Equal(CameraTypeT.High_S_Camera, b.CameraType);
+            Assert.Same(a, mgr.GetCameraModelInfo());
+
+            // The same MAC again replaces the record; an unknown or null MAC finds none.
+            mgr.SetCameraModelInfo(StartUp("00-80-45-00-00-0A", "127.0.0.3", 3, CameraTypeT.Next_S_Camera), new GarsaVikSettingData());
+            Assert.Equal("127.0.0.3", mgr.GetCameraModelInfoByMac("00-80-45-00-00-0A").IpAddress);
+            Assert.Null(mgr.GetCameraModelInfoByMac("00-80-45-00-00-0C"));
+            Assert.Null(mgr.GetCameraModelInfoByMac(null));
+        }
+    }
+}
