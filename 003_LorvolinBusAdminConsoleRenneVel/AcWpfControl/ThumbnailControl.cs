@@ -134,6 +134,13 @@ namespace Lorvolin.Bus.AdminConsole.AcWpfControl
             set { SetValue(TextBoxIsReadOnlyProperty, value); }
         }
 
+        /// <summary>Colour of the title text.</summary>
+        public Brush TextFontColor
+        {
+            get { return txtTitle.Foreground; }
+            set { txtTitle.Foreground = value; }
+        }
+
         /// <summary>True when the last click came from the check box (toggle), false for the picture (select only this).</summary>
         public bool IsSelectByCheckBox { get; private set; }
 

@@ -604,7 +604,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             // never submitted.
             if (this.cbxIsModifyTime.IsChecked == true)
                 //依赖于父级，是否全部同步
-                VisualHelper.SetSubmitControls(this, ((CheckBox)sender).Visibility == Visibility.Visible && VisualHelper.IsParentSubmit(this));
+                VisualHelper.SetSubmitControls<ElementBase>(this, ((CheckBox)sender).Visibility == Visibility.Visible && VisualHelper.IsParentSubmit(this, false));
             else
                 this.IsSubmit = false;
         }

@@ -1098,7 +1098,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                 {
                     // An element counts for submit only when it is visible, or is a tab or kbps
                     // element, and its parent also submits.
-                    VisualHelper.SetSubmitControls(this, this.IsVisiblility() && VisualHelper.IsParentSubmit((FrameworkElement)sender));
+                    VisualHelper.SetSubmitControls<ElementBase>(this, this.IsVisiblility() && VisualHelper.IsParentSubmit((FrameworkElement)sender, false));
                 }
             }
         }
@@ -1411,7 +1411,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             // refresh keeps it.
             if (this.IsSubmit == null) //避免第二次进入승인画面的情况下还会提交的情况
             {
-                VisualHelper.SetSubmitControls(this, this.IsVisiblility() && VisualHelper.IsParentSubmit(this));
+                VisualHelper.SetSubmitControls<ElementBase>(this, this.IsVisiblility() && VisualHelper.IsParentSubmit(this, false));
             }
 
             // On the picture adjust page the element is shown or hidden first, so Display runs on

@@ -492,7 +492,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 			// Only the user name and host address fields affect whether submit is enabled.
 			if (this.CgiReq.CompareTo(CgiReqT.UserName) == 0 || this.CgiReq.CompareTo(CgiReqT.Host_addr) == 0)
 			{
-				this.SetSubmitControls(this.IsVisiblility() && this.IsParentSubmit());
+				VisualHelper.SetSubmitControls<ElementBase>(this, this.IsVisiblility() && VisualHelper.IsParentSubmit(this, false));
 			}
 		}
 
