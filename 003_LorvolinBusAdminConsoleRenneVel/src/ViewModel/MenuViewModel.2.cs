@@ -62,4 +62,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
     }
+
+    /// <summary>
+    /// The main window's menu (set in the constructor, EnlargeThumbnailViewModel.2.cs); the window
+    /// binds the menu tree and the setting frame's page to it.
+    /// </summary>
+    public partial class EnlargeThumbnailViewModel
+    {
+        public MenuViewModel MenuViewModel { get; set; }
+    }
 }
