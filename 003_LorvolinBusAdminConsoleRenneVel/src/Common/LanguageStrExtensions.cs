@@ -1,0 +1,14 @@
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
+{
+    /// <summary>
+    /// Extension form of CommonFunc.GetLanguageStr used on wording ids (JpegStreamChangedBehavior).
+    /// Written for issue 9 from its callers.
+    /// </summary>
+    public static class LanguageStrExtensions
+    {
+        public static string GetLanguageStr(this int lanId)
+        {
+            return CommonFunc.GetLanguageStr(lanId);
+        }
+    }
+}

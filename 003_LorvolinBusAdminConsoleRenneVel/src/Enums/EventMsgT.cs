@@ -1,0 +1,12 @@
+namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
+{
+    /// <summary>
+    /// Items of the RTSP transmission-type list (video, metadata) as JpegStreamChangedBehavior
+    /// compares the selected key with them. Written for issue 9 from its callers.
+    /// </summary>
+    public enum EventMsgT
+    {
+        映像 = 0,
+        メタデータ = 1,
+    }
+}
