@@ -861,7 +861,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 
                 source = new Dictionary<int, string>();
                 List<string> supportInputs = CameraCapabilityInfo.Instance.GetCameraCapability(mac, 
-                    "video_server.audio.audio_input.type");
+                    "video_server.audio.audio_input.type", CapabilityT.CAPABILITY);
                 bool existInputDevices =
                     CameraInfoModelMgr.Instance.GetCameraModelInfo().IsAICamera();
                 if(!existInputDevices && (supportInputs == null || supportInputs.Count <= 0))

@@ -1604,7 +1604,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                         isEnabled = false;
                     }
 
-                    string[] sizes = CommonFunc.DepthMarkerCmInch(mac, isEnabled);
+                    string[] sizes = CommonFunc.DepthMarkerCmInch(mac, isEnabled, null, null);
                     if (cgiReq == CgiReqT.ivmd3d_object1_size)
                     {
                         obj = sizes[0];
