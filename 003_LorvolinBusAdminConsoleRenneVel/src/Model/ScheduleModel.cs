@@ -16,5 +16,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
         public DateTime? EndTime { get; set; }
 
         public bool IsAllDay { get; set; }
+
+        /// <summary>
+        /// Selected schedule function (key: ScheFuncT value) of the Schedule page's function combo
+        /// </summary>
+        public KeyValuePair<int, string>? FuncSelectItem { get; set; }
     }
 }

@@ -4,7 +4,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
-using Lorvolin.Bus.AdminConsole.RenneVel.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

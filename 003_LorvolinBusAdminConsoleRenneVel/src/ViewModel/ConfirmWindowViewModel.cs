@@ -6,7 +6,6 @@ using System.Windows.Documents;
 using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Language;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.ExceptionHelper;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;

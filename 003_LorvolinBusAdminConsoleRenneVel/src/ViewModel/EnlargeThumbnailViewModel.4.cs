@@ -1,34 +1,14 @@
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
-using Lorvolin.Bus.AdminConsole.RenneVel.AuthorityManagement.ViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager.ReqPattern;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager.ReqPattern.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager.ResPattern;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager.ResPattern.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager.ViewOperationCtrl;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager.ViewOperationCtrl.DataSource;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
-using Lorvolin.Bus.AdminConsole.RenneVel.Custom;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommunicationManager.ErrorHandling;
-using Lorvolin.Bus.AdminConsole.RenneVel.Log.Handling;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
-using Lorvolin.Bus.AdminConsole.RenneVel.Model.SubModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.Controller;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.Model;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel.SubViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.Window;
-using CamUtilities.Util;
 using MahApps.Metro;
 using MahApps.Metro.Controls;
 using MahApps.Metro.Controls.Dialogs;
 using Microsoft.DwayneNeed.ComponentModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.Common.ExportData;
-using Lorvolin.Bus.AdminConsole.RenneVel.Custom.EditCell;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.ObjectModel;
@@ -44,10 +24,6 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Media.Animation;
 using Microsoft.Win32;
-using Lorvolin.Bus.AdminConsole.RenneVel.Custom.AdvNwSetting;
-using Lorvolin.Bus.AdminConsole.RenneVel.Common.AdvNwSettingCommon;
-using Lorvolin.Bus.AdminConsole.RenneVel.Custom.InformationSystem;
-using Lorvolin.Bus.AdminConsole.RenneVel.Custom.OverlayDisplay;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 {

@@ -6,12 +6,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.Menu.View;
-using Lorvolin.Bus.AdminConsole.RenneVel.Menu.ViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.Setting.View;
-using Lorvolin.Bus.AdminConsole.RenneVel.Setting.ViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.Util;
 
 using System;
 using System.Collections.Generic;

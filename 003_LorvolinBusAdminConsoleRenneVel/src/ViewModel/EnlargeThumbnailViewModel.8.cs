@@ -3,9 +3,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
-using Lorvolin.Bus.AdminConsole.RenneVel.ModelView;
-using Lorvolin.Bus.AdminConsole.RenneVel.Profile;
-using Lorvolin.Bus.AdminConsole.RenneVel.Resources;
 using System;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel

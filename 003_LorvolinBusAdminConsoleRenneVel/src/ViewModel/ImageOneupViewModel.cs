@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Media.Imaging;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.Language;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 {

@@ -1,11 +1,7 @@
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.CustomEvents;
-using Lorvolin.Bus.AdminConsole.RenneVel.CustomEvents.EventArgs;
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Lang;
-using Lorvolin.Bus.AdminConsole.RenneVel.View.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Linq;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.ipropsapilib;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel

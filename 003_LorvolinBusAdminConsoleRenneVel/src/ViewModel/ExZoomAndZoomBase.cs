@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+using Lorvolin.Bus.AdminConsole.RenneVel.Model;
+
+namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
+{
+    /// <summary>
+    /// Common part of the zoom/focus pages (ZoomOrFocus, ExZoomOrFocus): the card texts, the area display
+    /// switch, the page's refresh actions and the zoom / focus / pan-tilt commands, which are built as
+    /// ZoomCommandModel (ZoomOrFocusCommandExecuteHelper) and written to the camera with setdata.
+    /// </summary>
+    public abstract class ExZoomAndZoomBase : BaseViewModel
+    {
+        /// <summary>
+        /// setdata parameter of each command model. VZOOM is the camera's zoom value (x100); the others
+        /// carry the model's Value ("up", "down", "reset", "-2", "2", "0", "near", "far").
+        /// </summary>
+        private static readonly Dictionary<Type, string> ZoomCommandParamDic = new Dictionary<Type, string>()
+        {
+            { typeof(ZoomExecuteSetVZoomCommandModel), "VZOOM" },
+            { typeof(ZoomClickSetVZoomCommandModel), "zoom" },
+            { typeof(ZoomLongPressSetVZoomCommandModel), "zoom_speed" },
+            { typeof(ExZoomClickSetZoomCommandModel), "exzoom" },
+            { typeof(ExZoomLongPressSetExZoomCommandModel), "exzoom_speed" },
+            { typeof(ClickBackFocusCommandModel), "focus" },
+            { typeof(LongPressBackFocusCommandModel), "focus_speed" },
+            { typeof(ResetSetAbfAreaCommandModel), "abf_area" },
+            { typeof(ExecuteBackFocusCommandModel), "abf" },
+            { typeof(ExecuteSetAbfAreaCommandModel), "abf_area" },
+        };
+
+        protected ExZoomAndZoomBase(EnlargeThumbnailViewModel enlargeThumbnailViewModel, Action<string, bool> setUpdateInfo)
+            : base(enlargeThumbnailViewModel, setUpdateInfo)
+        {
+        }
+
+        #region Property
+        /// <summary>
+        /// Actions the page registers for a refresh type (slider enabled, area toggle, area size)
+        /// </summary>
+        public Dictionary<ZoomFocusRefreshTypeT, Action<bool>> ZoomFocusRefreshActionDic { get; } = new Dictionary<ZoomFocusRefreshTypeT, Action<bool>>();
+
+        private string cardFstHeaderTitle;
+        public string CardFstHeaderTitle
+        {
+            get { return cardFstHeaderTitle; }
+            set
+            {
+                cardFstHeaderTitle = value;
+                OnPropertyChanged("CardFstHeaderTitle");
+            }
+        }
+
+        private string settingItemFstLabel;
+        public string SettingItemFstLabel
+        {
+            get { return settingItemFstLabel; }
+            set
+            {
+                settingItemFstLabel = value;
+                OnPropertyChanged("SettingItemFstLabel");
+            }
+        }
+
+        private string settingItemFstTip;
+        public string SettingItemFstTip
+        {
+            get { return settingItemFstTip; }
+            set
+            {
+                settingItemFstTip = value;
+                OnPropertyChanged("SettingItemFstTip");
+            }
+        }
+
+        private bool isAreaShow;
+        /// <summary>
+        /// Area display switch; the zoom rectangle shows only while it is off
+        /// </summary>
+        public bool IsAreaShow
+        {
+            get { return isAreaShow; }
+            set
+            {
+                isAreaShow = value;
+                SetZoomRectVisibility(value);
+                OnPropertyChanged("IsAreaShow");
+            }
+        }
+
+        /// <summary>
+        /// Zoom / focus button command; the parameter is a ZoomFocusProcessTypeT (or its name)
+        /// </summary>
+        public DelegateCommand ZoomFocusCommand { get; set; }
+
+        /// <summary>
+        /// Area display toggle command; the parameter is the toggle state
+        /// </summary>
+        public DelegateCommand AreaShowCommand { get; set; }
+        #endregion
+
+        #region Abstract
+        public abstract void SetZoomRectVisibility(bool isAreaShow);
+
+        public abstract void NotifyExecuteByProcessType(ZoomFocusProcessTypeT param);
+
+        public abstract void SetPanTiltLongPressStatus(bool isLongPressStatus);
+
+        public abstract int GetTiltValue();
+
+        public abstract int GetPanValue();
+
+        public abstract void CloseDrawGraphicsByCloseArearShow();
+        #endregion
+
+        public override void InitCommandByPage()
+        {
+            ZoomFocusCommand = new DelegateCommand(ZoomFocusCommandExecute);
+            AreaShowCommand = new DelegateCommand(AreaShowCommandExecute);
+        }
+
+        /// <summary>
+        /// Runs the page's action registered for the refresh type
+        /// </summary>
+        public void RefreshZoomFocus(ZoomFocusRefreshTypeT type, bool value)
+        {
+            if (ZoomFocusRefreshActionDic.ContainsKey(type))
+            {
+                ZoomFocusRefreshActionDic[type](value);
+            }
+        }
+
+        /// <summary>
+        /// Builds the command model of the process type from the values and sends it to the camera
+        /// </summary>
+        /// <returns>HTTP result code ("200" when sent), null when nothing was sent</returns>
+        public string NotifyExecute(ZoomFocusProcessTypeT processType, params object[] values)
+        {
+            string httpRes = null;
+            try
+            {
+                ZoomCommandModel model = ZoomOrFocusCommandExecuteHelper.CreateFocusModel(processType, ToValueTypes(processType, values));
+                Dictionary<string, string> postData = GetZoomCommandPostData(model);
+                if (postData != null)
+                {
+                    httpRes = HttpHelper.HttpPost(GetMacAddress(), "setdata", postData)[0];
+                }
+                if (model is PanAndTiltModel panAndTilt)
+                {
+                    panAndTilt.AfterAction?.Invoke();
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.WriteLog(ex, string.Empty);
+            }
+            return httpRes;
+        }
+
+        /// <summary>
+        /// After a pan/tilt step: the area display and zoom rectangle follow the switch again
+        /// </summary>
+        protected void AddPanAndTiltAction()
+        {
+            SetZoomRectVisibility(IsAreaShow);
+        }
+
+        /// <summary>
+        /// setdata parameters of a command model (null for none)
+        /// </summary>
+        public static Dictionary<string, string> GetZoomCommandPostData(ZoomCommandModel model)
+        {
+            if (model == null)
+            {
+                return null;
+            }
+            var postData = new Dictionary<string, string>();
+            if (model is PanAndTiltModel panAndTilt)
+            {
+                postData.Add("pan", panAndTilt.PanValue.ToString(CultureInfo.InvariantCulture));
+                postData.Add("tilt", panAndTilt.TiltValue.ToString(CultureInfo.InvariantCulture));
+                return postData;
+            }
+            if (!ZoomCommandParamDic.TryGetValue(model.GetType(), out string param))
+            {
+                return null;
+            }
+            string value = model.Value;
+            if (model is ZoomExecuteSetVZoomCommandModel)
+            {
+                // The page holds the zoom as a multiple (2.3); the camera's VZOOM is that value x100.
+                value = ((int)Math.Round(double.Parse(model.Value, CultureInfo.InvariantCulture) * 100, MidpointRounding.AwayFromZero)).ToString(CultureInfo.InvariantCulture);
+            }
+            else if (model is ExecuteSetAbfAreaCommandModel abfArea)
+            {
+                value = string.Join(",", abfArea.Area);
+            }
+            else if (model is ResetSetAbfAreaCommandModel)
+            {
+                value = "reset";
+            }
+            else if (model is ExecuteBackFocusCommandModel)
+            {
+                value = "execute";
+            }
+            postData.Add(param, value);
+            return postData;
+        }
+
+        /// <summary>
+        /// Converts the caller's values to the types the process type's attribute names (a double zoom
+        /// value to the model's string)
+        /// </summary>
+        private static object[] ToValueTypes(ZoomFocusProcessTypeT processType, object[] values)
+        {
+            if (values == null || values.Length == 0)
+            {
+                return values;
+            }
+            var attrDic = DescriptionHelper.GetEnumFiledDescription<ZoomFocusProcessTypeT, ZoomFocusProcessTypeAttribute>();
+            if (attrDic == null || !attrDic.ContainsKey(processType) || attrDic[processType].ValuesTypeList == null)
+            {
+                return values;
+            }
+            List<Type> types = attrDic[processType].ValuesTypeList;
+            object[] result = (object[])values.Clone();
+            for (int i = 0; i < result.Length && i < types.Count; i++)
+            {
+                if (result[i] != null && types[i] == typeof(string) && !(result[i] is string))
+                {
+                    result[i] = Convert.ToString(result[i], CultureInfo.InvariantCulture);
+                }
+            }
+            return result;
+        }
+
+        private void ZoomFocusCommandExecute(object param)
+        {
+            if (param is ZoomFocusProcessTypeT processType)
+            {
+                NotifyExecuteByProcessType(processType);
+            }
+            else if (param != null && Enum.TryParse(param.ToString(), out ZoomFocusProcessTypeT parsed))
+            {
+                NotifyExecuteByProcessType(parsed);
+            }
+        }
+
+        private void AreaShowCommandExecute(object param)
+        {
+            bool isShow = param is bool b && b;
+            IsAreaShow = isShow;
+            RefreshZoomFocus(ZoomFocusRefreshTypeT.ToggleCheckedChanged, isShow);
+            if (!isShow)
+            {
+                CloseDrawGraphicsByCloseArearShow();
+            }
+        }
+    }
+}
