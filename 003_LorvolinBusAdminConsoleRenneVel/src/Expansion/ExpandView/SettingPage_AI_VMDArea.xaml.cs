@@ -1,5 +1,4 @@
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
-using Lorvolin.Bus.AdminConsole.RenneVel.Resource.Language;
 using System;
 using System.Windows.Controls;
 

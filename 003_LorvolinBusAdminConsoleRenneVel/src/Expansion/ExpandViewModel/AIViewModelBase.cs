@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
-using AcWpfControl.WpfControl;
-using Lorvolin.Bus.AdminConsole.RenneVel.AuthorityGroup;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
@@ -12,7 +10,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
-using Lorvolin.Bus.AdminConsole.RenneVel.Language;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel

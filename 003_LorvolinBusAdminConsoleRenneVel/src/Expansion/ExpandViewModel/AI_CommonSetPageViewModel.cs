@@ -8,7 +8,6 @@
   using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
   using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
   using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
-  using Lorvolin.Bus.AdminConsole.RenneVel.Window;
 
   namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
   {

@@ -1,10 +1,7 @@
-using Lorvolin.Bus.AdminConsole.RenneVel.Helpers;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandModel.HandleData;
 using System;
 using System.Windows;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandModel.Vca;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {

@@ -16,12 +16,10 @@ using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Views;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandXML;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {

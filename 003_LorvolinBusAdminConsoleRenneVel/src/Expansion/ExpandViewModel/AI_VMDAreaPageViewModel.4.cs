@@ -8,15 +8,11 @@ using MahApps.Metro.Controls;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
-using Lorvolin.Bus.AdminConsole.RenneVel.Dialogs;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.Extensions;
 using Lorvolin.Bus.AdminConsole.RenneVel.Models;
-using Lorvolin.Bus.AdminConsole.RenneVel.Properties;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel

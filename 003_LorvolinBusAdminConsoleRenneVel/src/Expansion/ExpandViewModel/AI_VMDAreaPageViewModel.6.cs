@@ -11,7 +11,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 

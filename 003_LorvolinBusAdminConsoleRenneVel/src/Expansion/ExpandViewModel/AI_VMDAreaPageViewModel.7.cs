@@ -1,15 +1,10 @@
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommonStatic;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandResource;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandUtil.ExpandControl.ExpandTabControl.ExpandTabControl;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandUtil.ExpandCustomComponent;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandWindow.ExpandWindow.PageCommand;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandModels;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.View;
 using System;
@@ -16,8 +15,6 @@ using System.Windows.Controls;
 using MahApps.Metro.Controls;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.AppText;
-using Lorvolin.Bus.AdminConsole.RenneVel.CommonControl;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {

@@ -4,7 +4,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.SettingItemConfigModule;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using System;
 using System.Collections.Generic;

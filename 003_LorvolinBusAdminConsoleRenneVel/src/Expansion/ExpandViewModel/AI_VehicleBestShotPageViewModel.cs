@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.Language;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel

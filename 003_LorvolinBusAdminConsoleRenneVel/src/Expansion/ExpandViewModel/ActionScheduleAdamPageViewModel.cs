@@ -6,10 +6,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.Model;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Global;
-using Lorvolin.Bus.AdminConsole.RenneVel.Resource.Language;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel

@@ -7,7 +7,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Extentions;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 

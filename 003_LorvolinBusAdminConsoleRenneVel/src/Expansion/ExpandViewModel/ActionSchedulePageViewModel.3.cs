@@ -6,8 +6,6 @@ using System.Windows.Threading;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Message;
-using Lorvolin.Bus.AdminConsole.RenneVel.Popup;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel

@@ -2,10 +2,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Extensions;
-using Lorvolin.Bus.AdminConsole.RenneVel.Log;
-using Lorvolin.Bus.AdminConsole.RenneVel.MVVM;
-using Lorvolin.Bus.AdminConsole.RenneVel.Utility;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using System.Collections.Generic;
 

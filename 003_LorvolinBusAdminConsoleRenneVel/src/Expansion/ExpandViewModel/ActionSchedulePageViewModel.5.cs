@@ -2,7 +2,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 using Lorvolin.Bus.AdminConsole.RenneVel.View;
-using Lorvolin.Bus.AdminConsole.RenneVel.View.Expansion.AdminDetailViews;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using System;
 using System.Windows;
@@ -12,7 +11,6 @@ using System.Linq;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using System.Collections.Generic;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.RepositoryProvider;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {

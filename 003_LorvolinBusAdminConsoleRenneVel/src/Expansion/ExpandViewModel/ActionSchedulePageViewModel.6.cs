@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Windows;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
-using Lorvolin.Bus.AdminConsole.RenneVel.Device;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.LanguageHelper;
-using Lorvolin.Bus.AdminConsole.RenneVel.ModalDialog;
-using Picture;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {

@@ -1,5 +1,3 @@
-using Lorvolin.Bus.AdminConsole.RenneVel.CameraPostRest;
-using Lorvolin.Bus.AdminConsole.RenneVel.CameraPostRest.Classes;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
@@ -16,8 +14,6 @@ using System.Windows;
 using System.Windows.Input;
 using static Lorvolin.Bus.AdminConsole.RenneVel.Common.CommonFunc;
 using static Lorvolin.Bus.AdminConsole.RenneVel.Data.CommonResource;
-using static Lorvolin.Bus.AdminConsole.RenneVel.Data.ConstInfo;
-using static Lorvolin.Bus.AdminConsole.RenneVel.Enums.CommonValue;
 using static Lorvolin.Bus.AdminConsole.RenneVel.Model.CameraInfoModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
