@@ -1,5 +1,6 @@
 using MahApps.Metro.Controls;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using System;
 using System.Windows;

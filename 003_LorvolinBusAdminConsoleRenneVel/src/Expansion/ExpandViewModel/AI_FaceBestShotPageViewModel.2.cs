@@ -13,6 +13,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView;
+using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Xml;

@@ -10,6 +10,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
+using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;

@@ -12,6 +12,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
+using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
