@@ -360,4 +360,23 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         public const int KEY_62823 = LanConsts.Alarm_SNMP_Tip;
         public const int KEY_62824 = LanConsts.Alarm_ToSNMPSetting;
     }
+
+    /// <summary>
+    /// Text ids named by their number (LAN_ID_nnnnn = nnnnn); each points at its LanConsts id.
+    /// </summary>
+    public static class CommonConst
+    {
+        public const int LAN_ID_60602 = LanConsts.Common_Popup_Msg_IsNeedDeleteWarning;
+        public const int LAN_ID_62195 = LanConsts.ImageQuality_Popup_ImageModeChanged;
+    }
+
+    /// <summary>
+    /// Message window title ids named by their number (Message_Text_nnnnn = nnnnn).
+    /// </summary>
+    public static class LanResources
+    {
+        public const int Message_Text_60537 = LanConsts.Common_Popup_Confirm;
+        public const int Message_Text_60538 = LanConsts.Common_Popup_Error;
+        public const int Message_Text_60543 = LanConsts.Common_Popup_Warning;
+    }
 }
