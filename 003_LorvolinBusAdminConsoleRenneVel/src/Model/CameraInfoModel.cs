@@ -44,6 +44,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
             CameraChannelNo = (CameraChannelNoT)info.CameraChannelNo;
             m_SelectChannelNoByUser = CameraChannelNo;
             CameraTitle = info.CameraTitle;
+            DestinationArea = (DestinationT)info.DestinationArea;
             Version = info.Version;
             OptionDataClass = info.OptionDataClass ?? new OptionDataClass();
             ProSettingDataXml = settingData;
@@ -87,6 +88,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
         public CameraModel CameraModel { get; private set; }
         public CameraChannelNoT CameraChannelNo { get; private set; }
         public string CameraTitle { get; private set; }
+        public DestinationT DestinationArea { get; private set; }
         public string Version { get; private set; }
         public OptionDataClass OptionDataClass { get; private set; }
         public GarsaVikSettingData ProSettingDataXml { get; private set; }

@@ -36,6 +36,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
         public string CameraTitle { get; set; }
 
         /// <summary>
+        /// 仕向け(DestinationT)
+        /// </summary>
+        public int DestinationArea { get; set; }
+
+        /// <summary>
         /// ファームウェアバージョン
         /// </summary>
         public string Version { get; set; }

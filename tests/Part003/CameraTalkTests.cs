@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using CameraStandIn;
+using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.Data;
+using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// 003's camera read and write path (Common/HttpHelper, Data/CameraInfo) against the camera
+    /// stand-in on 127.0.0.1.
+    /// </summary>
+    public class CameraTalkTests : IDisposable
+    {
+        private readonly CameraServer m_Camera;
+        private const string Mac = CoreTablesTests.CurrentMac;
+
+        public CameraTalkTests()
+        {
+            m_Camera = new CameraServer(CameraServer.FreePort(), "admin", "pass");
+            m_Camera.Parameters["Audio"] = "inout";
+            m_Camera.Parameters["Alm_rec_time"] = "30";
+            m_Camera.Applications.Add(new AdamApplication { FuncId = "278", InstallId = "1A2B", AppName = "FaceBestshot" });
+            m_Camera.Start();
+            CoreTablesTests.UseCurrentCamera(CameraTypeT.AI_X_Camera, m_Camera.Port);
+        }
+
+        public void Dispose()
+        {
+            m_Camera.Dispose();
+        }
+
+        [Fact]
+        public void ReadsAParameterSet()
+        {
+            object[] result = HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Audio, CgiReqT.Alm_rec_time });
+
+            Assert.Equal(new object[] { false, "", "200" }, result);
+            Assert.Equal("inout", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Audio));
+            Assert.Equal("30", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Alm_rec_time));
+        }
+
+        [Fact]
+        public void WritesAndReadsBack()
+        {
+            // The form every caller uses: no Randomnum of its own.
+            string[] reply = HttpHelper.HttpPost(Mac, "setdata", new Dictionary<string, string> { { "Audio", "off" } });
+            Assert.Equal("200", reply[0]);
+            HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Audio });
+            Assert.Equal("off", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Audio));
+
+            // The parameter table's way: SetParam through the SetParamStr CGI.
+            Assert.Equal("200", HttpHelper.SendCgiCommand(Mac, new Dictionary<object, string> { { CgiReqT.Audio, "in" } }));
+            HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Audio });
+            Assert.Equal("in", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Audio));
+        }
+
+        [Fact]
+        public void PasswordsGoEncrypted()
+        {
+            Assert.Equal("200", HttpHelper.HttpPost(Mac, "setdata", new Dictionary<string, string> { { "Inpassword", "secret" } })[0]);
+
+            string sent = m_Camera.Parameters["Inpassword"];
+            Assert.NotEqual("secret", sent);
+            Assert.Matches("^[0-9a-f]{64}$", sent);
+        }
+
+        [Fact]
+        public void ReadsCapabilityAndValueRange()
+        {
+            m_Camera.Capability["SDCARD"] = "1";
+            m_Camera.ValueRange["bright"] = "0-255";
+
+            Dictionary<string, string> capability = HttpHelper.GetCameraCapability(Mac, string.Empty);
+            Assert.Equal("1", capability["sdcard"]);
+            Assert.Equal("200", capability["responseCode"]);
+            Assert.Equal("0-255", HttpHelper.GetValueRangeOfCGI(Mac)["bright"]);
+        }
+
+        [Fact]
+        public void ReadsTheStillPictureAndResetsTheAlarm()
+        {
+            m_Camera.AlarmActive = true;
+            Image image;
+            KeyValuePair<bool, string> result = HttpHelper.GetStillPicture(Mac, 640, out image);
+            Assert.True(result.Key);
+            Assert.Equal(640, image.Width);
+
+            Assert.Equal("200", HttpHelper.HttpPost(Mac, "alarm_reset", new Dictionary<string, string> { { "Alarm", "clear" } })[0]);
+            Assert.False(m_Camera.AlarmActive);
+        }
+
+        [Fact]
+        public void ReadsTheAdamApplicationList()
+        {
+            Tuple<string, string> list = HttpHelper.GetApplicationInfo(Mac);
+            Assert.Equal("200", list.Item1);
+            Assert.Contains("\"278\"", list.Item2);
+
+            // The camera record learns its installed apps the same way.
+            CameraInfoModelMgr.Instance.GetCameraModelInfo().SetAIAppInfo();
+            Assert.True(CameraInfoModelMgr.Instance.GetCameraModelInfo().IsInstallByFuncId(FunctionIDT.FaceBestshotApp));
+            Assert.Equal(ExtAppNoT.ExtAppNo1, CameraInfoModelMgr.Instance.GetCameraModelInfo().GetExtAppIndexByFuncId(FunctionIDT.FaceBestshotApp));
+        }
+
+        [Fact]
+        public void WrongPasswordAndStoppedCameraReportTheirCode()
+        {
+            m_Camera.Password = "other";
+            object[] result = HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Audio });
+            Assert.Equal(true, result[0]);
+            Assert.Equal("401", result[2]);
+            Assert.Equal("401", HttpHelper.HttpPost(Mac, "setdata", new Dictionary<string, string> { { "Audio", "off" } })[0]);
+            Assert.Equal("inout", m_Camera.Parameters["Audio"]);
+
+            m_Camera.Stop();
+            result = HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Audio });
+            Assert.Equal(true, result[0]);
+            Assert.Equal("500", result[2]);
+        }
+    }
+}
