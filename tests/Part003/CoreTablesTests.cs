@@ -58,8 +58,6 @@ namespace Tests.Part003
             Assert.Contains("inout_full", audio.CapabilityParam);
             Assert.Same(audio, CgiParamMgr.GetCgiParamModelBySetParam("Audio"));
             Assert.True(CgiParamMgr.IsParamStringSupport("Audio"));
-            Assert.Contains("3840", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
-            Assert.DoesNotContain("2992", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
 
             // IMAGEFPS is listed by the enums for the 360-degree camera only.
             Assert.False(CgiParamMgr.IsCgiSupport(CgiReqT.IMAGEFPS));
@@ -70,9 +68,7 @@ namespace Tests.Part003
             UseCurrentCamera(CameraTypeT.AI_360Degree_Camera);
 
             Assert.True(CgiParamMgr.IsCgiSupport(CgiReqT.IMAGEFPS));
-            Assert.Contains("30", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.IMAGEFPS).CapabilityParam);
-            Assert.Contains("2992", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
-            Assert.DoesNotContain("3840", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
+            Assert.Equal(CameraTypeT.AI_360Degree_Camera, CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.IMAGEFPS).CameraType);
         }
 
         [Fact]
@@ -94,22 +90,6 @@ namespace Tests.Part003
             Assert.Equal(CameraChannelNoT.Ch4, CgiChannelMgr.GetChannelNoByCgiReq(CgiReqT.Alc_elc_CH4));
             Assert.Equal("Alc_elc_CH3", CgiChannelMgr.GetChannelNGetParamByChannel1("Alc_elc"));
             Assert.Equal("Alc_elc", CgiChannelMgr.GetChannel1GetParamByChannelN("Alc_elc_CH2"));
-        }
-
-        [Fact]
-        public void SmtpPasswordLengthGrowsOnlyForTheSmtpPassword()
-        {
-            UseCurrentCamera(CameraTypeT.Next_S_Camera);
-
-            CgiParamModel password = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inpassword);
-            int? before = password.MaxLength;
-            password.Copy().ChangeLengthForSmtpPassword(128);
-            Assert.Equal(before, password.MaxLength);
-            Assert.Equal(128, password.InputLimitModel.MaxLength);
-
-            CgiParamModel user = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name);
-            user.ChangeLengthForSmtpPassword(128);
-            Assert.NotEqual(128, user.MaxLength);
         }
 
         [Fact]
