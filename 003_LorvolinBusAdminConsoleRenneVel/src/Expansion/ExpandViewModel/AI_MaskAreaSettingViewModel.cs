@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             else
             {
                 // 更新最新状态
-                UpdateInfoAction.Invoke(CommonFunc.GetErrorMsg(CommonResource.GetHttpStatusCode(httpCode)), false);
+                UpdateInfoAction.Invoke(CommonFunc.GetErrorMsg<HttpStatusCodeT>(CommonResource.GetHttpStatusCode(httpCode)), false);
             }
         }
 

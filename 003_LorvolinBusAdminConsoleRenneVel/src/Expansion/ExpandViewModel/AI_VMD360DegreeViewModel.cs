@@ -1412,7 +1412,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 result = false;
                 this.InitGraphicsByAiVMD();
             }
-            else if (this.GetMacAddress().GetFigureDrawType() == DrawLineTypeT.FigureDrawType_SelectGraphics)
+            else if (DrawGraphicsHelper.GetFigureDrawType(this.GetMacAddress()) == DrawLineTypeT.FigureDrawType_SelectGraphics)
 	        {
                 DrawGraphicsHelper.SelectedGraphics(this.GetMacAddress());
 	        }

@@ -320,7 +320,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 this.HttpRes = ActivationAiVMD();
 
                 // 応答に異常がある場合
-                if (!this.HttpRes.IsResponseCode())
+                if (!HttpHelper.IsResponseCode(this.HttpRes))
                 {
                     // エラー表示
                     this.ResArray[0] = true;
@@ -341,7 +341,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             {
                 // If activation failed, the user sees only the error dialog and none of the page
                 // setup below runs.
-                if (this.HttpRes.IsResponseCode() == false)
+                if (HttpHelper.IsResponseCode(this.HttpRes) == false)
                 {
                     // HTTP通信エラーメッセージ
                     string errMsg = CommonFunc.GetErrorMsg<HttpStatusCodeT>(this.HttpRes);

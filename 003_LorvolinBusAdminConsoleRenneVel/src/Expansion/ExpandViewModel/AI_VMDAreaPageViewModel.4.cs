@@ -414,7 +414,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     delGraphics[TabSelectedIndexAI].Remove(doGraphics);
 
                     var postData = string.Empty;
-                    SetIsLineOverFlg(doGraphics);
+                    SetIsLineOverFlg(doGraphics, null);
                     SaveMovePos(doGraphics);
                     postData = SavePosData(doGraphics);
                     // The position is saved before the area's settings are reset, because the

@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             if (CameraInfoModelMgr.Instance.GetCameraModelInfo().IsNextMultiCamera())
             {
                 // Multi cameras also need the install id request for the current extension app.
-                originalList.Add(this.ExtIdDic[this.GetExtAppIndex()]);
+                originalList.Add(ExtIdDic[this.GetExtAppIndex()]);
             }
 
             return originalList;
@@ -274,7 +274,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             if (ProgressType == ProgressTypeT.ScheduleDelete)
             {
                 // A schedule delete runs only after the user confirms with Yes.
-                return CommonFunc.ShowMessageWindow(EnlargeThumbnailViewModel.EnlargeWindow, new List<object>() { 60602 }) == MessageBoxResult.Yes;
+                return CommonFunc.ShowMessageWindow(EnlargeThumbnailViewModel.EnlargeWindow, new List<object>() { 60602 }, MessageBoxButton.YesNo) == MessageBoxResult.Yes;
             }
 
             return true;
@@ -402,7 +402,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     {
                         // Only the final branch adds installid. dityTemp.Add throws if that key is
                         // already present, unlike the AddOrUpdate calls above.
-                        dityTemp.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.installid).SetParam, CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), this.ExtIdDic[this.GetExtAppIndex()]));
+                        dityTemp.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.installid).SetParam, CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), ExtIdDic[this.GetExtAppIndex()]));
                     }
                     else
                     {

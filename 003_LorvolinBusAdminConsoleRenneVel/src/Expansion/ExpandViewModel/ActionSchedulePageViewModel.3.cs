@@ -47,7 +47,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 // displays error when an error occurs.
                 if (!HttpHelper.IsResponseCode(this.HttpRes))
                 {
-                    UpdateInfoAction(CommonFunc.GetErrorMsg(this.HttpRes), false);
+                    UpdateInfoAction(CommonFunc.GetErrorMsg<HttpStatusCodeT>(this.HttpRes), false);
                     return;
                 }
 

@@ -66,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     {
                         // The reload runs inside the progress window, with GetSelectItemDataDoWork
                         // doing the work and GetSelectItemDataCompleted called when it finishes.
-                        ProgressWindowHelper.ShowProgressWindowOpened(GetSelectItemDataDoWork, GetSelectItemDataCompleted, GetEnlargeThumbnailViewMode(), GetLanguageStr("STRID_GROUPBOX_PLEASE_WAIT"));
+                        ProgressWindowHelper.ShowProgressWindowOpened(GetSelectItemDataDoWork, GetSelectItemDataCompleted, GetEnlargeThumbnailViewMode(), GetLanguageStr(60560));
                     }
                     // Notification is raised after the sub-page and reload are set up, so bindings
                     // see the new selection together with its state.

@@ -728,7 +728,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             {
                 //倍率を掛けて送信値を再計算する
 
-                var setVal = Convert.ToInt32(changedDic[cgiParamModel.SetParam].ToDouble() * CameraInfo.Instance.MultipleCgiDic[cgiParamModel.CgiReq]);
+                var setVal = Convert.ToInt32(CommonFunc.ToDouble(changedDic[cgiParamModel.SetParam]) * CameraInfo.Instance.MultipleCgiDic[cgiParamModel.CgiReq]);
                 changedDic[cgiParamModel.SetParam] = setVal.ToString();
             }
         }

@@ -51,6 +51,28 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             }
         }
 
+        private Dictionary<int, string> deleteInfoSet;
+        /// <summary>
+        /// Delete choices (0: the selected area, 1: all areas).
+        /// </summary>
+        public Dictionary<int, string> DeleteInfoSet
+        {
+            get { return deleteInfoSet; }
+            set
+            {
+                deleteInfoSet = value;
+                OnPropertyChanged("DeleteInfoSet");
+            }
+        }
+
+        /// <summary>
+        /// Colour value (ExpandDrawColorT) of the area that a single delete acts on.
+        /// </summary>
+        public int Int_area
+        {
+            get { return Convert.ToInt32(GetColorByArea(SelectedMaskArea)); }
+        }
+
         /// <summary>
         /// The area that a single delete acts on.
         /// </summary>
@@ -133,6 +155,29 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
         /// </summary>
         public virtual void InitAiVMDData()
         {
+        }
+
+        /// <summary>
+        /// CGI parameters of the figures: one area, or with only areaCount given every area of
+        /// the selected tab.
+        /// </summary>
+        public virtual List<CgiParamModel> GetGraphicsCgiList(DrawAreaT? area, DrawAreaT? areaCount = null)
+        {
+            return ExpandViewModelData.GetGraphicsCgiList(this, TabSelectedIndex < 0 ? 0 : TabSelectedIndex, area, areaCount);
+        }
+
+        /// <summary>
+        /// A figure drawn where the page refuses it: nothing stays selected.
+        /// </summary>
+        public virtual void SelectedErrorGraphics()
+        {
+            SelectedMaskArea = DrawAreaT.DeleteFigureDrawTypeAll;
+            EnlargeThumbnailViewModel vm = GetEnlargeThumbnailViewMode();
+            if (vm != null)
+            {
+                vm.IsSelected = false;
+            }
+            ResetDeleteBtnEnabled();
         }
 
         #endregion
