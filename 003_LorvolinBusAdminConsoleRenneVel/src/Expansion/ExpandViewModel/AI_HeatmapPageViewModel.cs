@@ -14,7 +14,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ControlsForAI;
 using CameraInfo = Lorvolin.Bus.AdminConsole.RenneVel.Data.CameraInfo;
 
 
