@@ -1,5 +1,6 @@
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
+using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 using System;
 using System.Collections.Generic;

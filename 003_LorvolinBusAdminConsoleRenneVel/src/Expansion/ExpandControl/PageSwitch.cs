@@ -926,7 +926,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl
         {
             // Without a "responseCode" entry, the fetch counts as failed and httpCode is left
             // unchanged.
-            cameraData = HttpHelper.GetDataByColumn(GetCgiListByPage(functionID, out extId), mac);
+            cameraData = HttpHelper.GetDataByColumn(GetCgiListByPage(functionID, out extId), mac, null);
             if (cameraData.ContainsKey("responseCode"))
             {
                 httpCode = cameraData["responseCode"].StatusCode;
@@ -1457,7 +1457,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl
         private static void UpdImageMode(string mac, out bool isImageModeExists)
         {
             isImageModeExists = true;
-            Dictionary<string, CameraData> cameraData = HttpHelper.GetDataByColumn(new List<CgiReqT> { CgiReqT.IMG_MODE }, mac);
+            Dictionary<string, CameraData> cameraData = HttpHelper.GetDataByColumn(new List<CgiReqT> { CgiReqT.IMG_MODE }, mac, null);
             // Without a "responseCode" entry, nothing is updated and the image mode is treated as
             // existing.
             if (cameraData.ContainsKey("responseCode"))
