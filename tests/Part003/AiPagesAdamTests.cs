@@ -94,4 +94,62 @@ namespace Tests.Part003
             Assert.Empty(dic);
         }
     }
+
+    /// <summary>
+    /// The heat-map report the heat-map window reads: a "--myboundary" multipart answer whose
+    /// first part is the CSV (its first line holds the period and the time offset) and whose
+    /// second part is the background JPEG (CommonFunc.WriteCsv, used by
+    /// HttpHelper.HttpPostHeatmapCsvAndImage).
+    /// </summary>
+    public class HeatmapReportTests
+    {
+        private static byte[] Multipart(string csv)
+        {
+            int length = System.Text.Encoding.UTF8.GetByteCount(csv);
+            return System.Text.Encoding.UTF8.GetBytes("--myboundary\r\nContent-Type: text/csv\r\nContent-Length: " + length + "\r\n\r\n" + csv
+                + "\r\n--myboundary\r\nContent-Type: image/jpeg\r\nContent-Length: 2\r\n\r\nJJ\r\n--myboundary--\r\n");
+        }
+
+        [Fact]
+        public void CsvIsNamedByItsShiftedPeriodAndKeptUnlessReloaded()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "heatmap-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            try
+            {
+                // Start 2024-01-01 00:00, end 01:00, offset +09:30.
+                string csv = "20240101,0000,20240101,0100,UTC,  +09:30\r\n1,2,3\r\n";
+                byte[] body = Multipart(csv);
+                string path = System.IO.Path.Combine(dir, "hm_{0}_{1}.csv");
+                string period = string.Empty, key = string.Empty;
+                int index = 0;
+
+                int ret = CommonFunc.WriteCsv(body, ref path, ref period, ref index, ref key, false);
+
+                Assert.Equal(0, ret);
+                Assert.Equal(System.IO.Path.Combine(dir, "hm_202401010930_202401011030.csv"), path);
+                Assert.Equal("2024/01/01 09:30 - 2024/01/01 10:30", period);
+                Assert.Equal(csv, System.IO.File.ReadAllText(path));
+
+                string again = System.IO.Path.Combine(dir, "hm_{0}_{1}.csv");
+                Assert.Equal(1, CommonFunc.WriteCsv(body, ref again, ref period, ref index, ref key, false));
+                again = System.IO.Path.Combine(dir, "hm_{0}_{1}.csv");
+                Assert.Equal(0, CommonFunc.WriteCsv(body, ref again, ref period, ref index, ref key, true));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void AnAnswerWithoutTheBoundaryIsRefused()
+        {
+            string path = "unused_{0}_{1}.csv", period = string.Empty, key = string.Empty;
+            int index = 0;
+
+            Assert.Equal(-1, CommonFunc.WriteCsv(System.Text.Encoding.UTF8.GetBytes("{\"error\":1}\r\n"), ref path, ref period, ref index, ref key, false));
+            Assert.Equal("unused_{0}_{1}.csv", path);
+        }
+    }
 }

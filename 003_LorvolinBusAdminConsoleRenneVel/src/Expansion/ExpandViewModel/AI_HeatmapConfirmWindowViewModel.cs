@@ -67,7 +67,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel
         public string HttpResult { get; private set; }
 
         /// <summary>
-        /// Where the CSV and the JPEG of the camera are kept.
+        /// Where the CSV and the JPEG of the camera are kept. Before a fetch the CSV path holds
+        /// {0} and {1} for the start and end stamp (yyyyMMddHHmm) of the report; the fetch fills
+        /// them in.
         /// </summary>
         public string CsvFilePath { get; private set; }
         public string JpgFilePath { get; private set; }
@@ -87,13 +89,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel
             TimePeriod = string.Empty;
             HttpResult = string.Empty;
             string mac = GetMacAddress() ?? string.Empty;
-            CsvFilePath = Path.Combine(SharedInstance.AppDataPath, "Heatmap_" + mac + ".csv");
+            CsvFilePath = Path.Combine(SharedInstance.AppDataPath, "Heatmap_" + mac + "_{0}_{1}.csv");
             JpgFilePath = Path.Combine(SharedInstance.AppDataPath, "Heatmap_" + mac + ".jpg");
         }
 
         /// <summary>
-        /// Asks the heat-map application for its map and writes the CSV and the JPEG; isLoad is
-        /// passed on to the writer (true: a CSV already on disk is kept).
+        /// Asks the heat-map application for its map and writes the CSV and the JPEG; with isLoad
+        /// a CSV of the same period already on disk is written again, without it kept.
         /// </summary>
         public void GetCSVAndJPGInfo(bool isLoad)
         {
