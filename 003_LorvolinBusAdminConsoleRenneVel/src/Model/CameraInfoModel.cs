@@ -86,7 +86,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
         }
 
         public CameraModel CameraModel { get; private set; }
-        public CameraChannelNoT CameraChannelNo { get; private set; }
+        public CameraChannelNoT CameraChannelNo { get; set; }
         public string CameraTitle { get; private set; }
         public DestinationT DestinationArea { get; private set; }
         public string Version { get; private set; }

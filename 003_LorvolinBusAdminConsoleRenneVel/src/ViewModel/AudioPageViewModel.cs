@@ -192,7 +192,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
         public override void LoadedProcessByPage(dynamic obj)
         {
-            base.LoadedProcessByPage(obj);
+            base.LoadedProcessByPage((object)obj);
             SetPageEnable();
         }
 

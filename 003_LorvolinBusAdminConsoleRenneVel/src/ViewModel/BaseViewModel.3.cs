@@ -117,7 +117,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 // GetAllViewMode returns. The AI detection setting is reset for those view models
                 // only.
                 Type type = ((RoutedEventArgs)obj).OriginalSource.GetType();
-                DrawGraphicsHelper.SetAiDetection(GetMacAddress(), null, GetEnlargeThumbnailViewMode().GetAllViewMode(type));
+                DrawGraphicsHelper.SetAiDetection(GetMacAddress(), null, GetEnlargeThumbnailViewMode().GetAllViewMode(type), true);
             }
         }
 

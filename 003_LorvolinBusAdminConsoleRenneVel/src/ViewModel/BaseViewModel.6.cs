@@ -381,7 +381,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     foreach (var key in setTabControlItemErrorMsg.Keys)
                     {
                         // plus for java logic
-                        errMsgList.Add((int)(key.Value.GetTabIndexByLanId() + 1));
+                        errMsgList.Add((int)(CommonFunc.GetTabIndexByLanId(key.Value) + 1));
                     }
                     errMsgList.Sort();
                     TabControlErrorVisibilityList[i] = Visibility.Visible;
@@ -526,7 +526,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 //after alarm notify setting finish need restart ps
                 if (OutputParams is not null && Convert.ToBoolean(OutputParams[0]))
                 {
-                    GetEnlargeThumbnailViewMode().PsAPIRestart(true);
+                    GetEnlargeThumbnailViewMode().PsAPIRestart(true, null);
                 }
 
                 // Without a completed result, the message in ResArray[1] is shown as an error and
@@ -662,7 +662,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 //データ取得
                 if (ResArray is not null && Convert.ToBoolean(ResArray[0]))
                 {
-                    if (GetEnlargeThumbnailViewMode().MenuViewModel.MenuSelectSubItem.PageUrlType.IsExpandApp())
+                    if (CommonFunc.IsExpandApp(GetEnlargeThumbnailViewMode().MenuViewModel.MenuSelectSubItem.PageUrlType))
                     {
                         CommonFunc.ShowMessageOnlyOKWindow(GetEnlargeThumbnailViewMode().EnlargeWindow, new List<object>() { Convert.ToString(ResArray[1]) }, MessageIconT.Info);
                     }

@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
+using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
@@ -61,6 +64,133 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             for (int i = start; i >= 0 && i < start + POINTS_OF_AREA && i < vm.CoordinateList.Count; i++)
             {
                 vm.CoordinateList[i] = new int[vm.CoordinateList[i].Length];
+            }
+        }
+
+        /// <summary>
+        /// Line style of an area: solid while its detection is on, dashed while off
+        /// </summary>
+        public int GetLineStyle(bool? isOn)
+        {
+            return (int)(isOn == true ? DrawLineStyleT.LineType_0 : DrawLineStyleT.LineType_1);
+        }
+
+        /// <summary>
+        /// Stores the area's line style and sets it on the drawing control
+        /// </summary>
+        public void RefreshLineStyle(DrawAreaT area, DrawLineStyleT lineStyle = DrawLineStyleT.LineType_0)
+        {
+            EnlargeThumbnailViewModel vm = EnlargeThumbnailViewModel;
+            if (vm == null)
+            {
+                return;
+            }
+            int index = (int)area - 1;
+            if (vm.LineStyleList != null && index >= 0 && index < vm.LineStyleList.Length)
+            {
+                vm.LineStyleList[index] = lineStyle;
+            }
+            DrawGraphicsHelper.SetLineStyle(GetMacAddress(), area, lineStyle);
+        }
+
+        /// <summary>
+        /// Puts the area's rectangle (the two points from index of the positions the page sends) into the
+        /// four coordinate parameters (upper-left X, Y, bottom-right X, Y) and adds them to the list sent
+        /// to the camera
+        /// </summary>
+        public void SetCgiListFigureDraw(int index, CgiReqT[] cgiReqs, DrawAreaT area, bool isAllPos, ref List<CgiParamModel> cgiParamList)
+        {
+            EnlargeThumbnailViewModel vm = EnlargeThumbnailViewModel;
+            if (vm == null || vm.CoordinateListInit == null || cgiReqs == null || cgiReqs.Length < 4 || index + 1 >= vm.CoordinateListInit.Count)
+            {
+                return;
+            }
+            int[] upLeft = vm.CoordinateListInit[index];
+            int[] bottomRight = vm.CoordinateListInit[index + 1];
+            int[] values = { upLeft[0], upLeft[1], bottomRight[0], bottomRight[1] };
+            for (int i = 0; i < 4; i++)
+            {
+                CgiParamModel model = CgiParamMgr.GetCgiParamModelByIndex(cgiReqs[i]);
+                if (model == null)
+                {
+                    continue;
+                }
+                model.SetValue = values[i].ToString();
+                if (!cgiParamList.Contains(model))
+                {
+                    cgiParamList.Add(model);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Resets the edited and sent positions of an area (all areas for DeleteFigureDrawTypeAll) to zero
+        /// </summary>
+        public void InitAreaXY(EnlargeThumbnailViewModel vm, string pageId, DrawAreaT area)
+        {
+            if (vm == null)
+            {
+                return;
+            }
+            foreach (List<int[]> list in new[] { vm.CoordinateList, vm.CoordinateListInit })
+            {
+                if (list == null)
+                {
+                    continue;
+                }
+                int start = area == DrawAreaT.DeleteFigureDrawTypeAll ? 0 : ((int)area - 1) * POINTS_OF_AREA;
+                int end = area == DrawAreaT.DeleteFigureDrawTypeAll ? list.Count : start + POINTS_OF_AREA;
+                for (int i = System.Math.Max(0, start); i < end && i < list.Count; i++)
+                {
+                    list[i] = new int[list[i].Length];
+                }
+            }
+        }
+
+        /// <summary>
+        /// Drawing data of one area from its points (thumbnail coordinates, converted to the live view's)
+        /// </summary>
+        public DrawGraphicsData EditBoxModelFigureDraw(List<int[]> points, int color, int lineStyle, DrawAreaT area, EnlargeThumbnailViewModel vm, DrawLineTypeT lineType)
+        {
+            var pos = new List<int>();
+            if (points != null)
+            {
+                foreach (int[] point in points)
+                {
+                    pos.Add(vm != null ? vm.VMDAreaThumbToLiveX(point[0]) : point[0]);
+                    pos.Add(vm != null ? vm.VMDAreaThumbToLiveY(point[1]) : point[1]);
+                }
+            }
+            return new DrawGraphicsData()
+            {
+                FigureDrawEnable = DrawFigureEnableT.FigureDrawEnableOn,
+                FigureDrawType = lineType,
+                AreaId = new List<DrawAreaT> { area },
+                Pos = new List<string> { DrawGraphicsHelper.EditPos(pos.ToArray(), lineType) },
+                LineStyle = new List<DrawLineStyleT> { (DrawLineStyleT)lineStyle },
+                LineColor = new List<DrawColorT> { (DrawColorT)color },
+                EnlargeThumbnailViewModel = vm,
+            };
+        }
+
+        /// <summary>
+        /// Draws every area of the page (two points an area) with the line style, or clears them
+        /// </summary>
+        public void AllAreaExecute(string pageId, EnlargeThumbnailViewModel vm, DrawLineStyleT lineStyle, bool isDraw)
+        {
+            if (vm == null || vm.CoordinateListInit == null)
+            {
+                return;
+            }
+            for (int index = 0, area = 1; index + 1 < vm.CoordinateListInit.Count; index += POINTS_OF_AREA, area++)
+            {
+                if (!isDraw)
+                {
+                    DrawGraphicsHelper.DeleteFigureDraw(GetMacAddress(), (DrawAreaT)area);
+                    continue;
+                }
+                var points = new List<int[]> { vm.CoordinateListInit[index], vm.CoordinateListInit[index + 1] };
+                DrawGraphicsHelper.DrawGrapics(GetMacAddress(), EditBoxModelFigureDraw(points, (int)DrawColorT.Color_Blue, (int)lineStyle, (DrawAreaT)area, vm, DrawLineTypeT.FigureDrawType_Rectangle));
             }
         }
     }

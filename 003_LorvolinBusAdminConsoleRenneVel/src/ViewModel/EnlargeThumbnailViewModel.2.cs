@@ -122,7 +122,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
             SetGridToggleButtonVisible();
 
-            InitCommandForEnlargeThumbnail();
+            InitCommandForEnlargeThumbnail(null);
 
             UpdateVisible = Visibility.Hidden;
 

@@ -6,6 +6,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
+using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
 
 using System;
 using System.Collections.Generic;

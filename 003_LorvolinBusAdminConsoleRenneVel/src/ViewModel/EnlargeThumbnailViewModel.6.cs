@@ -150,7 +150,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 // Runs on every exit path, including the early returns for the display limit and
                 // encryption, so the status text is reset and the thumbnail list is rebuilt.
                 this.SetUpdateInfo(CommonFunc.GetLanguageStr(60905));
-                this.RefreshThumbnailViewModel();
+                this.RefreshThumbnailViewModel(false);
             }
             #endregion
         }
@@ -264,7 +264,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
             finally
             {
-                this.RefreshThumbnailViewModel();
+                this.RefreshThumbnailViewModel(false);
                 // Because this runs in finally, the completion text replaces the error text set in
                 // the catch blocks.
                 SetUpdateInfo(CommonFunc.GetLanguageStr(60912));
@@ -374,7 +374,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             if (this.selectedMenuItem.XamlName != this.MenuViewModel.MenuSelectPage)
             {
                 var _nextPageSubItem = this.GetSubItemByType(this.selectedMenuItem.XamlName, this);
-                this.ChangePageProcess(_nextPageSubItem, IsStartUp: true);
+                this.ChangePageProcess(_nextPageSubItem, isChangeFocus: true);
             }
             else
             {
@@ -727,7 +727,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
             // Falls back to the standard H.264 size when the camera returns no value. In the
             // default case, LiveResolution must not be null, or .Value throws.
-            return h264SizeT ?? ImageModeInfoMgrBase.Instance.GetStandardH264Size();
+            return h264SizeT ?? ImageModeInfoMgrBase.Instance.GetStandardH264Size(null);
         }
 
     }

@@ -4,6 +4,7 @@ using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 using System;
@@ -419,7 +420,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
             DrawGraphicsHelper.SetFigureDrawImagePos(GetMacAddress(), DrawAreaT.AreaId1, firstPos);  //changeArea方法中会修改，需要重新赋值
             ///有设置缩略图的情况才能绘制
-            if (DrawGraphicsHelper.GetFigureDrawEnable(MacAddress) == DrawFigureEnableT.FigureDrawEnableOff && !IsDepthUse)
+            if (DrawGraphicsHelper.GetFigureDrawEnable(MacAddress) == DrawFigureAreaEnableT.OnFigureAreaIDEnableOff && !IsDepthUse)
             {
                 return;
             }

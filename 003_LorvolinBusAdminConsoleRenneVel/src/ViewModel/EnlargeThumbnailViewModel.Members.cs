@@ -13,6 +13,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
+using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 {
@@ -1472,6 +1473,32 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         private double titleCardHeight1;
 
         private double titleCardHeight2;
+
+        public AI_CommonSetPageViewModel AI_CommonSetPageViewModel { get; set; }
+        public AI_HeatmapPageViewModel AI_HeatmapPageViewModel { get; set; }
+        public AI_LineCountPageViewModel AI_LineCountPageViewModel { get; set; }
+        public AI_OccupancyDetectionPageViewModel AI_OccupancyDetectionPageViewModel { get; set; }
+        public AI_VMD360DegreeViewModel AI_VMD360DegreeViewModel { get; set; }
+        public AI_VMDAreaPageViewModel AI_VMDAreaPageViewModel { get; set; }
+        public AlarmPageViewModel AlarmPageViewModel { get; set; }
+        public AlarmProtocolNotificationPageViewModel AlarmProtocolNotificationPageViewModel { get; set; }
+        public AudioCorrectionPageViewModel AudioCorrectionPageViewModel { get; set; }
+        public AudioPageViewModel AudioPageViewModel { get; set; }
+        public BasicPageViewModel BasicPageViewModel { get; set; }
+        public DDNSPageViewModel DDNSPageViewModel { get; set; }
+        public DatePageViewModel DatePageViewModel { get; set; }
+        public ExZoomOrFocusPageViewModel ExZoomOrFocusPageViewModel { get; set; }
+        public HttpNotificationPageViewModel HttpNotificationPageViewModel { get; set; }
+        public LensDistortionPageViewModel LensDistortionPageViewModel { get; set; }
+        public MotionDetectionAreaPageViewModel MotionDetectionAreaPageViewModel { get; set; }
+        public OverlayImageViewModel OverlayImageViewModel { get; set; }
+        public PrivacyGuardPageViewModel PrivacyGuardPageViewModel { get; set; }
+        public SMTPPageViewModel SMTPPageViewModel { get; set; }
+        public SNMPPageViewModel SNMPPageViewModel { get; set; }
+        public SceneChangeDetectionAreaPageViewModel SceneChangeDetectionAreaPageViewModel { get; set; }
+        public SchedulePageViewModel SchedulePageViewModel { get; set; }
+        public VIQSPageViewModel VIQSPageViewModel { get; set; }
+        public ZoomOrFocusPageViewModel ZoomOrFocusPageViewModel { get; set; }
 
         /// <summary>
         /// Live stream choices (StreamFlagT values)

@@ -39,6 +39,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         public PictureQualityAdjustmentData GetSaveData()
         {
             var data = new PictureQualityAdjustmentData();
+            data.ImageSaveTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             foreach (CgiReqT cgi in GetCgiReqAllList())
             {
                 data.ImageAdjustData.Add(new KeyValueParamData()
@@ -103,6 +104,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
     /// </summary>
     public class PictureQualityAdjustmentData : XmlDataBase
     {
+        /// <summary>Title of the saved still picture (empty: none)</summary>
+        public string ImageTitle { get; set; }
+
+        /// <summary>Save time of the still picture</summary>
+        public string ImageSaveTime { get; set; }
+
         public List<KeyValueParamData> ImageAdjustData { get; set; } = new List<KeyValueParamData>();
     }
 }
