@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel
     /// special-rule data (IP rule, port range, the controls a rule compares with). Its users
     /// (CgiParam, Behavior, Common, ViewModel) share no namespace but this root one.
     /// </summary>
-    public class InputLimitModel
+    public partial class InputLimitModel
     {
         public CgiReqT CgiID { get; set; }
         public int? MinLength { get; set; }

@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using Lorvolin.Bus.AdminConsole.RenneVel.Control;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
@@ -49,6 +53,102 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         public bool IsAlpha(char c)
         {
             return (c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z');
+        }
+
+        /// <summary>
+        /// Which kind of address the text is, for one rule ("ipv4", "ipv6"...): bIPv64 for an
+        /// IPv4 text under an IPv4 rule, bIPv6 for an IPv6 text under an IPv6 rule.
+        /// </summary>
+        public void IpDetectionV46(string rule, string text, ref bool bIPv64, ref bool bIPv6, ref bool bMulIPv4, ref bool bMulIPv6, ref bool bBroadcastIPv4, ref bool bBroadcastIPv6)
+        {
+            rule = (rule ?? string.Empty).ToLower();
+            text = text ?? string.Empty;
+            bIPv64 = rule.Contains("4") && text.Split('.').Length == 4 && text.Split('.').All(p => p.Length > 0 && p.All(IsNumeric));
+            bIPv6 = rule.Contains("6") && text.Contains(':');
+        }
+
+        /// <summary>
+        /// True when the text is a valid address of the rule's kind; also tells whether it is a
+        /// multicast or broadcast address.
+        /// </summary>
+        public bool IpDetection(string rule, string text, ref bool bIPv64, ref bool bIPv6, ref bool bMulIPv4, ref bool bMulIPv6, ref bool bBroadcastIPv4, ref bool bBroadcastIPv6)
+        {
+            IpDetectionV46(rule, text, ref bIPv64, ref bIPv6, ref bMulIPv4, ref bMulIPv6, ref bBroadcastIPv4, ref bBroadcastIPv6);
+            IPAddress address;
+            if (!IPAddress.TryParse(text ?? string.Empty, out address))
+            {
+                return false;
+            }
+            if (bIPv64 && address.AddressFamily == AddressFamily.InterNetwork)
+            {
+                byte[] bytes = address.GetAddressBytes();
+                if (bytes.Any(b => b > 255) || text.Split('.').Any(p => p.Length > 3))
+                {
+                    return false;
+                }
+                bMulIPv4 = bytes[0] >= 224 && bytes[0] <= 239;
+                bBroadcastIPv4 = bytes.All(b => b == 255);
+                return true;
+            }
+            if (bIPv6 && address.AddressFamily == AddressFamily.InterNetworkV6)
+            {
+                bMulIPv6 = address.IsIPv6Multicast;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// True when the port lies in one of the ranges of the rule ("1-65535|..." or single
+        /// numbers).
+        /// </summary>
+        public bool IntervalDetection(string rangeRule, string port, ref bool bIPv64, ref bool bIPv6, ref bool bMulIPv4, ref bool bMulIPv6)
+        {
+            int value;
+            if (!int.TryParse(port, out value))
+            {
+                return false;
+            }
+            foreach (string range in (rangeRule ?? string.Empty).Split('|'))
+            {
+                string[] ends = range.Split('-');
+                int from, to;
+                if (int.TryParse(ends[0], out from) && int.TryParse(ends[ends.Length - 1], out to) && from <= value && value <= to)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The IPv6 address written out as 8 colon-separated groups in decimal, or "" when the text
+        /// is no IPv6 address.
+        /// </summary>
+        public string ConvertToIPv6(string text)
+        {
+            IPAddress address;
+            if (!IPAddress.TryParse(text ?? string.Empty, out address) || address.AddressFamily != AddressFamily.InterNetworkV6)
+            {
+                return string.Empty;
+            }
+            byte[] bytes = address.GetAddressBytes();
+            return string.Join(":", Enumerable.Range(0, 8).Select(i => (bytes[i * 2] * 256 + bytes[i * 2 + 1]).ToString()));
+        }
+
+        /// <summary>
+        /// A safe password mixes at least two kinds of characters (upper case, lower case, digits,
+        /// symbols).
+        /// </summary>
+        public bool TestPassWordSafe(string text)
+        {
+            text = text ?? string.Empty;
+            int kinds = 0;
+            if (text.Any(char.IsUpper)) kinds++;
+            if (text.Any(char.IsLower)) kinds++;
+            if (text.Any(char.IsDigit)) kinds++;
+            if (text.Any(c => !char.IsLetterOrDigit(c))) kinds++;
+            return kinds >= 2;
         }
 
         private static bool IsAllowed(char c, WordsFlagT flag)

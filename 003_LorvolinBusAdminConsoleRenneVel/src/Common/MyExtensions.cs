@@ -755,9 +755,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                     else if (enumType.Equals(typeof(H264SizeT)))
                     {
                         //图像尺寸特殊处理
-                        if (diccommon.Any(e => e.Value.Value == strCamera && ImageModeInfoMgr.Instance.IsH264SizeEqualsByCgiReq(cgiReq, e.Key)))
+                        if (diccommon.Any(e => e.Value.Value == strCamera && ImageModeInfoMgrBase.Instance.IsH264SizeEqualsByCgiReq(cgiReq, e.Key)))
                         {
-                            int key = diccommon.FirstOrDefault(e => e.Value.Value == strCamera && ImageModeInfoMgr.Instance.IsH264SizeEqualsByCgiReq(cgiReq, e.Key)).Key;
+                            int key = diccommon.FirstOrDefault(e => e.Value.Value == strCamera && ImageModeInfoMgrBase.Instance.IsH264SizeEqualsByCgiReq(cgiReq, e.Key)).Key;
                             retEnum = typeof(T) == typeof(int) ? (T)Convert.ChangeType(key, typeof(T)) : (T)Enum.ToObject(enumType, key);
                         }
                     }
@@ -1431,7 +1431,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             }
             else
             {
-                rstPoint = ImageModeInfoMgr.Instance.GetStandardPointByCamera();
+                rstPoint = ImageModeInfoMgrBase.Instance.GetStandardPointByCamera();
             }
             return rstPoint;
         }

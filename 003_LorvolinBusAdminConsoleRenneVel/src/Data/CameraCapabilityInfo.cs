@@ -327,7 +327,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
         /// <summary>
         /// FrameRate取得
         /// </summary>
-        public string GetFrameRateRange(string mac, StreamFlagT stream, EncodeTypeT encodeType, ImageModeInfoBase info, bool isMax)
+        public string GetFrameRateRange(string mac, StreamFlagT stream, EncodeTypeT encodeType, ImageModeInfoBase info, bool isMax = false)
         {
             string frameRateRange = string.Empty;
 

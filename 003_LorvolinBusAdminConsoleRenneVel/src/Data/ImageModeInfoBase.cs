@@ -89,7 +89,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
         /// <summary>
         /// ImageModeSettingの取得
         /// </summary>
-        public abstract string GetImageModeInfoToStr(object obj);
+        public abstract string GetImageModeInfoToStr(object obj = null);
 
         /// <summary>
         /// 個数チェック/サイズ取得では利用していない

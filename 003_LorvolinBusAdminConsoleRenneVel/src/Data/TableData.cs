@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
         public CgiReqT CgiReq { get; set; }
         public string Value { get; set; }
 
-        public CgiParmData(CgiReqT cgiReq, string value)
+        public CgiParmData(CgiReqT cgiReq, string value = "")
         {
             CgiReq = cgiReq;
             Value = value;
