@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Security;
-using System.Text;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
@@ -219,7 +216,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
 
         #region AI extension apps
         /// <summary>
-        /// Reads the installed extension apps again from the camera (adam.cgi getApplicationList).
+        /// Reads the installed extension apps again from the camera (HttpHelper.GetApplicationInfo,
+        /// adam.cgi getApplicationList).
         /// Returns { http code, installed FunctionIDT list }, or null for a camera kind that no AI
         /// app supports.
         /// </summary>
@@ -232,36 +230,23 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
                 return null;
             }
 
-            string httpCode;
-            m_ExtAppList = ReadApplicationList(out httpCode);
-            return new object[] { httpCode, GetExtAppIdList() };
+            Tuple<string, string> reply = HttpHelper.GetApplicationInfo(MacAddress);
+            m_ExtAppList = ToExtAppList(reply.Item2);
+            return new object[] { reply.Item1, GetExtAppIdList() };
         }
 
         /// <summary>
-        /// GET /cgi-bin/adam.cgi?methodName=getApplicationList; the reply's appList holds one object
-        /// per installed app (funcId, installId, version, channel, remainTrialTime).
+        /// The reply's appList holds one object per installed app (funcId, installId, version,
+        /// channel, remainTrialTime).
         /// </summary>
-        private List<ExtAppData> ReadApplicationList(out string httpCode)
+        private static List<ExtAppData> ToExtAppList(string appList)
         {
             var list = new List<ExtAppData>();
-            httpCode = "200";
-            HttpWebResponse response = null;
             try
             {
-                var request = (HttpWebRequest)WebRequest.Create(NetworkTP + IpAddress + ":" + HttpPort + "/cgi-bin/adam.cgi?methodName=getApplicationList");
-                request.Method = "GET";
-                request.KeepAlive = false;
-                request.Credentials = new NetworkCredential(UserName, Password);
-                response = (HttpWebResponse)request.GetResponse();
-                string text;
-                using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                if (!string.IsNullOrEmpty(appList))
                 {
-                    text = reader.ReadToEnd();
-                }
-                var appList = JObject.Parse(text)["appList"] as JArray;
-                if (appList != null)
-                {
-                    foreach (JObject app in appList.OfType<JObject>())
+                    foreach (JObject app in JArray.Parse(appList).OfType<JObject>())
                     {
                         list.Add(new ExtAppData
                         {
@@ -274,23 +259,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
                     }
                 }
             }
-            catch (WebException ex)
-            {
-                var res = ex.Response as HttpWebResponse;
-                httpCode = res != null ? ((int)res.StatusCode).ToString() : "500";
-                LogHelper.WriteLog(ex, string.Format("HttpCode={0}", httpCode));
-            }
             catch (Exception ex)
             {
-                httpCode = "500";
-                LogHelper.WriteLog(ex, string.Empty);
-            }
-            finally
-            {
-                if (response != null)
-                {
-                    response.Close();
-                }
+                LogHelper.WriteLog(ex, appList);
             }
             return list;
         }
