@@ -3,9 +3,10 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 {
     // Wording-id holders the setting elements (Control/) name. Written for issue 9 from their
-    // callers. Where the id is part of the name (ID_60534, E060534) it is that id; the numbering
-    // of the others is not in the first commit, so they are -1, which GetLanguageStr shows as no
-    // text.
+    // callers. Where the id is part of the name (ID_60534, E060534) it is that id; where LanConsts
+    // has the same text (the elements' error line 60534 Common_CanNotSet, the range check, manual
+    // time setting) it points there; the others are not in the first commit and are -1, which
+    // GetLanguageStr shows as no text.
 
     public enum ID_TEXT
     {
@@ -26,7 +27,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 
     public enum LangAdvExpansionCameraSetting
     {
-        Error_Message = -1,
+        Error_Message = LanConsts.Common_CanNotSet,
         Error_Message2 = -1,
     }
 
@@ -43,7 +44,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 
     public static class WarningMessageIndex
     {
-        public const int ValueRangeOverError = -1;
+        public const int ValueRangeOverError = LanConsts.Common_RangeCheck;
     }
 
     public static class Constant
@@ -57,7 +58,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         {
             public const int LANGUAGE_SI_202 = -1;
             public const int LANGUAGE_PF_REFRESH = -1;
-            public const int LANGUAGE_PF_MANUALSET = -1;
+            public const int LANGUAGE_PF_MANUALSET = LanConsts.DateTimeNTP_ManualSetting;
         }
 
         /// <summary>
