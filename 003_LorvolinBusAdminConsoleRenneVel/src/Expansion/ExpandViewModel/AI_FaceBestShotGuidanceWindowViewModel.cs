@@ -225,6 +225,24 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel
         }
 
         /// <summary>
+        /// Closes the guidance window of this model (the main window is closing).
+        /// </summary>
+        public void DisposeWindow()
+        {
+            if (System.Windows.Application.Current == null)
+            {
+                return;
+            }
+            foreach (System.Windows.Window window in System.Windows.Application.Current.Windows.OfType<System.Windows.Window>().ToList())
+            {
+                if (ReferenceEquals(window.DataContext, this))
+                {
+                    window.Close();
+                }
+            }
+        }
+
+        /// <summary>
         /// Pinhole geometry: a face of FACE_WIDTH_M seen W pixels wide at distance D needs the
         /// focal length W x cell x D / FACE_WIDTH_M. Min and max are the narrowest and widest
         /// image axis (rotation and ratio pick the axes). The face doubles in width over the walk

@@ -20,6 +20,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Xml;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {
+    using Common = Lorvolin.Bus.AdminConsole.RenneVel.Common;
     /// <summary>
     /// AI_FaceBestShot Page VM
     /// </summary>

@@ -9,6 +9,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {
+    using Common = Lorvolin.Bus.AdminConsole.RenneVel.Common;
     public sealed partial class AI_VMDAreaPageViewModel : ViewModel.BaseViewModel
     {
         #region [Mouse click Event]

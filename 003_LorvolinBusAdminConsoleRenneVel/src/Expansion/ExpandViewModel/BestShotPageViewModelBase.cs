@@ -1581,7 +1581,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         list11 = GetMaskDetFlgXYInfo(i - 8);
                     }
                     EnlargeThumbnailViewModel.CoordinateAIVMDList = list11;
-                    InitAreaXY(EnlargeThumbnailViewModel, "AI_OTHER");
+                    InitAreaXY(EnlargeThumbnailViewModel, "AI_OTHER", DrawAreaT.DeleteFigureDrawTypeAll);
                 }
                 DrawAllArea();
             }
