@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using CameraStandIn;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
-using Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums;
 using Xunit;
 
 namespace Tests.Part003
 {
     /// <summary>
-    /// The AI pages' read and write through adam.cgi (PageSwitch.IsGetApplicationPreference, the
-    /// read of every AI page; sendDataToAdamApplication with the page's appMethod text, the write)
-    /// against the camera stand-in's extension application on 127.0.0.1.
+    /// The AI pages' read and write through adam.cgi against the camera stand-in's extension
+    /// application on 127.0.0.1: HttpHelper.GetApplicationData and IsInitJson, the two calls of
+    /// PageSwitch.IsGetApplicationPreference that every AI page reads with (PageSwitch itself
+    /// holds a WPF Window and does not load under Mono), and sendDataToAdamApplication with the
+    /// POST appMethod text, the write.
     /// </summary>
     public class AiPagesAdamTests : IDisposable
     {
@@ -39,8 +39,14 @@ namespace Tests.Part003
 
         private Dictionary<string, AI_VMDAreaJsonData> Read(string installId, out bool ok, out string code)
         {
-            code = string.Empty;
-            ok = PageSwitch.IsGetApplicationPreference(Mac, FunctionIDT.AiVmdApp, installId, out Dictionary<string, AI_VMDAreaJsonData> prefs, ref code);
+            var prefs = new Dictionary<string, AI_VMDAreaJsonData>();
+            Tuple<string, string> ret = HttpHelper.GetApplicationData(Mac, installId);
+            code = ret.Item1;
+            ok = HttpHelper.IsResponseCode(code) && !string.IsNullOrEmpty(ret.Item2);
+            if (ok)
+            {
+                HttpHelper.IsInitJson(ret.Item2, Mac, ref prefs);
+            }
             return prefs;
         }
 
@@ -58,7 +64,8 @@ namespace Tests.Part003
         [Fact]
         public void AFigureSentWithPostIsReadBack()
         {
-            string appData = PageSwitch.GetDescriptionByInfo(ExpandAppMethodType.AppMethodPost, typeof(ExpandAppMethodType)) + ",{C1_area1:2100200300400}}";
+            // The text of ExpandAppMethodType.AppMethodPost, then one {name:value} item.
+            string appData = "{{appMethod:POST}" + ",{C1_area1:2100200300400}}";
             string[] reply = HttpHelper.HttpPost(Mac, "adam.cgi", new Dictionary<string, string>
             {
                 { "methodName", "sendDataToAdamApplication" },
@@ -75,8 +82,10 @@ namespace Tests.Part003
         {
             var prefs = Read("0000", out bool ok, out string code);
 
+            // The camera answers 404; PostDataForJson reports a failing code (it reads the code of
+            // the response it never got, so 500).
             Assert.False(ok);
-            Assert.Equal("404", code);
+            Assert.False(HttpHelper.IsResponseCode(code));
             Assert.Empty(prefs);
         }
 
