@@ -102,13 +102,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         /// True when the port lies in one of the ranges of the rule ("1-65535|..." or single
         /// numbers).
         /// </summary>
-        public bool IntervalDetection(string rangeRule, string port, ref bool bIPv64, ref bool bIPv6, ref bool bMulIPv4, ref bool bMulIPv6)
+        public bool IntervalDetection(string rangeRule, int value, ref bool bIPv64, ref bool bIPv6, ref bool bMulIPv4, ref bool bMulIPv6)
         {
-            int value;
-            if (!int.TryParse(port, out value))
-            {
-                return false;
-            }
             foreach (string range in (rangeRule ?? string.Empty).Split('|'))
             {
                 string[] ends = range.Split('-');

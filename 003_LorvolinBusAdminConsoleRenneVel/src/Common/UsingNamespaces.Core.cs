@@ -20,14 +20,6 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Views
 {
 }
 
-namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.Common.ControlMgr
-{
-}
-
-namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.View
-{
-}
-
 namespace AcProtocol.Cgi
 {
 }

@@ -7,9 +7,6 @@ using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.ViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.Common;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.Common.ControlMgr;
-using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.View;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
 {

@@ -114,6 +114,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
             return CameraType == CameraTypeT.Next_Multi_Camera;
         }
 
+        public bool IsHighSCamera()
+        {
+            return CameraType == CameraTypeT.High_S_Camera;
+        }
+
         public bool IsAICamera()
         {
             return CameraType == CameraTypeT.AI_X_Camera;
