@@ -970,7 +970,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             var result = string.Empty;
             try
             {
-                var blackWhite = CameraInfo.Instance.GetCameraDataByCgiReq<BlackWhiteT>(this.MacAddress, this.CgiReq, switchValue: value);
+                var blackWhite = CameraInfo.Instance.GetCameraDataByCgiReq<BlackWhiteT>(this.MacAddress, this.CgiReq, strCamera: value);
                 if (blackWhite.HasValue)
                 {
                     result = CommonFunc.GetLanguageStr(CommonResource.GetEnumAttributeByField(blackWhite.Value).LanId);
