@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         /// <summary>
         /// Resets the edited and sent positions of an area (all areas for DeleteFigureDrawTypeAll) to zero
         /// </summary>
-        public void InitAreaXY(EnlargeThumbnailViewModel vm, string pageId, DrawAreaT area)
+        public void InitAreaXY(EnlargeThumbnailViewModel vm, string pageId, DrawAreaT area = DrawAreaT.DeleteFigureDrawTypeAll)
         {
             if (vm == null)
             {
@@ -192,6 +192,71 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 var points = new List<int[]> { vm.CoordinateListInit[index], vm.CoordinateListInit[index + 1] };
                 DrawGraphicsHelper.DrawGrapics(GetMacAddress(), EditBoxModelFigureDraw(points, (int)DrawColorT.Color_Blue, (int)lineStyle, (DrawAreaT)area, vm, DrawLineTypeT.FigureDrawType_Rectangle));
             }
+        }
+
+        /// <summary>
+        /// Positions of an area as the drawing control holds them (after a move or an edit)
+        /// </summary>
+        public List<int[]> GetPosByAiVMD(DrawAreaT area)
+        {
+            return DrawGraphicsHelper.GetFigureDrawImageEditPos(GetMacAddress(), (int)area);
+        }
+
+        /// <summary>
+        /// Keeps the position of an area the user moved on the drawing control as its edited position
+        /// </summary>
+        public void SaveMovePos(DrawAreaT area)
+        {
+            EnlargeThumbnailViewModel vm = EnlargeThumbnailViewModel;
+            List<int[]> pos = GetPosByAiVMD(area);
+            if (vm == null || vm.CoordinateList == null || pos == null)
+            {
+                return;
+            }
+            int start = ((int)area - 1) * POINTS_OF_AREA;
+            for (int i = 0; i < POINTS_OF_AREA && i < pos.Count && start + i >= 0 && start + i < vm.CoordinateList.Count; i++)
+            {
+                vm.CoordinateList[start + i] = pos[i];
+            }
+        }
+
+        /// <summary>
+        /// Clears the edited and sent positions of every area
+        /// </summary>
+        public void ClearInitDataForAiVMD(EnlargeThumbnailViewModel vm)
+        {
+            InitAreaXY(vm, string.Empty, DrawAreaT.DeleteFigureDrawTypeAll);
+        }
+
+        /// <summary>
+        /// Sets up empty positions (two points for each of the 16 areas) when the page has none yet
+        /// </summary>
+        public void InitDataForAiVMD(EnlargeThumbnailViewModel vm, string pageId)
+        {
+            if (vm == null)
+            {
+                return;
+            }
+            if (vm.CoordinateList == null || vm.CoordinateList.Count == 0)
+            {
+                vm.CoordinateList = new List<int[]>();
+                for (int i = 0; i < 16 * POINTS_OF_AREA; i++)
+                {
+                    vm.CoordinateList.Add(new int[2]);
+                }
+            }
+            if (vm.CoordinateListInit == null || vm.CoordinateListInit.Count != vm.CoordinateList.Count)
+            {
+                SetPageAllPos();
+            }
+        }
+
+        /// <summary>
+        /// Sets the line style of an area on the drawing control when its page opens
+        /// </summary>
+        public void InitLiveControlByArea(DrawLineStyleT lineStyle, DrawAreaT area)
+        {
+            RefreshLineStyle(area, lineStyle);
         }
     }
 }
