@@ -20,7 +20,6 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Xml;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 {
-    using Common = Lorvolin.Bus.AdminConsole.RenneVel.Common;
     /// <summary>
     /// AI_FaceBestShot Page VM
     /// </summary>
