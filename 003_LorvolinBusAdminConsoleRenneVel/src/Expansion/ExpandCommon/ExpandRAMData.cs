@@ -104,7 +104,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon
             }
             catch (Exception ex)
             {
-                RenneVel.Common.LogHelper.WriteLog(ex, "");
+                Common.LogHelper.WriteLog(ex, "");
             }
 
             return cameraDataValue;
@@ -142,7 +142,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandCommon
             }
             catch (Exception ex)
             {
-                RenneVel.Common.LogHelper.WriteLog(ex, "");
+                Common.LogHelper.WriteLog(ex, "");
             }
         }
 
