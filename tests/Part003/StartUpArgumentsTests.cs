@@ -1,33 +1,53 @@
+using System.Linq;
+using CameraStandIn;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Model;
+using Lorvolin.Bus.AdminConsole.RenneVel.Xml;
 using Xunit;
 
 namespace Tests.Part003
 {
     /// <summary>
-    /// The start of the camera configuration tool: its command line becomes the start-up data.
+    /// The start of the camera configuration tool (App): its command line becomes the camera's
+    /// CameraInfoModel, whose installed apps choose the extension menu.
     /// </summary>
     public class StartUpArgumentsTests
     {
         [Fact]
-        public void TheCommandLineBecomesTheStartUpData()
+        public void TheCommandLineBecomesTheCameraInfoModel()
         {
-            string error;
-            GarsaVikConfigurationToolStartUpClass info = StartUpArguments.Parse(
-                new[] { "127.0.0.1", "8081", "https", "admin", "pass", "00:80:45:12:34:56", "AI_X_Camera", "WV-X5550" }, out error);
+            int port = CameraServer.FreePort();
+            using (var camera = new CameraServer(port, "admin", "pass"))
+            {
+                camera.Applications.Add(new AdamApplication { FuncId = "272", InstallId = "1", AppName = "AI-VMD" });
+                camera.Start();
 
-            Assert.Null(error);
-            Assert.Equal("127.0.0.1", info.IpAddress);
-            Assert.Equal(8081, info.HttpPort);
-            Assert.True(info.HttpsState);
-            Assert.Equal("admin", info.UserName);
-            Assert.Equal("pass", info.Password);
-            Assert.Equal("00:80:45:12:34:56", info.MacAddress);
-            Assert.Equal((int)CameraTypeT.AI_X_Camera, info.CameraType);
-            Assert.Equal("WV-X5550", info.CameraModel);
-            Assert.Equal("https://127.0.0.1:8081/onvif/device_service", info.OnvifServiceURI);
-            Assert.Equal("https://127.0.0.1:8081/onvif/ptz_service", info.OnvifPTZServiceURI);
+                // The tool's one camera is the record the other 003 tests use (CameraInfoModelMgr
+                // gives the first one), so the start registers that MAC again.
+                string mac = CoreTablesTests.CurrentMac;
+                string error;
+                GarsaVikConfigurationToolStartUpClass info = StartUpArguments.Parse(
+                    new[] { "127.0.0.1", port.ToString(), "http", "admin", "pass", mac, "AI_X_Camera", "WV-X5550" }, out error);
+                Assert.Null(error);
+                CameraInfoModelMgr.Instance.SetCameraModelInfo(info, new GarsaVikSettingData());
+
+                CameraInfoModel model = CameraInfoModelMgr.Instance.GetCameraModelInfoByMac(mac);
+                Assert.Equal("127.0.0.1", model.IpAddress);
+                Assert.Equal(port, model.HttpPort);
+                Assert.Equal("http://", model.NetworkTP);
+                Assert.Equal("admin", model.UserName);
+                Assert.Equal("pass", SecureStringEx.ConvertToString(model.Password));
+                Assert.Equal(CameraTypeT.AI_X_Camera, model.CameraType);
+                Assert.True(model.IsStandardExistsCamera());
+                Assert.Equal("http://127.0.0.1:" + port + "/onvif/device_service", model.OnvifServiceURI);
+
+                // The app the camera reports installed brings its page into the menu.
+                Assert.True(model.IsInstallByFuncId(FunctionIDT.AiVmdApp));
+                TreesModel ext = TreesModel.CreateExtensions(model.GetExtAppIdList(), model.IsExtAppExists());
+                Assert.Equal(new[] { "SettingPage_AI_VMDArea", TreesModel.ActionSchedulePage }, ext.SubItems.Select(i => i.PageName));
+            }
         }
 
         [Theory]
