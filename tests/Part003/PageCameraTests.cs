@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CameraStandIn;
+using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
+using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.Control;
+using Lorvolin.Bus.AdminConsole.RenneVel.Data;
+using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+using Lorvolin.Bus.AdminConsole.RenneVel.Model;
+using Xunit;
+
+namespace Tests.Part003
+{
+    /// <summary>
+    /// The setting pages' reads and writes against the camera stand-in, through the parts of each page that
+    /// run without WPF (the page view models themselves need PresentationCore, see README): a page reads
+    /// its parameters with HttpHelper.InitCameraInfo and shows them through CameraInfo; its set button
+    /// posts parameter = value pairs with setdata (BaseViewModel.CameraModifyHttpProcess).
+    /// </summary>
+    public class PageCameraTests : IDisposable
+    {
+        private const string Mac = CoreTablesTests.CurrentMac;
+        private readonly CameraServer m_Camera;
+
+        public PageCameraTests()
+        {
+            m_Camera = new CameraServer(CameraServer.FreePort(), "admin", "pass");
+            m_Camera.Start();
+            CoreTablesTests.UseCurrentCamera(CameraTypeT.AI_X_Camera, m_Camera.Port);
+        }
+
+        public void Dispose()
+        {
+            m_Camera.Dispose();
+        }
+
+        // BaseViewModel.CameraModifyHttpProcess
+        private static string SetToCamera(Dictionary<string, string> changedDic)
+        {
+            return HttpHelper.HttpPost(Mac, "setdata", changedDic)[0];
+        }
+
+        [Fact]
+        public void DatePageReadsAndWritesTheTimeZoneByItsDeviceValue()
+        {
+            // A zone whose device value is not its position in the enum.
+            TimeZoneT shown = Enum.GetValues(typeof(TimeZoneT)).Cast<TimeZoneT>()
+                .First(z => CommonResource.GetEnumAttributeByField(z).Value != ((int)z).ToString());
+            m_Camera.Parameters["Timezone"] = CommonResource.GetEnumAttributeByField(shown).Value;
+
+            HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Timezone });
+            Assert.Equal(shown, CameraInfo.Instance.GetCameraDataByCgiReq<TimeZoneT>(Mac, CgiReqT.Timezone));
+
+            TimeZoneT chosen = TimeZoneT.TimeZone_1;
+            CgiParamModel timezone = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Timezone);
+            string value = CommonResource.GetEnumAttributeByField(chosen).Value;
+            Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { timezone.SetParam, value } }));
+
+            Assert.Equal(value, m_Camera.Parameters["Timezone"]);
+            HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Timezone });
+            Assert.Equal(chosen, CameraInfo.Instance.GetCameraDataByCgiReq<TimeZoneT>(Mac, CgiReqT.Timezone));
+        }
+
+        [Fact]
+        public void SmtpPageTakesLongerPasswordsAndSendsThemInTheLongerField()
+        {
+            CgiParamModel password = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inpassword);
+            string longPassword = new string('p', 100);
+            string text = string.Empty;
+
+            // The check refuses it at the usual 32 ...
+            Assert.Equal(InputLimitT.PasswordMore, InputLimitModelMgr.Instance.InputLimit(password.InputLimitModel, longPassword, ref text, TextBoxCustomType.PassWord, CallCheckTypeT.InputtIng, InputLimitT.OK));
+
+            // ... and takes it once the SMTP page's password element widens the field (PassWordElement).
+            password.ChangeLengthForSmtpPassword(128);
+            CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name).ChangeLengthForSmtpPassword(128);
+            Assert.Equal(128, password.MaxLength);
+            Assert.Equal(32, CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name).MaxLength);
+            text = string.Empty;
+            Assert.Equal(InputLimitT.OK, InputLimitModelMgr.Instance.InputLimit(password.InputLimitModel, longPassword, ref text, TextBoxCustomType.PassWord, CallCheckTypeT.InputtIng, InputLimitT.OK));
+
+            Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { password.SetParam, longPassword } }));
+            Assert.Matches("^[0-9a-f]{256}$", m_Camera.Parameters["Inpassword"]);
+        }
+
+        [Fact]
+        public void ZoomPageSendsTheZoomAndItsButtons()
+        {
+            // ZoomOrFocusPageViewModel.ZoomExecuteEvent: the slider's zoom multiple, sent as VZOOM x100.
+            ZoomCommandModel execute = ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ZoomFocusExecute, 2.3);
+            Assert.Equal("200", SetToCamera(ZoomCommandPostData.Get(execute)));
+            Assert.Equal("230", m_Camera.Parameters["VZOOM"]);
+            HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.VZOOM });
+            Assert.Equal(2.3, MyExtensions.ToPercent100Value(MyExtensions.ToDoubleValue(CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.VZOOM), true), true), 3);
+
+            // The buttons carry their attribute's value; a long press stops with "0".
+            Assert.Equal(new Dictionary<string, string> { { "zoom", "up" } }, ZoomCommandPostData.Get(ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ZoomFocusClickPlus)));
+            Assert.Equal(new Dictionary<string, string> { { "zoom_speed", "0" } }, ZoomCommandPostData.Get(ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ZoomFocusMouseUp)));
+            Assert.Equal(new Dictionary<string, string> { { "pan", "3" }, { "tilt", "-1" } }, ZoomCommandPostData.Get(ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ExZoomFocusPanAndTilt, true, 3, -1)));
+        }
+    }
+}
