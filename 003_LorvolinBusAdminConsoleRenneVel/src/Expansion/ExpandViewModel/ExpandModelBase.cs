@@ -383,18 +383,33 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 
         /// <summary>
         /// Redraws the figures of the areas from start to end; an empty or "0" value leaves the
-        /// area blank.
+        /// area blank. Areas 1 to 8 are detection figures, the mask areas 9 to 16 are not.
         /// </summary>
         private void DrawAreas(DrawAreaT startArea, DrawAreaT endArea, Func<DrawAreaT, string> getPos)
         {
             EnlargeThumbnailViewModel vm = GetEnlargeThumbnailViewMode();
+            string mac = GetMacAddress();
             for (DrawAreaT area = startArea; area <= endArea; area++)
             {
-                DrawGraphicsHelper.DeleteFigureDraw(GetMacAddress(), area);
-                vm.CoordinateAIVMDList = GetFigurePoints(getPos(area));
-                InitAreaXY(vm, "AI_OTHER", area);
-                InitLiveControlByArea(DrawLineStyleT.LineType_0, area);
+                DrawGraphicsHelper.DeleteFigureDraw(mac, area);
+                List<int[]> points = GetFigurePoints(getPos(area));
+                if (points.Count <= 2)
+                {
+                    continue;
+                }
+                DrawLineTypeT lineType = area >= DrawAreaT.AreaId9 ? DrawLineTypeT.FigureDrawType_NotDetection : DrawLineTypeT.FigureDrawType_Detection;
+                DrawGraphicsHelper.DrawGrapics(mac, EditBoxModelFigureDraw(points.GetRange(2, points.Count - 2), GetColorValue(GetColorByArea(area)), (int)DrawLineStyleT.LineType_0, area, vm, lineType));
             }
+        }
+
+        /// <summary>
+        /// RGB value of a colour (its Description, "16777215" for white).
+        /// </summary>
+        private static int GetColorValue(ExpandDrawColorT color)
+        {
+            var description = (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(
+                typeof(ExpandDrawColorT).GetField(color.ToString()), typeof(System.ComponentModel.DescriptionAttribute));
+            return description == null ? 0 : Convert.ToInt32(description.Description);
         }
 
         /// <summary>
