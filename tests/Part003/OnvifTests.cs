@@ -1,7 +1,11 @@
 using System.ServiceModel;
 using CameraStandIn;
 using CustomChannel.WS_Security;
+using System.Linq;
+using Lorvolin.Bus.AdminConsole.AcOnvifProtocol.DeviceService;
+using Lorvolin.Bus.AdminConsole.AcOnvifProtocol.MediaService;
 using Lorvolin.Bus.AdminConsole.AcOnvifProtocol.ONVIF_Schema;
+using ONVIFConfigurationTool;
 using Lorvolin.Bus.AdminConsole.AcOnvifProtocol.PTZ;
 using Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib;
 using Lorvolin.Bus.AdminConsole.AcOnvifProtocol.Wslib.ONVIF;
@@ -10,10 +14,10 @@ using Xunit;
 namespace Tests.Part003
 {
     /// <summary>
-    /// The PTZ panel of EnlargeThumbnail: a step move and a status read through the ONVIF client,
-    /// against the camera stand-in.
+    /// The ONVIF part of EnlargeThumbnail against the camera stand-in: the PTZ panel's step move and
+    /// status read, and the live view's stream address.
     /// </summary>
-    public class OnvifPtzTests
+    public class OnvifTests
     {
         // The binding as EnlargeThumbnail.MakeBinding builds it.
         private static ONVIFBinding Binding(string user, string password)
@@ -63,6 +67,30 @@ namespace Tests.Part003
 
                 Assert.Throws<FaultException>(() => ptz.RelativeMove("GARSAVIK_MPROF_JPEG", pos, null));
                 Assert.Equal(0d, camera.PtzPosition[0]);
+            }
+        }
+
+        [Fact]
+        public void TheLiveViewFindsTheStreamOfTheJpegProfile()
+        {
+            int port = CameraServer.FreePort();
+            using (var camera = new CameraServer(port, "admin", "pass"))
+            {
+                camera.Start();
+                // getStreamURI: services of the device, then the media service's profiles.
+                string deviceUri = "http://127.0.0.1:" + port + "/onvif/device_service";
+                var info = new DeviceInfo(deviceUri);
+                info.ServiceList = new DeviceClient(Binding("admin", "pass"), new EndpointAddress(deviceUri)).GetServices(true);
+                info.UpdateCapabilities();
+                var media = new MediaClient(Binding("admin", "pass"), new EndpointAddress(info.MediaServiceURI));
+                Profile jpeg = media.GetProfiles().Single(p => p.Name == "GARSAVIK_MPROF_JPEG" && p.token == "GARSAVIK_MPROF_JPEG");
+
+                VideoEncoderConfiguration vc = media.GetVideoEncoderConfiguration(jpeg.VideoEncoderConfiguration.token);
+                media.SetVideoEncoderConfiguration(vc, true);
+                Assert.Equal(1920, vc.Resolution.Width);
+
+                var ss = new StreamSetup { Stream = StreamType.RTPUnicast, Transport = new Transport { Protocol = TransportProtocol.UDP } };
+                Assert.Equal("rtsp://127.0.0.1/onvif/stream/GARSAVIK_MPROF_JPEG", media.GetStreamUri(ss, jpeg.token).Uri);
             }
         }
     }
