@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using CameraStandIn;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
@@ -28,6 +29,9 @@ namespace Tests.Part003
             m_Camera = new CameraServer(CameraServer.FreePort(), "admin", "pass");
             m_Camera.Start();
             CoreTablesTests.UseCurrentCamera(CameraTypeT.AI_X_Camera, m_Camera.Port);
+            // HttpHelper keeps the credential models of the first table it saw; the program builds one
+            // table a process, the tests one a test.
+            typeof(HttpHelper).GetField("specialCgiCgiParamModelDic", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         public void Dispose()
@@ -73,15 +77,23 @@ namespace Tests.Part003
             Assert.Equal(InputLimitT.PasswordMore, InputLimitModelMgr.Instance.InputLimit(password.InputLimitModel, longPassword, ref text, TextBoxCustomType.PassWord, CallCheckTypeT.InputtIng, InputLimitT.OK));
 
             // ... and takes it once the SMTP page's password element widens the field (PassWordElement).
+            // The limit is shared by every table built later, so it goes back to 32 at the end.
             password.ChangeLengthForSmtpPassword(128);
-            CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name).ChangeLengthForSmtpPassword(128);
-            Assert.Equal(128, password.MaxLength);
-            Assert.Equal(32, CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name).MaxLength);
-            text = string.Empty;
-            Assert.Equal(InputLimitT.OK, InputLimitModelMgr.Instance.InputLimit(password.InputLimitModel, longPassword, ref text, TextBoxCustomType.PassWord, CallCheckTypeT.InputtIng, InputLimitT.OK));
+            try
+            {
+                CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name).ChangeLengthForSmtpPassword(128);
+                Assert.Equal(128, password.MaxLength);
+                Assert.Equal(32, CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name).MaxLength);
+                text = string.Empty;
+                Assert.Equal(InputLimitT.OK, InputLimitModelMgr.Instance.InputLimit(password.InputLimitModel, longPassword, ref text, TextBoxCustomType.PassWord, CallCheckTypeT.InputtIng, InputLimitT.OK));
 
-            Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { password.SetParam, longPassword } }));
-            Assert.Matches("^[0-9a-f]{256}$", m_Camera.Parameters["Inpassword"]);
+                Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { password.SetParam, longPassword } }));
+                Assert.Matches("^[0-9a-f]{256}$", m_Camera.Parameters["Inpassword"]);
+            }
+            finally
+            {
+                password.ChangeLengthForSmtpPassword(CgiParamManage.CredentialMaxLength);
+            }
         }
 
         [Fact]
