@@ -111,5 +111,23 @@ namespace Tests.Part003
             Assert.Equal(new Dictionary<string, string> { { "zoom_speed", "0" } }, ZoomCommandPostData.Get(ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ZoomFocusMouseUp)));
             Assert.Equal(new Dictionary<string, string> { { "pan", "3" }, { "tilt", "-1" } }, ZoomCommandPostData.Get(ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ExZoomFocusPanAndTilt, true, 3, -1)));
         }
+
+        [Fact]
+        public void DetectionPagesHoldTheirAreaWhileOpen()
+        {
+            // The Motion detection page opens only with the area's id (PageSwitch.IsAreaCanOpen) ...
+            Tuple<string, string> open = HttpHelper.GetVmdScdAreaGUID(Mac, "VMD_AREA");
+            Assert.Equal("200", open.Item1);
+            Assert.Matches("^[0-9a-f]{32}$", open.Item2);
+
+            // ... a second tool is refused while it is open (LOCK), the scene change area is apart ...
+            Assert.Equal("LOCK", HttpHelper.GetVmdScdAreaGUID(Mac, "VMD_AREA").Item2);
+            Assert.NotEqual("LOCK", HttpHelper.GetVmdScdAreaGUID(Mac, "SCD_AREA").Item2);
+
+            // ... and leaving the page frees it (HttpHelper.CloseMotionDetectionArea's post).
+            var stop = new Dictionary<string, string> { { "uid", open.Item2 }, { "connect", "stop" } };
+            Assert.Equal("200", HttpHelper.HttpPost(Mac, "vmd_report", stop, null)[0]);
+            Assert.NotEqual("LOCK", HttpHelper.GetVmdScdAreaGUID(Mac, "VMD_AREA").Item2);
+        }
     }
 }
