@@ -129,5 +129,25 @@ namespace Tests.Part003
             Assert.Equal("200", HttpHelper.HttpPost(Mac, "vmd_report", stop, null)[0]);
             Assert.NotEqual("LOCK", HttpHelper.GetVmdScdAreaGUID(Mac, "VMD_AREA").Item2);
         }
+
+        [Fact]
+        public void OverlayImagePageUploadsTheChosenImage()
+        {
+            // OverlayImageViewModel.RefreshPageDataBefore: the chosen file is posted before the page reloads.
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "overlay_" + Guid.NewGuid().ToString("N") + ".bmp");
+            using (var bitmap = new System.Drawing.Bitmap(8, 4))
+            {
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+            try
+            {
+                Assert.Equal("200", HttpHelper.CameraPostImage(path, Mac));
+                Assert.Equal(System.IO.File.ReadAllBytes(path), m_Camera.OverlayImage);
+            }
+            finally
+            {
+                System.IO.File.Delete(path);
+            }
+        }
     }
 }
