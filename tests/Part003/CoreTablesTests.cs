@@ -30,7 +30,7 @@ namespace Tests.Part003
                 Password = "pass",
                 MacAddress = mac,
                 CameraType = (int)type,
-                CameraModel = "WV-X5550LT",
+                CameraModel = "AB-X1234LT",
                 CameraChannelNo = (int)channel,
                 OptionDataClass = new OptionDataClass { PingCheck = false },
             };

@@ -29,7 +29,7 @@ namespace Tests.Part003
                 string mac = CoreTablesTests.CurrentMac;
                 string error;
                 GarsaVikConfigurationToolStartUpClass info = StartUpArguments.Parse(
-                    new[] { "127.0.0.1", port.ToString(), "http", "admin", "pass", mac, "AI_X_Camera", "WV-X5550" }, out error);
+                    new[] { "127.0.0.1", port.ToString(), "http", "admin", "pass", mac, "AI_X_Camera", "AB-X1234" }, out error);
                 Assert.Null(error);
                 CameraInfoModelMgr.Instance.SetCameraModelInfo(info, new GarsaVikSettingData());
 

@@ -19,7 +19,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
         public string Password { get; set; }
 
         /// <summary>
-        /// 機種名(例: WV-X5550)
+        /// 機種名(例: AB-X1234)
         /// </summary>
         public string CameraModel { get; set; }
 
