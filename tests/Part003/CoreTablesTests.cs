@@ -37,13 +37,17 @@ namespace Tests.Part003
         }
 
         /// <summary>
-        /// Makes the tool's current camera one of this kind and lets CgiParamMgr build its table
-        /// again, as a new start of the tool would.
+        /// Makes the tool's current camera one of this kind and lets CgiParamMgr and CommonResource
+        /// build their tables again, as a new start of the tool would.
         /// </summary>
         internal static void UseCurrentCamera(CameraTypeT type, int port = 1, CameraChannelNoT channel = CameraChannelNoT.Undefined)
         {
             CameraInfoModelMgr.Instance.SetCameraModelInfo(StartUp(CurrentMac, "127.0.0.1", port, type, channel), new GarsaVikSettingData());
             typeof(CgiParamMgr).GetField("m_CgiParamModelDic", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            foreach (string table in new[] { "enumAttributeDic", "cgiReqEnumSource", "cgiReqEnumType", "updateResultLabelDic" })
+            {
+                typeof(CommonResource).GetField(table, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
         }
 
         [Fact]
