@@ -59,7 +59,7 @@ namespace Tests.Part003
             Assert.Equal("Audio", audio.GetParam);
             Assert.Equal("Audio", audio.SetParam);
             Assert.Equal("setdata", audio.SetParamStr);
-            Assert.Contains("inout_full", audio.CapabilityParam);
+            Assert.Equal(new[] { "off", "in", "out", "inout", "inout_full" }, audio.CapabilityParam);
             Assert.Same(audio, CgiParamMgr.GetCgiParamModelBySetParam("Audio"));
             Assert.True(CgiParamMgr.IsParamStringSupport("Audio"));
 
@@ -68,11 +68,23 @@ namespace Tests.Part003
             Assert.Null(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.IMAGEFPS));
             Assert.Null(CgiParamMgr.GetInputLimitModelByIndex(CgiReqT.IMAGEFPS));
             Assert.False(CgiParamMgr.IsParamStringSupport("IMAGEFPS"));
+            // A request no enum lists is there for every model, with any value allowed.
+            Assert.Null(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name).CapabilityParam);
+            Assert.Contains("3840", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
+            Assert.DoesNotContain("2992", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
 
             UseCurrentCamera(CameraTypeT.AI_360Degree_Camera);
 
             Assert.True(CgiParamMgr.IsCgiSupport(CgiReqT.IMAGEFPS));
             Assert.Equal(CameraTypeT.AI_360Degree_Camera, CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.IMAGEFPS).CameraType);
+            Assert.Contains("30", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.IMAGEFPS).CapabilityParam);
+            Assert.True(CgiParamMgr.IsCgiSupport(CgiReqT.Inuser_name));
+            // Shared requests offer each model its own values.
+            Assert.Contains("2992", CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.H264SIZE).CapabilityParam);
+            // The 360-degree model has no time zone; V2_3NotSupportCgiList names what its table leaves out.
+            Assert.False(CgiParamMgr.IsCgiSupport(CgiReqT.Timezone));
+            Assert.Contains(CgiReqT.Timezone, CgiParamMgr.V2_3NotSupportCgiList);
+            Assert.DoesNotContain(CgiReqT.IMAGEFPS, CgiParamMgr.V2_3NotSupportCgiList);
         }
 
         [Fact]
