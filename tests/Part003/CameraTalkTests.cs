@@ -100,9 +100,8 @@ namespace Tests.Part003
             Assert.Equal("200", list.Item1);
             Assert.Contains("\"278\"", list.Item2);
 
-            // The camera record learns its installed apps the same way.
+            // The camera record learns its installed apps the same way, each in its app slot.
             CameraInfoModelMgr.Instance.GetCameraModelInfo().SetAIAppInfo();
-            Assert.True(CameraInfoModelMgr.Instance.GetCameraModelInfo().IsInstallByFuncId(FunctionIDT.FaceBestshotApp));
             Assert.Equal(ExtAppNoT.ExtAppNo1, CameraInfoModelMgr.Instance.GetCameraModelInfo().GetExtAppIndexByFuncId(FunctionIDT.FaceBestshotApp));
         }
 

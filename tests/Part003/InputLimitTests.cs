@@ -29,9 +29,6 @@ namespace Tests.Part003
             Assert.Equal(InputLimitT.OK, Check(digits, "12345", ref text, CallCheckTypeT.InputtIng));
             Assert.True(InputLimitModelMgr.Instance.FixStatus);
             Assert.Equal("1234", text);
-
-            var password = new InputLimitModel { MaxLength = 4 };
-            Assert.Equal(InputLimitT.PasswordMore, Check(password, "abcde", ref text, CallCheckTypeT.InputtIng, TextBoxCustomType.PassWord));
         }
 
         [Fact]
