@@ -46,11 +46,10 @@ namespace Tests.Part002
             string json = File.ReadAllText(Path.Combine(GlobalVariable.CgiPath, "AiOnsiteParameter.json"));
             Assert.Contains("\"model1_label2_name\":\"Helmet\"", json);
             Assert.Contains("\"model1_label2_falsepositive_switch\":\"TRUE\"", json);
-            // Read again as CreateObjectSet does: the target is a zero-based combo index and a
-            // label whose stat is not true shows as deleted.
+            // Read again as CreateObjectSet does; a label whose stat is not true shows as deleted.
             OnsiteCgiJsonData read = new CommonLibInterface().GetOnsiteCgiJsonData();
             Assert.Equal("Helmet", read.Model1_label2_name);
-            Assert.Equal(2, read.Model1_label2_target.ToInt() - 1);
+            Assert.Equal("3", read.Model1_label2_target);
             Assert.True(read.Model1_label2_stat.ToBool());
             Assert.False(read.Model1_label1_stat.ToBool());
         }
