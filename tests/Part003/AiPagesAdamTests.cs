@@ -82,10 +82,9 @@ namespace Tests.Part003
         {
             var prefs = Read("0000", out bool ok, out string code);
 
-            // The camera answers 404; PostDataForJson reports a failing code (it reads the code of
-            // the response it never got, so 500).
+            // The camera answers 404, and PostDataForJson reports it.
             Assert.False(ok);
-            Assert.False(HttpHelper.IsResponseCode(code));
+            Assert.Equal("404", code);
             Assert.Empty(prefs);
         }
 

@@ -1486,7 +1486,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             }
             catch (WebException e)
             {
-                string strTemp = GetHttpWebResponseCode(response);
+                string strTemp = GetHttpWebResponseCode(e.Response);
                 LogHelper.WriteLog(e, string.Format("HttpCode={0}", strTemp));
                 responseCode = strTemp;
             }
@@ -2164,7 +2164,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             }
             catch (WebException ex)
             {
-                returnStr = GetHttpWebResponseCode(response);
+                returnStr = GetHttpWebResponseCode(ex.Response);
                 LogHelper.WriteLog(ex, string.Format("HttpCode={0}", returnStr));
                 return new Tuple<string, string>(returnStr, string.Empty); ;
             }
