@@ -47,6 +47,14 @@ namespace CameraStandIn
 
         private int _pictureCount;
 
+        /// <summary>Heat-map counts (one row a CSV line) that the "map" appMethod reports.</summary>
+        public List<int[]> HeatmapCounts { get; } = new List<int[]>();
+
+        /// <summary>Period of the heat-map report, in camera time (UTC) and the offset it names.</summary>
+        public DateTime HeatmapStart { get; set; } = DateTime.UtcNow.Date;
+        public DateTime HeatmapEnd { get; set; } = DateTime.UtcNow.Date.AddHours(1);
+        public TimeSpan HeatmapUtcOffset { get; set; } = TimeSpan.Zero;
+
         /// <summary>Holder uid per detection area ("vmd", "scd", "ad"); a held area answers LOCK.</summary>
         private readonly Dictionary<string, string> _areaHolders = new Dictionary<string, string>();
 
@@ -114,8 +122,13 @@ namespace CameraStandIn
                 Reply(r, 400, "text/plain", "400 Bad Request");
                 return;
             }
+            Reply(r, 200, "image/jpeg", DrawPicture(width, System.Threading.Interlocked.Increment(ref _pictureCount)));
+        }
+
+        /// <summary>A JPEG width wide and width*9/16 high: a figure and a car placed by count, and a caption.</summary>
+        private static byte[] DrawPicture(int width, int count)
+        {
             int height = Math.Max(1, width * 9 / 16);
-            int count = System.Threading.Interlocked.Increment(ref _pictureCount);
             using (var bitmap = new Bitmap(width, height))
             using (var g = Graphics.FromImage(bitmap))
             using (var memory = new MemoryStream())
@@ -137,7 +150,7 @@ namespace CameraStandIn
                     // No font installed: the picture goes without its caption.
                 }
                 bitmap.Save(memory, ImageFormat.Jpeg);
-                Reply(r, 200, "image/jpeg", memory.ToArray());
+                return memory.ToArray();
             }
         }
 
@@ -342,9 +355,52 @@ namespace CameraStandIn
                 Reply(r, 200, "text/plain", string.Empty);
                 return;
             }
+            if (method == "map")
+            {
+                HeatmapReport(r);
+                return;
+            }
             lock (app.Preferences)
             {
                 Reply(r, 200, "text/plain", string.Concat(app.Preferences.Select(p => p.PrefName + "=" + p.Value + "\r\n")));
+            }
+        }
+
+        /// <summary>
+        /// The "map" appMethod: a "--myboundary" multipart answer, the CSV of HeatmapCounts (its
+        /// first line "yyyyMMdd,HHmm,yyyyMMdd,HHmm,UTC,  +hh:mm", the period and the offset) and
+        /// then a background JPEG drawn here.
+        /// </summary>
+        private void HeatmapReport(HttpListenerResponse r)
+        {
+            var offset = HeatmapUtcOffset;
+            var sign = offset < TimeSpan.Zero ? "-" : "+";
+            var csv = new StringBuilder();
+            csv.Append(HeatmapStart.ToString("yyyyMMdd,HHmm", System.Globalization.CultureInfo.InvariantCulture)).Append(',')
+                .Append(HeatmapEnd.ToString("yyyyMMdd,HHmm", System.Globalization.CultureInfo.InvariantCulture))
+                .Append(",UTC,  ").Append(sign).Append(offset.Duration().ToString("hh\\:mm")).Append("\r\n");
+            lock (HeatmapCounts)
+            {
+                foreach (var row in HeatmapCounts)
+                {
+                    csv.Append(string.Join(",", row)).Append("\r\n");
+                }
+            }
+            var csvBytes = Encoding.UTF8.GetBytes(csv.ToString());
+            var jpeg = DrawPicture(640, PictureCount);
+            using (var body = new MemoryStream())
+            {
+                void Text(string t)
+                {
+                    var b = Encoding.ASCII.GetBytes(t);
+                    body.Write(b, 0, b.Length);
+                }
+                Text("--myboundary\r\nContent-Type: text/csv\r\nContent-Length: " + csvBytes.Length + "\r\n\r\n");
+                body.Write(csvBytes, 0, csvBytes.Length);
+                Text("\r\n--myboundary\r\nContent-Type: image/jpeg\r\nContent-Length: " + jpeg.Length + "\r\n\r\n");
+                body.Write(jpeg, 0, jpeg.Length);
+                Text("\r\n--myboundary--\r\n");
+                Reply(r, 200, "multipart/mixed; boundary=myboundary", body.ToArray());
             }
         }
     }

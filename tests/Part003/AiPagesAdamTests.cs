@@ -89,6 +89,39 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void TheHeatmapWindowWritesTheReportCsvAndItsPicture()
+        {
+            // What AI_HeatmapConfirmWindowViewModel.GetCSVAndJPGInfo sends: the "map" appMethod.
+            m_Camera.HeatmapStart = new DateTime(2024, 1, 1, 0, 0, 0);
+            m_Camera.HeatmapEnd = new DateTime(2024, 1, 1, 1, 0, 0);
+            m_Camera.HeatmapUtcOffset = TimeSpan.FromHours(9);
+            m_Camera.HeatmapCounts.Add(new[] { 1, 2, 3 });
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "heatmap-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            try
+            {
+                string jpg = System.IO.Path.Combine(dir, "hm.jpg");
+                string[] ret = HttpHelper.HttpPostHeatmapCsvAndImage(Mac, "adam.cgi", new Dictionary<string, string>
+                {
+                    { "methodName", "sendDataToAdamApplication" },
+                    { "installId", "7F01" },
+                    { "s_appData", HttpHelper.IsToBase64("{{appMethod:map}" + "}") },
+                }, System.IO.Path.Combine(dir, "hm_{0}_{1}.csv"), jpg, false);
+
+                Assert.Equal("200", ret[0]);
+                Assert.Equal("2024/01/01 09:00 - 2024/01/01 10:00", ret[2]);
+                Assert.Equal(System.IO.Path.Combine(dir, "hm_202401010900_202401011000.csv"), ret[3]);
+                Assert.Equal("1,2,3", System.IO.File.ReadAllLines(ret[3])[1]);
+                byte[] picture = System.IO.File.ReadAllBytes(jpg);
+                Assert.True(picture.Length > 4 && picture[0] == 0xFF && picture[1] == 0xD8 && picture[picture.Length - 2] == 0xFF && picture[picture.Length - 1] == 0xD9);
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void PreferenceJsonRules()
         {
             var dic = new Dictionary<string, AI_VMDAreaJsonData>();
