@@ -39,6 +39,9 @@ namespace CameraStandIn
         /// <summary>Alarm state; alarm_reset clears it.</summary>
         public bool AlarmActive { get; set; }
 
+        /// <summary>Alarm monitor lines (for example "terminal1" -> "true") that get_io2 answers.</summary>
+        public ConcurrentDictionary<string, string> AlarmStatus { get; } = new ConcurrentDictionary<string, string>();
+
         /// <summary>Motion levels per area reported by vmd_report (sVmdRpt line).</summary>
         public int[] MotionLevels { get; set; } = new int[4];
 
@@ -66,6 +69,7 @@ namespace CameraStandIn
             Handle("/cgi-bin/get_capability2", (q, r) => Lines(r, Capability2));
             Handle("/cgi-bin/get_value_range", (q, r) => Lines(r, ValueRange));
             Handle("/cgi-bin/camera", StillPicture);
+            Handle("/cgi-bin/get_io2", (q, r) => Lines(r, AlarmStatus));
             Handle("/cgi-bin/alarm_reset", (q, r) => { AlarmActive = false; Reply(r, 200, "text/plain", string.Empty); });
             Handle("/cgi-bin/data_download", DataDownload);
             Handle("/cgi-bin/image_upload", ImageUpload);
@@ -329,9 +333,10 @@ namespace CameraStandIn
         }
 
         /// <summary>
-        /// sendDataToAdamApplication: s_appData is Base64 of "{{appMethod:M},{k:v},...}". POST and
-        /// set_data store each k:v as a preference; any other method answers the preferences as
-        /// "name=value" CRLF lines.
+        /// sendDataToAdamApplication: s_appData is Base64 of "{{appMethod:M},{k:v},...}". Each k:v is
+        /// stored as a preference (the pages write with POST, set_data, alm, info, area and map).
+        /// POST and set_data answer nothing; "map" with no k:v answers the heat-map report; any
+        /// other method answers the preferences as "name=value" CRLF lines.
         /// </summary>
         private void SendData(CgiRequest q, HttpListenerResponse r, AdamApplication app)
         {
@@ -346,16 +351,17 @@ namespace CameraStandIn
                 return;
             }
             var method = items.Where(i => i.Key == "appMethod").Select(i => i.Value).FirstOrDefault();
+            var values = items.Where(i => i.Key != "appMethod").ToList();
+            foreach (var item in values)
+            {
+                app.SetPreference(item.Key, item.Value);
+            }
             if (method == "POST" || method == "set_data")
             {
-                foreach (var item in items.Where(i => i.Key != "appMethod"))
-                {
-                    app.SetPreference(item.Key, item.Value);
-                }
                 Reply(r, 200, "text/plain", string.Empty);
                 return;
             }
-            if (method == "map")
+            if (method == "map" && values.Count == 0)
             {
                 HeatmapReport(r);
                 return;
