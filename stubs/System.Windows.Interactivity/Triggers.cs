@@ -1,7 +1,9 @@
 // Stand-in for System.Windows.Interactivity (Blend SDK), which NuGet does not serve.
 // TriggerAction<T> (002's EventCommand derives from it), the trigger base that invokes its
-// actions, and EventTrigger, which invokes them when the named event of its object is raised.
+// actions, EventTrigger, which invokes them when the named event of its object is raised, and
+// InvokeCommandAction, which runs a bound command (003's pages run their event commands with it).
 using System.Reflection;
+using System.Windows.Input;
 using System.Windows.Markup;
 
 namespace System.Windows.Interactivity
@@ -200,6 +202,36 @@ namespace System.Windows.Interactivity
         private void OnEvent(object sender, EventArgs eventArgs)
         {
             InvokeActions(eventArgs);
+        }
+    }
+
+    /// <summary>Runs Command with CommandParameter when its trigger fires.</summary>
+    public sealed class InvokeCommandAction : TriggerAction<DependencyObject>
+    {
+        public static readonly DependencyProperty CommandProperty =
+            DependencyProperty.Register("Command", typeof(ICommand), typeof(InvokeCommandAction));
+
+        public static readonly DependencyProperty CommandParameterProperty =
+            DependencyProperty.Register("CommandParameter", typeof(object), typeof(InvokeCommandAction));
+
+        public ICommand Command
+        {
+            get { return (ICommand)GetValue(CommandProperty); }
+            set { SetValue(CommandProperty, value); }
+        }
+
+        public object CommandParameter
+        {
+            get { return GetValue(CommandParameterProperty); }
+            set { SetValue(CommandParameterProperty, value); }
+        }
+
+        protected override void Invoke(object parameter)
+        {
+            if (Command != null && Command.CanExecute(CommandParameter))
+            {
+                Command.Execute(CommandParameter);
+            }
         }
     }
 }
