@@ -162,6 +162,9 @@ namespace Tests.Part001
                 var car = frames.Single(x => x.Label == ObjectLabelT.CAR);
                 Assert.Equal(GraphicsTypeT.Car, car.GraphicsType);
                 Assert.Equal(new System.Windows.Point(549, 279), car.EndPoint);
+                // The detection check (002's ResetCodData) keeps the boxes under these labels.
+                Assert.Contains(person.Label, new[] { ObjectLabelT.Pedestrians, ObjectLabelT.Riders, ObjectLabelT.People });
+                Assert.Equal(ObjectLabelT.Cars, car.Label);
             }
         }
     }

@@ -33,10 +33,14 @@ namespace Tests.Part002
             Directory.CreateDirectory(GlobalVariable.DataImagePath);
             Directory.CreateDirectory(GlobalVariable.DataModelTrainPath);
             _engine.Start();
+            // As the tool's main window does when it loads (no oot.exe under WorkPath: the
+            // stand-in above is the engine).
+            LibraryUtils.StartOrStopOOT(true);
         }
 
         public void Dispose()
         {
+            LibraryUtils.StartOrStopOOT(false);
             _engine.Dispose();
             Directory.Delete(_root, true);
         }

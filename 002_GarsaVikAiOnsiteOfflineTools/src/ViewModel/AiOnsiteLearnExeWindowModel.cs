@@ -6,6 +6,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media.Imaging;
+using GarsaVik.AiOnsiteCommonLib.Utils;
 using GarsaVik.AiOnsiteOfflineCommonLib.Common;
 using GarsaVik.AiOnsiteOfflineCommonLib.Control;
 using GarsaVik.AiOnsiteOfflineCommonLib.Data;
@@ -88,6 +89,9 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
         {
             m_AiOnsiteLearnExeWindow = obj as AiOnsiteLearnExeWindow;
             InitWorkPath(GlobalVariable.OutputPath);
+            // The learning engine and the detector serve the tool's jobs until this window closes.
+            LibraryUtils.StartOrStopOOT(true);
+            LibraryUtils.StartOrStopCOD(true);
             base.Loaded(obj);
             SetWindowSize(900, 600);
             LoadImageList();
@@ -274,7 +278,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             model.Loaded(view);
             view.Show();
             await model.StartLearn();
-            ToolsUtils.ShowMessageOnlyOKWindow(view, new List<object> { model.ProgressText }, model.IsFinished ? MessageIconT.Info : MessageIconT.Error);
+            ToolsUtils.ShowMessageOnlyOKWindow(m_AiOnsiteLearnExeWindow, new List<object> { model.ProgressText }, model.IsFinished ? MessageIconT.Info : MessageIconT.Error);
             view.Close();
         }
 
@@ -304,6 +308,8 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
         public override void ClosingProcess(object obj)
         {
             base.ClosingProcess(obj);
+            LibraryUtils.StartOrStopOOT(false);
+            LibraryUtils.StartOrStopCOD(false);
             Application.Current.Shutdown();
         }
     }

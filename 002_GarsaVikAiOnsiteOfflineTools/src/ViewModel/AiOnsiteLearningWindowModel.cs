@@ -8,9 +8,9 @@ using GarsaVik.AiOnsiteOfflineCommonLib.Common;
 namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
 {
     /// <summary>
-    /// Learning window model: starts the learning engine (oot), attaches to it, writes the ids of
-    /// the images to learn and sends train_start, then asks train_status until the engine
-    /// reports 100 percent. Stop sends train_stop.
+    /// Learning window model: attaches to the learning engine (oot, started with the tool's main
+    /// window), writes the ids of the images to learn and sends train_start, then asks
+    /// train_status until the engine reports 100 percent. Stop sends train_stop.
     /// </summary>
     public class AiOnsiteLearningWindowModel : BaseViewModel
     {
@@ -76,7 +76,6 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             ProgressText = LanguageUtils.GetLangStr(LanguageConsts.Learning_LearningInfo);
             try
             {
-                LibraryUtils.StartOrStopOOT(true);
                 OotOutputData res = await OotPipe.UseOOTStart();
                 if (res.Result)
                 {

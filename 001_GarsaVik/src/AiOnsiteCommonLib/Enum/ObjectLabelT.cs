@@ -17,11 +17,12 @@ namespace GarsaVik.AiOnsiteCommonLib.Enum
         ONLY_BIKE,
         OTHER,
         ANIMAL,
-        // Labels of the self-trained model
-        Pedestrians,
-        Riders,
-        People,
-        Cars,
-        Tricycles
+        // The same detector labels under the names the detection check (002) keeps them by: the
+        // persons (whole body, or the upper body a rider shows), the cars, and the cycles.
+        Pedestrians = BODY,
+        Riders = UPSHOT,
+        People = BODY,
+        Cars = CAR,
+        Tricycles = BIKE
     }
 }
