@@ -654,16 +654,17 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             foreach (var item in rectInfoData)
             {
                 // Self-trained labels are folded into detector label codes: all person kinds
-                // become 2, cars 3 and tricycles 4. Any other label is dropped and never drawn.
+                // become 2 (Body), tricycles 3 (Motorcycles) and cars 4 (Car). Any other label is
+                // dropped and never drawn.
                 int label;
                 if (item.Label == ObjectLabelT.Pedestrians
                     || item.Label == ObjectLabelT.Riders
                     || item.Label == ObjectLabelT.People)
                     label = 2;
                 else if (item.Label == ObjectLabelT.Cars)
-                    label = 3;
-                else if (item.Label == ObjectLabelT.Tricycles)
                     label = 4;
+                else if (item.Label == ObjectLabelT.Tricycles)
+                    label = 3;
                 else
                     continue;
 
