@@ -77,6 +77,7 @@ namespace CameraStandIn
             Handle("/cgi-bin/get_scdarea", (q, r) => TakeArea(r, "scd"));
             Handle("/cgi-bin/get_ad", (q, r) => TakeArea(r, "ad"));
             Handle("/cgi-bin/vmd_report", (q, r) => AreaReport(q, r, q.Arg("kind") == "1" ? "scd" : "vmd"));
+            Handle("/cgi-bin/del_vmdarea", DeleteVmdArea);
             Handle("/cgi-bin/audiodetect_report", (q, r) => AreaReport(q, r, "ad"));
             Handle("/cgi-bin/addon_uninstall", AddonUninstall);
             Handle("/cgi-bin/adam.cgi", Adam);
@@ -243,6 +244,22 @@ namespace CameraStandIn
                 }
             }
             Reply(r, 200, "text/plain", area == "vmd" ? "sVmdRpt=" + string.Join(",", MotionLevels) + ";\r\n" : string.Empty);
+        }
+
+        /// <summary>del_vmdarea?area=N (1 to 4): the motion detection area is undrawn, its corners 0 and its status disable.</summary>
+        private void DeleteVmdArea(CgiRequest q, HttpListenerResponse r)
+        {
+            if (!int.TryParse(q.Arg("area"), out var area) || area < 1 || area > 4)
+            {
+                Reply(r, 400, "text/plain", "400 Bad Request");
+                return;
+            }
+            foreach (var corner in new[] { "UpLeftX", "UpLeftY", "BottomRightX", "BottomRightY" })
+            {
+                Parameters["Vmd" + area + corner] = "0";
+            }
+            Parameters["Vmd" + area + "Status"] = "disable";
+            Reply(r, 200, "text/plain", string.Empty);
         }
 
         private void AddonUninstall(CgiRequest q, HttpListenerResponse r)

@@ -39,5 +39,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 CgiReqT.PrvAreaMode8,
             };
         }
+
+        public override List<CgiReqT> GetShowPageCgiList()
+        {
+            return new List<CgiReqT>(m_CgiReqCheckList);
+        }
     }
 }
