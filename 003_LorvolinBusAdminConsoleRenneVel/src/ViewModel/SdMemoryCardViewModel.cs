@@ -37,5 +37,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 CgiReqT.Sd_filename,
             };
         }
+
+        public override List<CgiReqT> GetShowPageCgiList()
+        {
+            return new List<CgiReqT>(m_CgiReqCheckList);
+        }
     }
 }

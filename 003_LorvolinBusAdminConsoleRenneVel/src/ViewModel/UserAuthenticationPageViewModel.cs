@@ -30,6 +30,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             return new List<CgiReqT>
             {
                 CgiReqT.UserAuth,
+            };
+        }
+
+        public override List<CgiReqT> GetShowPageCgiList()
+        {
+            // The user name is read for the page, but no element hands it in on set
+            // (IsNotSetToCameraByCgiReq), so it stays out of the check list.
+            return new List<CgiReqT>(m_CgiReqCheckList)
+            {
                 CgiReqT.UserName,
             };
         }
