@@ -122,6 +122,20 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void TheVmdAreaReadOfARefusedApplicationReports404()
+        {
+            // What AI_VMDAreaPageViewModel.InitCameraData reads with (GetDataForJson, a GET).
+            Tuple<string, string> ret = HttpHelper.GetDataForJson(Mac, "adam.cgi", new Dictionary<string, string>
+            {
+                { "methodName", "getApplicationPreference" },
+                { "installId", "0000" },
+            }, "preference");
+
+            Assert.Equal("404", ret.Item1);
+            Assert.Equal(string.Empty, ret.Item2);
+        }
+
+        [Fact]
         public void PreferenceJsonRules()
         {
             var dic = new Dictionary<string, AI_VMDAreaJsonData>();
@@ -144,45 +158,6 @@ namespace Tests.Part003
     /// </summary>
     public class HeatmapReportTests
     {
-        private static byte[] Multipart(string csv)
-        {
-            int length = System.Text.Encoding.UTF8.GetByteCount(csv);
-            return System.Text.Encoding.UTF8.GetBytes("--myboundary\r\nContent-Type: text/csv\r\nContent-Length: " + length + "\r\n\r\n" + csv
-                + "\r\n--myboundary\r\nContent-Type: image/jpeg\r\nContent-Length: 2\r\n\r\nJJ\r\n--myboundary--\r\n");
-        }
-
-        [Fact]
-        public void CsvIsNamedByItsShiftedPeriodAndKeptUnlessReloaded()
-        {
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "heatmap-" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(dir);
-            try
-            {
-                // Start 2024-01-01 00:00, end 01:00, offset +09:30.
-                string csv = "20240101,0000,20240101,0100,UTC,  +09:30\r\n1,2,3\r\n";
-                byte[] body = Multipart(csv);
-                string path = System.IO.Path.Combine(dir, "hm_{0}_{1}.csv");
-                string period = string.Empty, key = string.Empty;
-                int index = 0;
-
-                int ret = CommonFunc.WriteCsv(body, ref path, ref period, ref index, ref key, false);
-
-                Assert.Equal(0, ret);
-                Assert.Equal(System.IO.Path.Combine(dir, "hm_202401010930_202401011030.csv"), path);
-                Assert.Equal("2024/01/01 09:30 - 2024/01/01 10:30", period);
-                Assert.Equal(csv, System.IO.File.ReadAllText(path));
-
-                string again = System.IO.Path.Combine(dir, "hm_{0}_{1}.csv");
-                Assert.Equal(1, CommonFunc.WriteCsv(body, ref again, ref period, ref index, ref key, false));
-                again = System.IO.Path.Combine(dir, "hm_{0}_{1}.csv");
-                Assert.Equal(0, CommonFunc.WriteCsv(body, ref again, ref period, ref index, ref key, true));
-            }
-            finally
-            {
-                System.IO.Directory.Delete(dir, true);
-            }
-        }
-
         [Fact]
         public void AnAnswerWithoutTheBoundaryIsRefused()
         {

@@ -1488,7 +1488,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             }
             else
             {
-                parDic.Add("appName", appName);
+                // The 360-degree camera holds its AI pages in its one application, iVmdApp
+                // (FunctionIDT.AI360DegreeApp), whatever application the page names.
+                parDic.Add("appName", CameraInfoModelMgr.Instance.GetCameraModelInfo().IsAI360DegreeCamera() ? "iVmdApp" : appName);
             }
         }
     }

@@ -2066,7 +2066,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 			}
             catch (WebException ex)
             {
-                returnValue = GetHttpWebResponseCode(hres);
+                returnValue = GetHttpWebResponseCode(ex.Response);
                 LogHelper.WriteLog(ex, string.Format("HttpCode={0}", returnValue));
                 return new Tuple<string, string>(returnValue, string.Empty);
             }
@@ -2442,7 +2442,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             }
             catch (WebException e)
             {
-                responseCode = GetHttpWebResponseCode(response);
+                responseCode = GetHttpWebResponseCode(e.Response);
                 LogHelper.WriteLog(e, string.Format("HttpCode={0}", responseCode));
             }
             catch (Exception e)

@@ -1954,7 +1954,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             }
             else
             {
-                dic.Add("appName", "AIOccupancyDetection");
+                CommonFunc.AddInstallIdOrAppName(dic, "AIOccupancyDetection");
             }
 
             Application.Current.Dispatcher.Invoke(new Action(() =>
