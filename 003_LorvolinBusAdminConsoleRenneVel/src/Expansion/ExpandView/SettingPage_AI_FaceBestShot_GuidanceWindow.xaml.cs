@@ -56,6 +56,29 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView
         }
 
         /// <summary>
+        /// Continue of step 1: computes the focal length, stroke and face angle from the distance
+        /// and face width; the owner shows the result (OnStep1Continue).
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベント引数</param>
+        private void btnStep1Continue_Click(object sender, RoutedEventArgs e)
+        {
+            m_dataModel.Step1Continue();
+        }
+
+        /// <summary>
+        /// Done: closes the window marked as done, so the owner goes on to the best shot
+        /// (MetroWindow_Closed, OnWindowClosed).
+        /// </summary>
+        /// <param name="sender">送信元</param>
+        /// <param name="e">イベント引数</param>
+        private void btnDone_Click(object sender, RoutedEventArgs e)
+        {
+            m_dataModel.Done();
+            Close();
+        }
+
+        /// <summary>
         /// txtCameraDistance PreviewKeyDown
         /// </summary>
         /// <param name="sender">送信元</param>
