@@ -97,6 +97,14 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 CgiReqT.Whitebalance,
             };
         }
+
+        /// <summary>
+        /// The requests read when the page opens: a copy of m_CgiReqCheckList, so callers cannot change it
+        /// </summary>
+        public override List<CgiReqT> GetShowPageCgiList()
+        {
+            return new List<CgiReqT>(m_CgiReqCheckList);
+        }
     }
 
     /// <summary>

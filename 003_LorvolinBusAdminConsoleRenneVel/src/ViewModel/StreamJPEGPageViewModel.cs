@@ -33,5 +33,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 CgiReqT.ENCODE_TYPE_2,
             };
         }
+
+        /// <summary>
+        /// The requests read when the page opens: a copy of m_CgiReqCheckList, so callers cannot change it
+        /// </summary>
+        public override List<CgiReqT> GetShowPageCgiList()
+        {
+            return new List<CgiReqT>(m_CgiReqCheckList);
+        }
     }
 }
