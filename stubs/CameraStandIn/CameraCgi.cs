@@ -69,6 +69,7 @@ namespace CameraStandIn
             Handle("/cgi-bin/get_capability2", (q, r) => Lines(r, Capability2));
             Handle("/cgi-bin/get_value_range", (q, r) => Lines(r, ValueRange));
             Handle("/cgi-bin/camera", StillPicture);
+            Handle("/image/overlay_image.bmp", OverlayImageFile);
             Handle("/cgi-bin/get_io2", (q, r) => Lines(r, AlarmStatus));
             Handle("/cgi-bin/alarm_reset", (q, r) => { AlarmActive = false; Reply(r, 200, "text/plain", string.Empty); });
             Handle("/cgi-bin/data_download", DataDownload);
@@ -183,6 +184,18 @@ namespace CameraStandIn
             }
             OverlayImage = file;
             Reply(r, 200, "text/plain", string.Empty);
+        }
+
+        /// <summary>/image/overlay_image.bmp: the image that image_upload stored (404 before any upload).</summary>
+        private void OverlayImageFile(CgiRequest q, HttpListenerResponse r)
+        {
+            var image = OverlayImage;
+            if (image == null)
+            {
+                Reply(r, 404, "text/plain", "404 Not Found");
+                return;
+            }
+            Reply(r, 200, "image/bmp", image);
         }
 
         private static byte[] MultipartFile(byte[] body, string boundary, string name)

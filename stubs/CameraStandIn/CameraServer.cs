@@ -126,7 +126,8 @@ namespace CameraStandIn
             {
                 var request = ReadRequest(context.Request);
                 RequestLog.Enqueue(request.Method + " " + request.Path);
-                if (!IsOnvifPath(request.Path) && !IsAuthorised(context.Request.Headers["Authorization"]))
+                // The client fetches /image/ files without credentials (HttpHelper.GetServerOverlayImage).
+                if (!IsOnvifPath(request.Path) && !request.Path.StartsWith("/image/", StringComparison.OrdinalIgnoreCase) && !IsAuthorised(context.Request.Headers["Authorization"]))
                 {
                     response.AddHeader("WWW-Authenticate", "Basic realm=\"CameraStandIn\"");
                     Reply(response, 401, "text/plain", "401 Unauthorized");
