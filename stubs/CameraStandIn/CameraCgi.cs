@@ -80,9 +80,19 @@ namespace CameraStandIn
             Handle("/cgi-bin/audiodetect_report", (q, r) => AreaReport(q, r, "ad"));
             Handle("/cgi-bin/addon_uninstall", AddonUninstall);
             Handle("/cgi-bin/adam.cgi", Adam);
+            Handle("/cgi-bin/del_mailaddr", (q, r) => DeleteEntry(q.Arg("mail_addr"), r, "MLTOADD{0}=", "MLEVENTTRM1_{0}=0", "MLEVENTTRM2_{0}=0",
+                "MLEVENTTRM3_{0}=0", "MLEVENTCOM{0}=0", "MLEVENTVMD{0}=0", "MLEVENTSCD{0}=0", "MLEVENTAUDIODETECT{0}=0", "MLNOTICE{0}=0"));
+            Handle("/cgi-bin/del_addr", (q, r) => DeleteEntry(q.Arg("del"), r, "Notice{0}_onoff=0", "Notice{0}_self_onoff=0", "Notice{0}_addr=",
+                "Notice{0}_vmd_onoff=0", "Notice{0}_areano=1", "Notice{0}_orglive_onoff=0", "Notice{0}_orgvmdcam_onoff=0", "Notice{0}_orgvmdcamID=1"));
         }
 
-        /// <summary>req=p1,p2,... -> "p,value" CRLF lines; names the store lacks are left out.</summary>
+        /// <summary>The Randomnum the SMTP user name (Inuser_name) came encrypted with in setdata.</summary>
+        private string _userNameKey;
+
+        /// <summary>
+        /// req=p1,p2,... -> "p,value" CRLF lines; names the store lacks are left out. The SMTP user
+        /// name goes back encrypted as it came, cut to the name, with its key: "Inuser_name,value,key".
+        /// </summary>
         private void GetData(CgiRequest q, HttpListenerResponse r)
         {
             var sb = new StringBuilder();
@@ -91,6 +101,10 @@ namespace CameraStandIn
                 var key = name.Trim();
                 if (key.Length > 0 && Parameters.TryGetValue(key, out var value))
                 {
+                    if (key == "Inuser_name" && _userNameKey != null)
+                    {
+                        value = value.Substring(0, 2 * PlainLength(value, _userNameKey)) + "," + _userNameKey;
+                    }
                     // The client HTML-decodes each line and turns "\\" back into "\".
                     sb.Append(key).Append(',').Append(HttpUtility.HtmlEncode(value).Replace("\\", "\\\\")).Append("\r\n");
                 }
@@ -106,9 +120,38 @@ namespace CameraStandIn
                 if (!pair.Key.Equals("Randomnum", StringComparison.OrdinalIgnoreCase))
                 {
                     Parameters[pair.Key] = pair.Value;
+                    if (pair.Key == "Inuser_name")
+                    {
+                        _userNameKey = q.Arg("Randomnum");
+                    }
                 }
             }
             Reply(r, 200, "text/plain", string.Empty);
+        }
+
+        /// <summary>
+        /// The length of the name in an encrypted credential field (hex, one byte a character, the
+        /// field's rest filled with 0 before encryption): each byte undone with the key, the first 0
+        /// ends the name.
+        /// </summary>
+        private static int PlainLength(string hex, string key)
+        {
+            int previous = 0;
+            for (int i = 0; i + 1 < hex.Length; i += 2)
+            {
+                int b = Convert.ToInt32(hex.Substring(i, 2), 16);
+                int x = b;
+                for (int k = key.Length - 1; k >= 0; k--)
+                {
+                    x = (x + key[k]) ^ key[k];
+                }
+                if (((i == 0 ? x : x ^ previous) & 0xFF) == 0)
+                {
+                    return i / 2;
+                }
+                previous = b;
+            }
+            return hex.Length / 2;
         }
 
         private static void Lines(HttpListenerResponse r, IDictionary<string, string> store)
@@ -267,6 +310,25 @@ namespace CameraStandIn
                     (!string.IsNullOrEmpty(installId) && a.InstallId == installId)
                     || (string.IsNullOrEmpty(installId) && !string.IsNullOrEmpty(appName) && a.AppName == appName));
             }
+        }
+
+        /// <summary>
+        /// del_mailaddr?mail_addr=N / del_addr?del=N: mail recipient or protocol notification N goes
+        /// back to its defaults, each "name{0}=value" with N for {0}.
+        /// </summary>
+        private void DeleteEntry(string number, HttpListenerResponse r, params string[] defaults)
+        {
+            if (!int.TryParse(number, out var n) || n < 1)
+            {
+                Reply(r, 400, "text/plain", "400 Bad Request");
+                return;
+            }
+            foreach (var entry in defaults)
+            {
+                var eq = entry.IndexOf('=');
+                Parameters[string.Format(entry.Substring(0, eq), n)] = entry.Substring(eq + 1);
+            }
+            Reply(r, 200, "text/plain", string.Empty);
         }
 
         /// <summary>adam.cgi?methodName=... (GET or POST form).</summary>

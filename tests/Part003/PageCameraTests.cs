@@ -89,11 +89,35 @@ namespace Tests.Part003
 
                 Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { password.SetParam, longPassword } }));
                 Assert.Matches("^[0-9a-f]{256}$", m_Camera.Parameters["Inpassword"]);
+
+                // The user name goes encrypted too, and the page reads it back as typed.
+                CgiParamModel userName = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name);
+                Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { userName.SetParam, "mailuser" } }));
+                Assert.NotEqual("mailuser", m_Camera.Parameters["Inuser_name"]);
+                HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Inuser_name });
+                Assert.Equal("mailuser", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Inuser_name));
             }
             finally
             {
                 password.ChangeLengthForSmtpPassword(CgiParamManage.CredentialMaxLength);
             }
+        }
+
+        [Fact]
+        public void HttpNotificationPageWritesTheAlarmUrlAndReadsBackItsTwoParts()
+        {
+            // HttpNotificationPageViewModel.AddChangedDic: the URL under HttpUrlN's parameter, its path
+            // added under HttpDataN's.
+            CgiParamModel url = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.HttpUrl1);
+            CgiParamModel data = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.HttpData1);
+            var changedDic = new Dictionary<string, string> { { url.SetParam, "http://alarm.example" } };
+            changedDic[data.SetParam] += "/notify?id=7";
+            Assert.Equal("200", SetToCamera(changedDic));
+
+            // The page reads both and shows the URL's two parts.
+            HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.HttpUrl1, CgiReqT.HttpData1 });
+            Assert.Equal("http://alarm.example", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.HttpUrl1));
+            Assert.Equal("/notify?id=7", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.HttpData1));
         }
 
         [Fact]

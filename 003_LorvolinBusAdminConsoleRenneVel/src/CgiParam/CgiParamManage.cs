@@ -109,6 +109,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
 
                 int? maxLength = s_CredentialCgiList.Contains(cgiReq) ? CredentialMaxLength : (int?)null;
                 string name = cgiReq.ToString();
+                // HttpDataN is the path part of the HTTP alarm's URL, the one camera parameter HttpUrlN.
+                name = cgiReq.IsHttpDataByCgiReq() ? name.Replace("HttpData", "HttpUrl") : name;
                 var inputLimitModel = new InputLimitModel
                 {
                     CgiID = cgiReq,

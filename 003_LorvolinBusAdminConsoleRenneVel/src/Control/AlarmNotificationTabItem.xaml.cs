@@ -60,7 +60,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 
         /// <summary>
         /// Each page shows PageSize entries, and this control is entry TabItemIndex on that page,
-        /// so changing the page rebinds every field to the keys of its global entry number.
+        /// so changing the page rebinds each field the page asks for to the keys of its global entry
+        /// number.
         /// </summary>
         private static void SetPageIndexProperty(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -88,13 +89,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             //areano
             itemNo.cbxAreaNo.CgiReq = string.Format(CigReqNameTpls[4], num).ToEnumDef(CgiReqT.Notice_equips);
 
-            itemNo.chxOrgliveOnOff.CgiReq = string.Format(CigReqNameTpls[5], num).ToEnumDef(CgiReqT.Notice_equips);
+            // Slots 5..7 get their request only where the page asks for them
+            // (AlarmProtocolNotificationPageViewModel.GetCgiReqAllList): on set every element hands
+            // in its value, and the page sends only when they match its list.
+            if (CameraInfoModelMgr.Instance.GetCameraModelInfo().IsNextMultiCamera())
+            {
+                itemNo.chxOrgliveOnOff.CgiReq = string.Format(CigReqNameTpls[5], num).ToEnumDef(CgiReqT.Notice_equips);
 
-            //org_vmd_cam_onoff
-            itemNo.cbxOrgVmdCamOnOff.CgiReq = string.Format(CigReqNameTpls[6], num).ToEnumDef(CgiReqT.Notice_equips);
+                if (!ImageModeInfoMgrBase.Instance.IsPanoramaOrQuadMode())
+                {
+                    //org_vmd_cam_onoff
+                    itemNo.cbxOrgVmdCamOnOff.CgiReq = string.Format(CigReqNameTpls[6], num).ToEnumDef(CgiReqT.Notice_equips);
 
-            //orgvmdcamId
-            itemNo.cbxOrgVmdCamId.CgiReq = string.Format(CigReqNameTpls[7], num).ToEnumDef(CgiReqT.Notice_equips);
+                    //orgvmdcamId
+                    itemNo.cbxOrgVmdCamId.CgiReq = string.Format(CigReqNameTpls[7], num).ToEnumDef(CgiReqT.Notice_equips);
+                }
+            }
         }
 
         /// <summary>

@@ -1262,6 +1262,17 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl
                 /// 当切换的是 AUDIO 警报的 区域修正画面时
                 else if (source.PageUrlType == typeof(SettingPage_AudioCorrection))
                 {
+                    // The audio detection page opens only after its uid is reserved (get_ad) and its
+                    // report request succeeds; the page's view model starts the AUDIO_ALARM thread.
+                    if (IsAreaCanOpen("AUDIO_ALARM", viewModel, out string url, out Dictionary<string, string> parameter))
+                    {
+                        ThreadHelper.CloseThread(viewModel.MacAddress, "AUDIO_ALARM");
+                        ThreadHelper.StartThreadByArea(viewModel.MacAddress, url, parameter, source.PageUrlType, "AUDIO_ALARM", false);
+                    }
+                    else
+                    {
+                        return false;
+                    }
                 }
                 /// 多个摄像机判断
                 else if (source.PageUrlType == typeof(SettingPage_Privacy) ||
