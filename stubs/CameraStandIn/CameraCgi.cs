@@ -352,9 +352,14 @@ namespace CameraStandIn
             }
             var method = items.Where(i => i.Key == "appMethod").Select(i => i.Value).FirstOrDefault();
             var values = items.Where(i => i.Key != "appMethod").ToList();
+            // {sel_condition:N} picks the detection condition whose "cN_" preferences the det_fig* and
+            // mask_fig* items after it set (the AI VMD area page reads them back as c1_/c2_det_fig*).
+            string condition = null;
             foreach (var item in values)
             {
-                app.SetPreference(item.Key, item.Value);
+                condition = item.Key == "sel_condition" ? "c" + item.Value + "_" : condition;
+                bool isFigure = item.Key.StartsWith("det_fig", StringComparison.Ordinal) || item.Key.StartsWith("mask_fig", StringComparison.Ordinal);
+                app.SetPreference(condition != null && isFigure ? condition + item.Key : item.Key, item.Value);
             }
             if (method == "POST" || method == "set_data")
             {

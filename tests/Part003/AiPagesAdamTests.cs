@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CameraStandIn;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
+using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 using Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel;
 using Xunit;
@@ -12,8 +13,8 @@ namespace Tests.Part003
     /// The AI pages' read and write through adam.cgi against the camera stand-in's extension
     /// application on 127.0.0.1: HttpHelper.GetApplicationData and IsInitJson, the two calls of
     /// PageSwitch.IsGetApplicationPreference that every AI page reads with (PageSwitch itself
-    /// holds a WPF Window and does not load under Mono), and sendDataToAdamApplication with the
-    /// POST appMethod text, the write.
+    /// holds a WPF Window and does not load under Mono), and a write of the VMD area page read back
+    /// through CameraInfo under the requests' CGI names.
     /// </summary>
     public class AiPagesAdamTests : IDisposable
     {
@@ -62,19 +63,27 @@ namespace Tests.Part003
         }
 
         [Fact]
-        public void AFigureSentWithPostIsReadBack()
+        public void TheVmdAreaPageReadsBackTheConditionItWrote()
         {
-            // The text of ExpandAppMethodType.AppMethodPost, then one {name:value} item.
-            string appData = "{{appMethod:POST}" + ",{C1_area1:2100200300400}}";
+            // Area 1 of both detection conditions holds mode 4 (intrusion).
+            m_App.SetPreference("c1_det_fig1_mode", "4");
+            m_App.SetPreference("c2_det_fig1_mode", "4");
+
+            // What AI_VMDAreaPageViewModel.DeleteInfoSetClick sends to clear area 1 of the second
+            // condition: mode 1 again.
             string[] reply = HttpHelper.HttpPost(Mac, "adam.cgi", new Dictionary<string, string>
             {
                 { "methodName", "sendDataToAdamApplication" },
                 { "installId", "7F01" },
-                { "s_appData", HttpHelper.IsToBase64(appData) },
+                { "s_appDataType", "259" },
+                { "s_appData", HttpHelper.IsToBase64("{{sel_condition:2},{det_fig1:},{det_fig1_mode:1},{det_fig1_direction:l}}") },
             });
-
             Assert.Equal("200", reply[0]);
-            Assert.Equal("2100200300400", Read("7F01", out _, out _)["C1_area1"].value);
+
+            // The page's read: the preferences into the camera data, each request by its CGI name.
+            CameraInfo.Instance.ExpandInitCameraData(Mac, Read("7F01", out _, out _));
+            Assert.Equal("1", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.adam_cgi_Det_fig1_mode));
+            Assert.Equal("4", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Det_fig1_mode));
         }
 
         [Fact]

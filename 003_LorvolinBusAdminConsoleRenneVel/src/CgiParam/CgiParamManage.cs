@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 
@@ -10,7 +11,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
     /// <summary>
     /// The one builder behind every camera model's CGI parameter table
     /// (CgiParamModelCtrl_*.GetCgiParamModelDic). The code holds no table of CGI names, so:
-    /// - the CgiReqT member's name is the parameter name, for reading (getdata) and writing;
+    /// - the CgiReqT member's name is the parameter name, for reading (getdata) and writing (the AI
+    ///   VMD conditions' figures excepted, s_ConditionFigure);
     /// - "setdata" is the CGI that writes it (SetParamStr);
     /// - the allowed values come from the enum members whose [Enum] attribute lists the request;
     /// - a request is left out for a model only where the code says so: when enum attributes list
@@ -32,6 +34,14 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
         private static readonly CgiReqT[] s_CredentialCgiList = { CgiReqT.Inuser_name, CgiReqT.Inpassword, CgiReqT.setdata_Inuser_name, CgiReqT.setdata_Inpassword };
 
         private static Dictionary<CgiReqT, List<Tuple<Type, EnumAttribute>>> s_AttributesByCgiReq;
+
+        /// <summary>
+        /// The AI VMD area page's figures of its two detection conditions (the adam_cgi_ members are
+        /// the second): the application keeps them as c1_/c2_ preferences, which the page writes as
+        /// det_fig*/mask_fig* under {sel_condition:1|2} and reads back as "c1_det_fig" + n
+        /// (AI_VMDAreaPageViewModel), so that is their name.
+        /// </summary>
+        private static readonly Regex s_ConditionFigure = new Regex("^(adam_cgi_)?((?:Det|Mask)_fig[1-8](?:_human|_car|_bike|_mode|_direction)?)$");
 
         /// <summary>
         /// Every [Enum] attribute of the assembly's enums, by the requests it lists.
@@ -108,7 +118,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
                 }
 
                 int? maxLength = s_CredentialCgiList.Contains(cgiReq) ? CredentialMaxLength : (int?)null;
-                string name = cgiReq.ToString();
+                Match figure = s_ConditionFigure.Match(cgiReq.ToString());
+                string name = figure.Success ? (figure.Groups[1].Success ? "c2_" : "c1_") + figure.Groups[2].Value.ToLowerInvariant() : cgiReq.ToString();
                 var inputLimitModel = new InputLimitModel
                 {
                     CgiID = cgiReq,
