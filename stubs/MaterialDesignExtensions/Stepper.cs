@@ -1,6 +1,7 @@
 // Stand-in for MaterialDesignExtensions, which NuGet does not serve here. Written from its
 // callers in 003 (AI_LineCountPageViewModel, SettingPage_AI_LineCount.xaml): TabControlStepper
-// (a TabControl whose tabs are the steps, with its Controller), StepperController
+// (a TabControl whose tabs are the steps, with its Controller; Continue runs its
+// ContinueNavigationCommand, which the page binds to the view model), StepperController
 // (ActiveStepViewModel, GotoStep) and StepperNavigationEventArgs (Source, Cancel).
 using System.Windows;
 using System.Windows.Controls;
@@ -14,16 +15,10 @@ namespace MaterialDesignExtensions.Controls
     /// <summary>The arguments of a step navigation; setting Cancel keeps the current step.</summary>
     public class StepperNavigationEventArgs : RoutedEventArgs
     {
-        public StepperNavigationEventArgs(RoutedEvent routedEvent, object source, int currentStepIndex, int nextStepIndex)
+        public StepperNavigationEventArgs(RoutedEvent routedEvent, object source)
             : base(routedEvent, source)
         {
-            CurrentStepIndex = currentStepIndex;
-            NextStepIndex = nextStepIndex;
         }
-
-        public int CurrentStepIndex { get; }
-
-        public int NextStepIndex { get; }
 
         public bool Cancel { get; set; }
     }
@@ -53,23 +48,16 @@ namespace MaterialDesignExtensions.Controls
             set { SetValue(ContinueNavigationCommandProperty, value); }
         }
 
-        public event StepperNavigationEventHandler ContinueNavigation
-        {
-            add { AddHandler(ContinueNavigationEvent, value); }
-            remove { RemoveHandler(ContinueNavigationEvent, value); }
-        }
-
-        /// <summary>Continues to the next step unless a handler or the command cancels it.</summary>
+        /// <summary>Continues to the next step unless the command cancels it.</summary>
         public void Continue()
         {
             int current = SelectedIndex;
-            var args = new StepperNavigationEventArgs(ContinueNavigationEvent, this, current, current + 1);
-            RaiseEvent(args);
-            if (!args.Cancel && ContinueNavigationCommand != null && ContinueNavigationCommand.CanExecute(args))
+            var args = new StepperNavigationEventArgs(ContinueNavigationEvent, this);
+            if (ContinueNavigationCommand != null && ContinueNavigationCommand.CanExecute(args))
             {
                 ContinueNavigationCommand.Execute(args);
             }
-            // A handler may have moved the stepper itself (e.g. GotoStep(0)); then it stays there.
+            // The command may have moved the stepper itself (e.g. GotoStep(0)); then it stays there.
             if (!args.Cancel && SelectedIndex == current && current + 1 < Items.Count)
             {
                 Controller.GotoStep(current + 1);

@@ -51,6 +51,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView
             InImage.Margin = this.dPosition;
         }
 
+        /// <summary>
+        /// Continues the stepper, which hands its navigation to the view model's
+        /// StepperContinueNavigationCommand.
+        /// </summary>
+        private void StepperContinue_Click(object sender, RoutedEventArgs e)
+        {
+            m_stepper.Continue();
+        }
+
         private void InImage_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             isDown = false;

@@ -47,7 +47,7 @@
               };
               // The request list is the fixed common settings followed by the destination settings
               // of the tabs in this range, in tab order.
-              for (TabItemT i = TabItemT.TabIndex1; i <= TabItemT.TabIndex3; i++)
+              for (TabItemT i = TabItemT.TabIndex1; i <= TabItemT.TabIndex4; i++)
               {
                   result.AddRange(NotifyCgiDic[i]);
               }
@@ -62,7 +62,7 @@
               List<CgiReqT> result= new List<CgiReqT>();
               if (TabItemT.TabIndexAll == selectedIndex)
               {
-                  for (TabItemT i = TabItemT.TabIndex1; i <= TabItemT.TabIndex3; i++)
+                  for (TabItemT i = TabItemT.TabIndex1; i <= TabItemT.TabIndex4; i++)
                   {
                       result.AddRange(NotifyCgiDic[i]);
                   }
