@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
     /// The one builder behind every camera model's CGI parameter table
     /// (CgiParamModelCtrl_*.GetCgiParamModelDic). The code holds no table of CGI names, so:
     /// - the CgiReqT member's name is the parameter name, for reading (getdata) and writing (the AI
-    ///   VMD conditions' figures excepted, s_ConditionFigure);
+    ///   VMD conditions' figures excepted, s_ConditionFigure, and HttpDataN, which is HttpUrlN);
     /// - "setdata" is the CGI that writes it (SetParamStr);
     /// - the allowed values come from the enum members whose [Enum] attribute lists the request;
     /// - a request is left out for a model only where the code says so: when enum attributes list
