@@ -963,6 +963,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
         {
             base.InitLanguageByPage();
             AreaSetupTitleLabel = CommonFunc.GetLanguageStr(80205);
+            // The area delete's two choices, as the VMD page makes them; "delete selected" first.
+            DeleteInfoSet = new Dictionary<int, string> { { 0, CommonFunc.GetLanguageStr(80237) }, { 1, CommonFunc.GetLanguageStr(80238) } };
+            DeleteInfoSelectedItem = DeleteInfoSet.First();
             WhiteLabel= CommonFunc.GetLanguageStr(60201);
             BlueLabel= CommonFunc.GetLanguageStr(60202);
             GreenLabel= CommonFunc.GetLanguageStr(60203);
