@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Linq;
@@ -63,7 +64,7 @@ namespace CustomChannel.WS_Security
             {
                 rng.GetBytes(nonce);
             }
-            string created = (DateTime.UtcNow + OffsetUtcTime).ToString("yyyy-MM-ddTHH:mm:ss.fffZ");
+            string created = (DateTime.UtcNow + OffsetUtcTime).ToString("yyyy-MM-ddTHH:mm:ss.fffZ", CultureInfo.InvariantCulture);
             string digest = ComputeDigest(nonce, created, Password ?? "");
 
             XNamespace wsse = WsseNamespace;

@@ -32,6 +32,10 @@ namespace AxIPROPSAPIONVIFLib
         private readonly Dictionary<int, int> intelligentViewSize = new Dictionary<int, int>();
         private readonly Dictionary<int, int> intelligentViewColor = new Dictionary<int, int>();
         private Point? drawStart;
+        // True between a successful Open and Close.
+        private bool isOpen;
+        // The channel playing (PlayLive), or 0.
+        private int playingChannel;
 
         // Connection
         public string IPAddr { get; set; }
@@ -81,13 +85,6 @@ namespace AxIPROPSAPIONVIFLib
 
         // Heat map
         public int HMRange { get; set; }
-        public string HMMask { get; private set; }
-
-        /// <summary>True between a successful Open and Close.</summary>
-        public bool IsOpen { get; private set; }
-
-        /// <summary>The channel playing (PlayLive), or 0.</summary>
-        public int PlayingChannel { get; private set; }
 
         public event _IipropsapionvifCtrlEvents_OnErrorEventHandler OnError;
         public event _IipropsapionvifCtrlEvents_OnFigureAreaIDEventHandler OnFigureAreaID;
@@ -103,18 +100,18 @@ namespace AxIPROPSAPIONVIFLib
             {
                 return Fail(ErrBadParameter, "IPAddr or HttpPort is not set.");
             }
-            IsOpen = true;
+            isOpen = true;
             return 0;
         }
 
         /// <summary>Starts the live stream of channel (audio: 0 video, 1 audio).</summary>
         public int PlayLive(int channel, int audio)
         {
-            if (!IsOpen)
+            if (!isOpen)
             {
                 return Fail(ErrNotConnected, "PlayLive before Open.");
             }
-            PlayingChannel = channel;
+            playingChannel = channel;
             if (OnImageRefreshEnable == 1)
             {
                 OnImageRefresh?.Invoke(this, EventArgs.Empty);
@@ -125,18 +122,18 @@ namespace AxIPROPSAPIONVIFLib
         /// <summary>Controls playback; any control stops the live stream here.</summary>
         public int PlayControl(int control, int param1, int param2)
         {
-            if (!IsOpen)
+            if (!isOpen)
             {
                 return Fail(ErrNotConnected, "PlayControl before Open.");
             }
-            PlayingChannel = 0;
+            playingChannel = 0;
             return 0;
         }
 
         public int Close()
         {
-            IsOpen = false;
-            PlayingChannel = 0;
+            isOpen = false;
+            playingChannel = 0;
             return 0;
         }
 
@@ -152,7 +149,7 @@ namespace AxIPROPSAPIONVIFLib
         /// <summary>The frame shown: blank, of the control's size, while a stream plays; else null.</summary>
         public Image GetBitmapImage()
         {
-            if (PlayingChannel == 0)
+            if (playingChannel == 0)
             {
                 return null;
             }
@@ -202,12 +199,8 @@ namespace AxIPROPSAPIONVIFLib
             {
                 return ErrBadParameter;
             }
-            CircleFrame = new[] { radius, radiusDetect, lineDirection, direction };
             return 0;
         }
-
-        /// <summary>The last CircleFrameDraw arguments, or null.</summary>
-        public int[] CircleFrame { get; private set; }
 
         public int SetLineDirectionChg(int area, int lineType)
         {
@@ -270,7 +263,6 @@ namespace AxIPROPSAPIONVIFLib
 
         public int SetHMMask(string mask)
         {
-            HMMask = mask;
             return 0;
         }
 
@@ -347,15 +339,6 @@ namespace AxIPROPSAPIONVIFLib
         }
 
         // ---- Events ----
-
-        /// <summary>Reports an audio level from the camera (raised only while OnAudioDetectEnable is 1).</summary>
-        public void ReportAudioLevel(int audiolevel)
-        {
-            if (OnAudioDetectEnable == 1)
-            {
-                OnAudioDetect?.Invoke(this, new _IipropsapionvifCtrlEvents_OnAudioDetectEvent(audiolevel));
-            }
-        }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {

@@ -203,6 +203,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                 // The page type must have a public constructor taking the data context; otherwise
                 // the error is logged and null is returned.
                 retObj = Activator.CreateInstance(type, dataContext);
+                // The page's view model reads the camera each time the page is shown and frees
+                // what the page holds when it is left.
+                if (retObj is Page page)
+                {
+                    page.Loaded += (sender, e) => (page.DataContext as EnlargeThumbnailViewModel)?.GetAllViewMode(type)?.LoadedEventCommand.Execute(e);
+                    page.Unloaded += (sender, e) => (page.DataContext as EnlargeThumbnailViewModel)?.GetAllViewMode(type)?.UnloadedEventCommand.Execute(e);
+                }
             }
             catch (Exception ex)
             {

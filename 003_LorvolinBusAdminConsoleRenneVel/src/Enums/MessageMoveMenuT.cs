@@ -8,8 +8,6 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         None,
         EditingSaveAndMove,
         EditingNoSaveButMove,
-        EditingNoSaveNoMove,
-        // Names the code uses besides the members above
-        MenuClick = 4
+        EditingNoSaveNoMove
     }
 }

@@ -138,6 +138,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.View
             }
             return viewModel;
         }
+
+        /// <summary>
+        /// The splitter's drag resizes the setting page; the view model reads the drag's change.
+        /// </summary>
+        private void gridSplitter_DragDelta(object sender, System.Windows.Controls.Primitives.DragDeltaEventArgs e)
+        {
+            GetDataContext()?.GridSpliteDragDeltaCommand.Execute(e);
+        }
+
         private void btnDownloadPluginSoftware_Click(object sender, RoutedEventArgs e)
         {
             var viewModel = GetDataContext();

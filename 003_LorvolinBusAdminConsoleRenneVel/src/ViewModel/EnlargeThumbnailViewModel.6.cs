@@ -446,6 +446,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         private IEnumerable<ELEMENTSMODEL> GetElementsModelList()
         {
             ELEMENTSMGR.SetMenuSearchSupportList(this.MenuViewModel);
+            // The search finds each page's requests under its menu entry (ElementsManage).
+            ElementsManage.Pages.Clear();
+            ElementsManage.Pages.AddRange(this.MenuViewModel.MenuModel.SelectMany(root => root.SubItems)
+                .Where(item => item.PageUrlType != null && this.m_ViewModelDic.ContainsKey(item.PageUrlType))
+                .Select(item => (item.PageUrlType, item.LanId, this.m_ViewModelDic[item.PageUrlType].GetCgiReqAllList())));
             return ELEMENTSMGR.GetElementsModelList(this.MacAddress);
         }
 

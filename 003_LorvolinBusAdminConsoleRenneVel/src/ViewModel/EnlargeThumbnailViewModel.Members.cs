@@ -1474,11 +1474,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
         private double titleCardHeight2;
 
-        public AI_CommonSetPageViewModel AI_CommonSetPageViewModel { get; set; }
+        public AI_CommonSetPageViewModel AI_CommonSetPageViewModel { get { return aI_CommonSetPageViewModel; } set { aI_CommonSetPageViewModel = value; } }
         public AI_HeatmapPageViewModel AI_HeatmapPageViewModel { get; set; }
-        public AI_LineCountPageViewModel AI_LineCountPageViewModel { get; set; }
+        public AI_LineCountPageViewModel AI_LineCountPageViewModel { get { return aI_LineCountPageViewModel; } set { aI_LineCountPageViewModel = value; } }
         public AI_OccupancyDetectionPageViewModel AI_OccupancyDetectionPageViewModel { get; set; }
-        public AI_VMD360DegreeViewModel AI_VMD360DegreeViewModel { get; set; }
+        public AI_VMD360DegreeViewModel AI_VMD360DegreeViewModel { get { return aI_VMD360DegreeViewModel; } set { aI_VMD360DegreeViewModel = value; } }
         public AI_VMDAreaPageViewModel AI_VMDAreaPageViewModel { get; set; }
         public AlarmPageViewModel AlarmPageViewModel { get; set; }
         public AlarmProtocolNotificationPageViewModel AlarmProtocolNotificationPageViewModel { get; set; }

@@ -592,7 +592,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             {
                 return;
             }
-            this.EnlargeThumbnailViewModel.SelectedThumbnailModel = this.EnlargeThumbnailViewModel.ThumbmailDictionary[SelectThumbnailID];
+            this.EnlargeThumbnailViewModel.SelectedThumbnailModel = this.EnlargeThumbnailViewModel.ThumbmailDictionary[ZoomSelectId];
             var ImageOneupView = new ImageOneupView(this.EnlargeThumbnailViewModel);
             this.EnlargeThumbnailViewModel.PopupViewModelDic.Add(ImageOneupView.DataContext.GetHashCode(), ImageOneupView.DataContext as ImageOneupViewModel);
             ImageOneupView.Show();
