@@ -8,6 +8,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         None,
         EditingSaveAndMove,
         EditingNoSaveButMove,
-        EditingNoSaveNoMove
+        EditingNoSaveNoMove,
+        // A menu click with nothing edited: no prompt is shown, the answer stays None and the
+        // page changes.
+        MenuClick = None
     }
 }

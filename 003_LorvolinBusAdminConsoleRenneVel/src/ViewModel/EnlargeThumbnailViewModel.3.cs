@@ -839,7 +839,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
                     Application.Current.Dispatcher.Invoke(new Action(() =>
                     {
-                        if (this.MoveMenuResult == MessageMoveMenuT.None ||
+                        if (this.MoveMenuResult == MessageMoveMenuT.MenuClick ||
                         this.MoveMenuResult == MessageMoveMenuT.EditingSaveAndMove ||
                         this.MoveMenuResult == MessageMoveMenuT.EditingNoSaveButMove)
                         {
