@@ -6,7 +6,8 @@
 // Training reads <train_csv_path>/<id>.csv (lines "class,x1,y1,x2,y2"), runs for TrainDuration and
 // then writes <output_model_path>/model.csv (lines "class,mean width/height,boxes"). detect reports
 // the regions of the image (ImageObjects) labelled with the trained class whose mean box shape is
-// nearest. Failures are described as the callers check them: "Learning", "Model Not Found".
+// nearest, as the GraphicsTypeT its caller reads (classes 1-5 are NewLabel1..NewLabel5, 5-9).
+// Failures are described as the callers check them: "Learning", "Model Not Found".
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,6 +22,7 @@ namespace PipeStandIn
     public class LearningEngineServer : IDisposable
     {
         public const string DefaultPipeName = "ictoot1";
+        public const int NewLabel1 = 5;
 
         private readonly PipeServer _pipe;
         private readonly object _lock = new object();
@@ -239,7 +241,7 @@ namespace PipeStandIn
             {
                 double shape = (double)o.Width / o.Height;
                 int label = _model.OrderBy(m => Math.Abs(Math.Log(m.Value / shape))).First().Key;
-                objects.Add(DetectorServer.ObjectJson(label, o.Fill, o, 0, null));
+                objects.Add(DetectorServer.ObjectJson(NewLabel1 - 1 + label, o.Fill, o, 0, null));
             }
             return Reply(true, string.Empty, objects);
         }

@@ -132,8 +132,9 @@ namespace Tests.Part001
                 Assert.True((await pipe.DetectionStartOrStop(true, model)).Result);
                 var detection = await pipe.GetDetectionData(picture);
                 Assert.True(detection.Result);
-                Assert.Equal(new[] { 1, 2 }, detection.Object.Select(x => x.Label).OrderBy(x => x));
-                var person = detection.Object.Single(x => x.Label == 1);
+                // A box of class N comes back as the NewLabelN the detection check reads.
+                Assert.Equal(new[] { (int)GraphicsTypeT.NewLabel1, (int)GraphicsTypeT.NewLabel2 }, detection.Object.Select(x => x.Label).OrderBy(x => x));
+                var person = detection.Object.Single(x => x.Label == (int)GraphicsTypeT.NewLabel1);
                 Assert.Equal(new[] { 100d, 60d }, new[] { person.Xmin, person.Ymin });
                 Assert.True((await pipe.DetectionStartOrStop(false, null)).Result);
                 Assert.Contains("terminate", engine.Pipe.Requests.Last());

@@ -295,6 +295,8 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 Owner = m_AiOnsiteLearnExeWindow,
                 SaveFiles = ImageList.Select(x => x.ImagePath).ToList()
             };
+            // The thresholds set in the check are kept, as the frame-setting window keeps its own.
+            view.Closed += (sender, e) => CommonLibInterface.SetOnsiteCgiJsonData(model.OnsiteCgiJsonData);
             model.Loaded(view);
             model.OnsiteCanvas = view.OnsiteCanvas;
             model.ImagePath = image.ImagePath;
