@@ -96,12 +96,19 @@ namespace System.Windows.Interactivity
     {
         private DependencyObject associatedObject;
 
+        // Actions is held in a dependency property, so the collection and its actions get the
+        // trigger's binding context (their bindings and ElementName resolve), as in the library.
+        private static readonly DependencyPropertyKey ActionsPropertyKey =
+            DependencyProperty.RegisterReadOnly("Actions", typeof(TriggerActionCollection), typeof(TriggerBase), new FrameworkPropertyMetadata());
+
+        public static readonly DependencyProperty ActionsProperty = ActionsPropertyKey.DependencyProperty;
+
         internal TriggerBase()
         {
-            Actions = new TriggerActionCollection();
+            SetValue(ActionsPropertyKey, new TriggerActionCollection());
         }
 
-        public TriggerActionCollection Actions { get; }
+        public TriggerActionCollection Actions => (TriggerActionCollection)GetValue(ActionsProperty);
 
         protected DependencyObject AssociatedObject => associatedObject;
 

@@ -88,6 +88,23 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void SummerTimeHoursGoWhereTheirMonthGoes()
+        {
+            // The Date page sends once every request of its table is in; the month's element hands
+            // in the hour, so a model without the months (no summer time) has no hours to wait for.
+            foreach (CameraTypeT type in new[] { CameraTypeT.AI_360Degree_Camera, CameraTypeT.IPROmini_AI_Camera })
+            {
+                UseCurrentCamera(type);
+                Assert.False(CgiParamMgr.IsCgiSupport(CgiReqT.Start_month));
+                Assert.False(CgiParamMgr.IsCgiSupport(CgiReqT.Start_hour));
+                Assert.False(CgiParamMgr.IsCgiSupport(CgiReqT.End_hour));
+            }
+            UseCurrentCamera(CameraTypeT.AI_X_Camera);
+            Assert.True(CgiParamMgr.IsCgiSupport(CgiReqT.Start_hour));
+            Assert.True(CgiParamMgr.IsCgiSupport(CgiReqT.End_hour));
+        }
+
+        [Fact]
         public void MultiChannelRequestsMapByTheirChannel()
         {
             UseCurrentCamera(CameraTypeT.Next_Multi_Camera, channel: CameraChannelNoT.Ch3);

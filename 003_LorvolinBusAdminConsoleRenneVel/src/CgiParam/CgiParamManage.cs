@@ -16,7 +16,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
     /// - "setdata" is the CGI that writes it (SetParamStr);
     /// - the allowed values come from the enum members whose [Enum] attribute lists the request;
     /// - a request is left out for a model only where the code says so: when enum attributes list
-    ///   it, but none of them for that model's CameraTypeT.
+    ///   it, but none of them for that model's CameraTypeT; the summer time's hours, which the
+    ///   month's element hands in (TimeComBoxElement), go where their month goes.
     /// </summary>
     public static class CgiParamManage
     {
@@ -115,6 +116,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
                     }
                     type = forModel[0].Item1;
                     capability = forModel.Select(a => a.Item2.Value).Where(v => v != null).Distinct().ToList();
+                }
+
+                CgiReqT month = cgiReq == CgiReqT.Start_hour ? CgiReqT.Start_month : cgiReq == CgiReqT.End_hour ? CgiReqT.End_month : CgiReqT.None;
+                if (month != CgiReqT.None && !AttributesByCgiReq[month].Any(a => a.Item2.CameraType.HasFlag(cameraType)))
+                {
+                    continue;
                 }
 
                 int? maxLength = s_CredentialCgiList.Contains(cgiReq) ? CredentialMaxLength : (int?)null;
