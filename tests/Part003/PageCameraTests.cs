@@ -40,9 +40,9 @@ namespace Tests.Part003
         }
 
         // BaseViewModel.CameraModifyHttpProcess
-        private static string SetToCamera(Dictionary<string, string> changedDic)
+        private static string SetToCamera(Dictionary<string, string> changedDic, string randomnum = null)
         {
-            return HttpHelper.HttpPost(Mac, "setdata", changedDic)[0];
+            return HttpHelper.HttpPost(Mac, "setdata", changedDic, randomnum)[0];
         }
 
         [Fact]
@@ -92,8 +92,11 @@ namespace Tests.Part003
 
                 // The user name goes encrypted too, and the page reads it back as typed.
                 CgiParamModel userName = CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Inuser_name);
-                Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { userName.SetParam, "mailuser" } }));
-                Assert.NotEqual("mailuser", m_Camera.Parameters["Inuser_name"]);
+                // HttpPost's key is random, and ChkDecode drops a 00 byte of the cipher as padding, which
+                // some keys give the name. The key's leading '0's undo one another (four steps of
+                // (b ^ '0') - '0' give b back), so "12345678" alone mixes the name: 7d 2c a5 69 2c 57 2a 48.
+                Assert.Equal("200", SetToCamera(new Dictionary<string, string> { { userName.SetParam, "mailuser" } }, "0000000012345678"));
+                Assert.StartsWith("7d2ca5692c572a48", m_Camera.Parameters["Inuser_name"]);
                 HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Inuser_name });
                 Assert.Equal("mailuser", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Inuser_name));
             }

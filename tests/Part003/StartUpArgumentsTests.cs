@@ -1,5 +1,7 @@
+using System.IO;
 using System.Linq;
 using CameraStandIn;
+using Lorvolin.Bus.AdminConsole.AcCommon;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
@@ -42,6 +44,8 @@ namespace Tests.Part003
                 Assert.Equal(CameraTypeT.AI_X_Camera, model.CameraType);
                 Assert.True(model.IsStandardExistsCamera());
                 Assert.Equal("http://127.0.0.1:" + port + "/onvif/device_service", model.OnvifServiceURI);
+                // Still pictures go under the program's data folder.
+                Assert.Equal(Path.Combine(SharedInstance.DataPath, "Output"), model.OptionDataClass.OutputDirPath);
 
                 // The app the camera reports installed brings its page into the menu.
                 Assert.True(model.IsInstallByFuncId(FunctionIDT.AiVmdApp));

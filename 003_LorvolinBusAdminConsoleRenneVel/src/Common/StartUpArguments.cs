@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
@@ -93,6 +94,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 OnvifPTZServiceURI = address + OnvifPTZServicePath,
                 OnvifProfileTokenJPEG = OnvifProfileTokenJPEG,
                 OnvifProfileTokenH264 = OnvifProfileTokenH264,
+                // Still pictures are kept under the program's data folder (ThumbnailCtrlViewModel adds RenneVel\ThumbnailTmp).
+                OptionDataClass = new OptionDataClass { OutputDirPath = Path.Combine(AcCommon.SharedInstance.DataPath, "Output") },
             };
         }
 

@@ -782,6 +782,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             {
                 _liveResolution = value;
                 OnPropertyChanged("LiveResolution");
+                // A choice in the stream or resolution box takes the live view to it.
+                SetSelectedLiveResolution();
             }
         }
 
@@ -804,6 +806,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             {
                 liveStream = value;
                 OnPropertyChanged("LiveStream");
+                SetSelectedLiveResolution();
             }
         }
 

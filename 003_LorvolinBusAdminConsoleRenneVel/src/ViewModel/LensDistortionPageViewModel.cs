@@ -69,6 +69,14 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             return new List<CgiReqT>(cgiReqCheckList);
         }
 
+        /// <summary>
+        /// The page's requests, which the main window's search finds under this page.
+        /// </summary>
+        public override List<CgiReqT> GetCgiReqAllList()
+        {
+            return new List<CgiReqT>(cgiReqCheckList);
+        }
+
         public override void InitCommandByPage()
         {
         }
