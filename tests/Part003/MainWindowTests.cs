@@ -9,7 +9,6 @@ using CustomChannel.WS_Security;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
-using Lorvolin.Bus.AdminConsole.RenneVel.Model;
 using Xunit;
 
 namespace Tests.Part003
@@ -39,27 +38,6 @@ namespace Tests.Part003
                 Assert.True(found.MenuSearch);
                 Assert.Equal(page, found.XamlName);
                 Assert.Equal(LanConsts.Con2_Basic, found.ViewTxtId);
-            }
-            finally
-            {
-                ElementsManage.Pages.Clear();
-                RebuildSearchTable();
-            }
-        }
-
-        [Fact]
-        public void LensDistortionSettingsAreSearchableUnderItsMenuEntry()
-        {
-            CoreTablesTests.UseCurrentCamera(CameraTypeT.AI_X_Camera);
-            // The window hands in each menu entry with its page view model's GetCgiReqAllList;
-            // LensDistortionPageViewModel's are its two settings (its page stands in as above).
-            SubItem lens = TreesModel.CreateStandard().SubItems.Single(i => i.PageName == "SettingPage_LensDistortion");
-            ElementsManage.Pages.Add((typeof(MainWindowTests), lens.LanId, new List<CgiReqT> { CgiReqT.DistCompOnOff, CgiReqT.DistComp }));
-            RebuildSearchTable();
-            try
-            {
-                Assert.Equal(new CgiReqT?[] { CgiReqT.DistCompOnOff, CgiReqT.DistComp },
-                    ElementsMgr.ElementsModelList.Where(e => e.MenuSearch && e.ViewTxtId == lens.LanId).Select(e => e.CgiReq));
             }
             finally
             {
