@@ -827,6 +827,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             try
             {
                 AI_FaceBestShotGuidanceWindowViewModel vm = EnlargeThumbnailViewModel.FaceBestShotGuidanceWindowViewModel;
+                // Each opening starts with no Done, as the model outlives its windows.
+                vm.IsDoneButtonClick = false;
 
                 CameraInfoModel cameraInfoModel = CameraInfoModelMgr.Instance.GetCameraModelInfoByMac(GetMacAddress());
                 if (cameraInfoModel != null)
