@@ -137,6 +137,23 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void ExZoomPageSendsTheJoystickDirectionAndItsRelease()
+        {
+            // A click on the joystick's TopLeft border: the Tag's direction step, under the joystick's process
+            // type, with the page's long-press state, pan, tilt and after-step action (ExZoomOrFocusPageViewModel).
+            ExZoomPanTiltValueAttribute step = DescriptionHelper.GetEnumFiledDescription<ExZoomPanTiltValueT, ExZoomPanTiltValueAttribute>()["TopLeft".ToEnumDef(ExZoomPanTiltValueT.Center)];
+            ZoomCommandModel click = ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ExZoomFocusPanAndTilt, false, step.PanValue, step.TiltValue, new Action(() => { }));
+            Assert.Equal("200", SetToCamera(ZoomCommandPostData.Get(click)));
+            var panTilt = new Dictionary<string, string> { { "req", "pan,tilt" } };
+            Assert.Equal("pan,-1\r\ntilt,-1\r\n", HttpHelper.HttpGet(Mac, "getdata", panTilt, null));
+
+            // The release (ExZoomAndZoomBase.PanTiltMouseUpCommand): long-press state off, pan 0 and tilt 0.
+            ZoomCommandModel release = ZoomCommandPostData.CreateModel(ZoomFocusProcessTypeT.ExZoomFocusPanAndTilt, false, 0, 0, new Action(() => { }));
+            Assert.Equal("200", SetToCamera(ZoomCommandPostData.Get(release)));
+            Assert.Equal("pan,0\r\ntilt,0\r\n", HttpHelper.HttpGet(Mac, "getdata", panTilt, null));
+        }
+
+        [Fact]
         public void DetectionPagesHoldTheirAreaWhileOpen()
         {
             // The Motion detection page opens only with the area's id (PageSwitch.IsAreaCanOpen) ...

@@ -22,6 +22,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         [ExZoomPanTiltValue(false, -0, +1)]
         Bottom,
         [ExZoomPanTiltValue(false, +1, +1)]
-        RightBottom
+        RightBottom,
+        /// <summary>
+        /// The joystick's border Tags name the same directions row first
+        /// </summary>
+        TopLeft = LeftTop, TopMiddle = Top, TopRight = RightTop, MiddleLeft = Left,
+        MiddleRight = Right, BottomLeft = LeftBottom, BottomMiddle = Bottom, BottomRight = RightBottom
     }
 }

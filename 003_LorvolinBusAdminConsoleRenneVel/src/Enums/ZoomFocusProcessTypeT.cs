@@ -70,7 +70,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         /// </summary>
         [ZoomFocusProcessType(typeof(ExecuteSetAbfAreaCommandModel), typeof(int), typeof(int), typeof(int), typeof(int))]
         AutoFocusExecuteManual,
-        [ZoomFocusProcessType(typeof(PanAndTiltModel), typeof(bool), typeof(int), typeof(int), typeof(System.Action))]
-        ExcuteLongPressPanOrTilt,
+        /// <summary>
+        /// The joystick's ExZoomFocusPanAndTilt under the name the extra-zoom page sends with its values
+        /// </summary>
+        ExcuteLongPressPanOrTilt = ExZoomFocusPanAndTilt,
     }
 }

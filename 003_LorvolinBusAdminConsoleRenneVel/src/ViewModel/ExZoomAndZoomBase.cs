@@ -81,6 +81,16 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         /// Area display toggle command; the parameter is the toggle state
         /// </summary>
         public DelegateCommand AreaShowCommand { get; set; }
+
+        /// <summary>
+        /// Joystick pad press: long-press state on, the pointer's pan and tilt sent; they stand while the pad is held
+        /// </summary>
+        public DelegateCommand PanTiltLongPressCommand { get; set; }
+
+        /// <summary>
+        /// Joystick release: long-press state off, pan 0 and tilt 0 sent, which ends the press
+        /// </summary>
+        public DelegateCommand PanTiltMouseUpCommand { get; set; }
         #endregion
 
         #region Abstract
@@ -101,6 +111,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         {
             ZoomFocusCommand = new DelegateCommand(ZoomFocusCommandExecute);
             AreaShowCommand = new DelegateCommand(AreaShowCommandExecute);
+            PanTiltLongPressCommand = new DelegateCommand(o => PanTiltExecute(true, GetPanValue(), GetTiltValue()));
+            PanTiltMouseUpCommand = new DelegateCommand(o => PanTiltExecute(false, 0, 0));
         }
 
         /// <summary>
@@ -147,6 +159,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         protected void AddPanAndTiltAction()
         {
             SetZoomRectVisibility(IsAreaShow);
+        }
+
+        /// <summary>
+        /// Sets the joystick's long-press state and sends the pan/tilt request with it
+        /// </summary>
+        private void PanTiltExecute(bool isLongPress, int panValue, int tiltValue)
+        {
+            SetPanTiltLongPressStatus(isLongPress);
+            NotifyExecute(ZoomFocusProcessTypeT.ExZoomFocusPanAndTilt, isLongPress, panValue, tiltValue, new Action(AddPanAndTiltAction));
         }
 
         private void ZoomFocusCommandExecute(object param)
