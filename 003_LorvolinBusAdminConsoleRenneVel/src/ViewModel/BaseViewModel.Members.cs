@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
@@ -14,6 +15,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
     public abstract partial class BaseViewModel
     {
         private const int POINTS_OF_AREA = 2;
+
+        /// <summary>
+        /// Pages whose areas InitAreaXY builds from the camera's corner parameters
+        /// </summary>
+        private static readonly string[] CORNER_AREA_PAGES = { "VMD_AREA", "VIQS_AREA", "SCD_AREA" };
 
         /// <summary>
         /// Copies the edited position of the area starting at index into the positions the page sends
@@ -52,7 +58,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         }
 
         /// <summary>
-        /// Resets the edited position of an area (1 to 16) to zero after it was deleted on the camera
+        /// Puts the position the page sends of an area (1 to 16) back into its edited position after an
+        /// area was deleted on the camera (PsAPIClear cleared the deleted area's, the others keep theirs);
+        /// zero where there is none
         /// </summary>
         public void SetInitAreaXY(EnlargeThumbnailViewModel vm, DrawAreaT area, string pageId)
         {
@@ -63,7 +71,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             int start = ((int)area - 1) * POINTS_OF_AREA;
             for (int i = start; i >= 0 && i < start + POINTS_OF_AREA && i < vm.CoordinateList.Count; i++)
             {
-                vm.CoordinateList[i] = new int[vm.CoordinateList[i].Length];
+                vm.CoordinateList[i] = vm.CoordinateListInit != null && i < vm.CoordinateListInit.Count
+                    ? (int[])vm.CoordinateListInit[i].Clone() : new int[vm.CoordinateList[i].Length];
             }
         }
 
@@ -94,9 +103,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         }
 
         /// <summary>
-        /// Puts the area's rectangle (the two points from index of the positions the page sends) into the
-        /// four coordinate parameters (upper-left X, Y, bottom-right X, Y) and adds them to the list sent
-        /// to the camera
+        /// Puts the area's rectangle (the two points from index of the positions the page sends, taken
+        /// first from the area's figure in the live view where it has one) into the four coordinate
+        /// parameters (upper-left X, Y, bottom-right X, Y) and adds them to the list sent to the camera
         /// </summary>
         public void SetCgiListFigureDraw(int index, CgiReqT[] cgiReqs, DrawAreaT area, bool isAllPos, ref List<CgiParamModel> cgiParamList)
         {
@@ -104,6 +113,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             if (vm == null || vm.CoordinateListInit == null || cgiReqs == null || cgiReqs.Length < 4 || index + 1 >= vm.CoordinateListInit.Count)
             {
                 return;
+            }
+            List<int[]> figure = DrawGraphicsHelper.GetFigureDrawImageEditPos(GetMacAddress(), (int)area).Skip(1).ToList();
+            if (figure.Count >= POINTS_OF_AREA)
+            {
+                vm.CoordinateListInit[index] = new int[] { figure.Min(point => point[0]), figure.Min(point => point[1]) };
+                vm.CoordinateListInit[index + 1] = new int[] { figure.Max(point => point[0]), figure.Max(point => point[1]) };
             }
             int[] upLeft = vm.CoordinateListInit[index];
             int[] bottomRight = vm.CoordinateListInit[index + 1];
@@ -124,12 +139,24 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         }
 
         /// <summary>
-        /// Resets the edited and sent positions of an area (all areas for DeleteFigureDrawTypeAll) to zero
+        /// Resets the edited and sent positions of an area (all areas for DeleteFigureDrawTypeAll) to zero;
+        /// on the VMD, VIQS and scene change pages builds them (two points an area) from the camera's
+        /// corner parameters, and the line styles of the areas
         /// </summary>
         public void InitAreaXY(EnlargeThumbnailViewModel vm, string pageId, DrawAreaT area = DrawAreaT.DeleteFigureDrawTypeAll)
         {
             if (vm == null)
             {
+                return;
+            }
+            if (CORNER_AREA_PAGES.Contains(pageId))
+            {
+                // The page's requests list its areas' corners in area order: upper-left X, Y, bottom-right X, Y
+                List<int> corners = GetCgiReqAllList().Where(cgiReq => cgiReq.ToString().Contains("UpLeft") || cgiReq.ToString().Contains("BottomRight"))
+                    .Select(cgiReq => GetValueByCgiReq(cgiReq).ToTypeDef<int>()).ToList();
+                vm.CoordinateList = Enumerable.Range(0, corners.Count / 2).Select(i => new int[] { corners[2 * i], corners[2 * i + 1] }).ToList();
+                vm.CoordinateListInit = vm.CoordinateList.Select(point => (int[])point.Clone()).ToList();
+                vm.LineStyleList = new DrawLineStyleT[(int)DrawAreaT.AreaId16];
                 return;
             }
             foreach (List<int[]> list in new[] { vm.CoordinateList, vm.CoordinateListInit })
@@ -174,13 +201,19 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         }
 
         /// <summary>
-        /// Draws every area of the page (two points an area) with the line style, or clears them
+        /// Draws every area of the page (two points an area) with the line style, area 1 over the whole
+        /// picture (the all-area button), or clears them
         /// </summary>
         public void AllAreaExecute(string pageId, EnlargeThumbnailViewModel vm, DrawLineStyleT lineStyle, bool isDraw)
         {
             if (vm == null || vm.CoordinateListInit == null)
             {
                 return;
+            }
+            if (isDraw && vm.CoordinateListInit.Count >= POINTS_OF_AREA)
+            {
+                vm.CoordinateListInit[0] = new int[] { 0, 0 };
+                vm.CoordinateListInit[1] = new int[] { vm.CurGridWidth, vm.CurGridHeight };
             }
             for (int index = 0, area = 1; index + 1 < vm.CoordinateListInit.Count; index += POINTS_OF_AREA, area++)
             {
