@@ -57,6 +57,7 @@ namespace Tests.Part003
         [Theory]
         [InlineData("Missing argument <camera kind>", "127.0.0.1", "80", "http", "admin", "pass", "008045123456")]
         [InlineData("Wrong argument <http|https>: \"ftp\"", "127.0.0.1", "80", "ftp", "admin", "pass", "008045123456", "Next_S_Camera")]
+        [InlineData("Wrong argument <mac>: \"00:80:45:12:34:56\"", "127.0.0.1", "80", "http", "admin", "pass", "00:80:45:12:34:56", "Next_S_Camera")]
         [InlineData("Wrong argument <camera kind>: \"All_Camera\"", "127.0.0.1", "80", "http", "admin", "pass", "008045123456", "All_Camera")]
         public void AMissingOrWrongArgumentIsReported(string expected, params string[] args)
         {

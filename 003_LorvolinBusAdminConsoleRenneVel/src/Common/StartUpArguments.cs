@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 
         private static readonly string[] Names = { "ip", "http port", "http|https", "user", "password", "mac", "camera kind" };
 
-        private static readonly Regex MacPattern = new Regex("^[0-9A-Fa-f]{2}([-:]?[0-9A-Fa-f]{2}){5}$");
+        private static readonly Regex MacPattern = new Regex("^[0-9A-Fa-f]{2}(-?[0-9A-Fa-f]{2}){5}$");
 
         /// <summary>
         /// Builds the start-up data from the arguments. Returns null, with error telling which

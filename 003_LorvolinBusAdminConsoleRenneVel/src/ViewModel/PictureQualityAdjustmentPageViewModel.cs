@@ -40,6 +40,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         {
             var data = new PictureQualityAdjustmentData();
             data.ImageSaveTime = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+            // The cache holds the open page's requests only: the five values are read from the camera into it
+            CameraInfo.Instance.SetCameraDataByDic(GetMacAddress(), HttpHelper.GetDataByColumn(GetCgiReqAllList(), GetMacAddress(), null));
             foreach (CgiReqT cgi in GetCgiReqAllList())
             {
                 data.ImageAdjustData.Add(new KeyValueParamData()
