@@ -295,8 +295,22 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 Owner = m_AiOnsiteLearnExeWindow,
                 SaveFiles = ImageList.Select(x => x.ImagePath).ToList()
             };
-            // The thresholds set in the check are kept, as the frame-setting window keeps its own.
-            view.Closed += (sender, e) => CommonLibInterface.SetOnsiteCgiJsonData(model.OnsiteCgiJsonData);
+            // The thresholds set in the check are kept, as the frame-setting window keeps its own:
+            // only its human/car/bike levels and those of the labels it shows go into the settings
+            // as they are on disk now, so other settings saved meanwhile stay.
+            view.Closed += (sender, e) =>
+            {
+                OnsiteCgiJsonData check = model.OnsiteCgiJsonData, disk = CommonLibInterface.GetOnsiteCgiJsonData();
+                disk.Human_level = check.Human_level;
+                disk.Car_level = check.Car_level;
+                disk.Bike_level = check.Bike_level;
+                if (check.Model1_label1_stat.ToBool()) disk.Label1_level = check.Label1_level;
+                if (check.Model1_label2_stat.ToBool()) disk.Label2_level = check.Label2_level;
+                if (check.Model1_label3_stat.ToBool()) disk.Label3_level = check.Label3_level;
+                if (check.Model1_label4_stat.ToBool()) disk.Label4_level = check.Label4_level;
+                if (check.Model1_label5_stat.ToBool()) disk.Label5_level = check.Label5_level;
+                CommonLibInterface.SetOnsiteCgiJsonData(disk);
+            };
             model.Loaded(view);
             model.OnsiteCanvas = view.OnsiteCanvas;
             model.ImagePath = image.ImagePath;
