@@ -386,10 +386,11 @@ namespace CameraStandIn
                     "{\r\n\"funcId\": " + Json.Str(a.FuncId) + ",\r\n\"key\": " + Json.Str(a.RegistrationKey) + "\r\n}")) + "]}");
                 return;
             }
-            if (method != "getApplicationPreference" && method != "sendDataToAdamApplication"
+            if (method != "getApplicationPreference" && (method != "sendDataToAdamApplication" || string.IsNullOrEmpty(q.Arg("s_appData")))
                 && method != "resetApplicationPreference" && method != "uninstallApplication")
             {
-                // Any other call gets the application page with its one-time random parameter.
+                // Any other call, and a send with no s_appData (the occupancy pages ask so before
+                // they post), gets the application page with its one-time random parameter.
                 Reply(r, 200, "text/html", "<script>\r\nlet random_param = \"" + Guid.NewGuid().ToString("N").Substring(0, 16).ToUpperInvariant() + "\";\r\n</script>\r\n");
                 return;
             }

@@ -78,6 +78,18 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void DetectionFigureTicksAndConditionsGoOutAsCameraValues()
+        {
+            CoreTablesTests.UseCurrentCamera(CameraTypeT.AI_360Degree_Camera);
+            // The VMD pages send a figure's human / car / bike tick as the [Enum] value of Det_FigT
+            // and read it back in any case; the 360-degree VMD sends sel_condition from DetectionTypeT.
+            Assert.Equal(("TRUE", "FALSE"), (true.ToDetFigStrValue(), false.ToDetFigStrValue()));
+            Assert.True("true".IsStrDetFigTrue() && "FALSE".IsStrDetFigFalse());
+            Assert.False("FALSE".IsStrDetFigTrue());
+            Assert.Equal(("1", "2"), (CommonResource.GetDetectionType(DetectionTypeT.DetectionType1), CommonResource.GetDetectionType(DetectionTypeT.DetectionType2)));
+        }
+
+        [Fact]
         public void DecimalPlacesFollowTheCgiReqOrder()
         {
             // CommonFunc.GetDecimalMaxLength compares CgiReqT members as ranges: only the members

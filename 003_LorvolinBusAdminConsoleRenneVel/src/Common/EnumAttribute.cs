@@ -8,14 +8,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
     /// Marks an enum member with its camera value (Value), its text id (LanId), the camera types
     /// that offer it (CameraType) and the CGI requests whose values it lists (CgiReqList).
     /// The enum files name the arguments in three spellings, so each spelling has its constructor.
+    /// It is the fuller form of EnumExtendAttribute, so lookups by EnumExtendAttribute find it too.
     /// </summary>
     [System.AttributeUsage(System.AttributeTargets.Field, AllowMultiple = false)]
-    public class EnumAttribute : BaseEnumAttribute
+    public class EnumAttribute : EnumExtendAttribute
     {
         /// <summary>
         /// Value sent to / read from the camera
         /// </summary>
-        public string Value { get; set; }
+        public new string Value { get { return base.Value; } set { base.Value = value; } }
 
         /// <summary>
         /// Camera types that offer this member
@@ -36,7 +37,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         /// [Enum("1", 60001, CameraTypeT.All_Camera, request, request, ...)] and cgi: request
         /// </summary>
         public EnumAttribute(string value, int languagekey, CameraTypeT cameratype, params CgiReqT[] cgi)
-            : base(languagekey)
+            : base(value, languagekey)
         {
             Value = value;
             CameraType = cameratype;
