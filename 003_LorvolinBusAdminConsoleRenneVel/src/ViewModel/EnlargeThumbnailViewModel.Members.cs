@@ -299,13 +299,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _aiAlarmVisibility;
         public Visibility AiAlarmVisibility
         {
-            get { return _aiAlarmVisibility; }
+            get { return aiAlarmVisibility; }
             set
             {
-                _aiAlarmVisibility = value;
+                aiAlarmVisibility = value;
                 OnPropertyChanged("AiAlarmVisibility");
             }
         }
@@ -343,46 +342,42 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _alarmLampNo1;
         public Visibility AlarmLampNo1
         {
-            get { return _alarmLampNo1; }
+            get { return alarmLampNo1; }
             set
             {
-                _alarmLampNo1 = value;
+                alarmLampNo1 = value;
                 OnPropertyChanged("AlarmLampNo1");
             }
         }
 
-        private Visibility _alarmLampNo2;
         public Visibility AlarmLampNo2
         {
-            get { return _alarmLampNo2; }
+            get { return alarmLampNo2; }
             set
             {
-                _alarmLampNo2 = value;
+                alarmLampNo2 = value;
                 OnPropertyChanged("AlarmLampNo2");
             }
         }
 
-        private Visibility _alarmLampNo3;
         public Visibility AlarmLampNo3
         {
-            get { return _alarmLampNo3; }
+            get { return alarmLampNo3; }
             set
             {
-                _alarmLampNo3 = value;
+                alarmLampNo3 = value;
                 OnPropertyChanged("AlarmLampNo3");
             }
         }
 
-        private Visibility _alarmLampNo4;
         public Visibility AlarmLampNo4
         {
-            get { return _alarmLampNo4; }
+            get { return alarmLampNo4; }
             set
             {
-                _alarmLampNo4 = value;
+                alarmLampNo4 = value;
                 OnPropertyChanged("AlarmLampNo4");
             }
         }
@@ -398,13 +393,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _alarmLampVisibility;
         public Visibility AlarmLampVisibility
         {
-            get { return _alarmLampVisibility; }
+            get { return alarmLampVisibility; }
             set
             {
-                _alarmLampVisibility = value;
+                alarmLampVisibility = value;
                 OnPropertyChanged("AlarmLampVisibility");
             }
         }
@@ -488,13 +482,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _depthSettingDrawCanvasVisibility;
         public Visibility DepthSettingDrawCanvasVisibility
         {
-            get { return _depthSettingDrawCanvasVisibility; }
+            get { return depthSettingDrawCanvasVisibility; }
             set
             {
-                _depthSettingDrawCanvasVisibility = value;
+                depthSettingDrawCanvasVisibility = value;
                 OnPropertyChanged("DepthSettingDrawCanvasVisibility");
             }
         }
@@ -521,24 +514,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _faceVehicleHumanViewVisible;
         public Visibility FaceVehicleHumanViewVisible
         {
-            get { return _faceVehicleHumanViewVisible; }
+            get { return faceVehicleHumanViewVisible; }
             set
             {
-                _faceVehicleHumanViewVisible = value;
+                faceVehicleHumanViewVisible = value;
                 OnPropertyChanged("FaceVehicleHumanViewVisible");
             }
         }
 
-        private Visibility _faceViewVisible;
         public Visibility FaceViewVisible
         {
-            get { return _faceViewVisible; }
+            get { return faceViewVisible; }
             set
             {
-                _faceViewVisible = value;
+                faceViewVisible = value;
                 OnPropertyChanged("FaceViewVisible");
             }
         }
@@ -576,24 +567,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _heatmapInformationVisible;
         public Visibility HeatmapInformationVisible
         {
-            get { return _heatmapInformationVisible; }
+            get { return heatmapInformationVisible; }
             set
             {
-                _heatmapInformationVisible = value;
+                heatmapInformationVisible = value;
                 OnPropertyChanged("HeatmapInformationVisible");
             }
         }
 
-        private double _heightRatio;
         public double HeightRatio
         {
-            get { return _heightRatio; }
+            get { return heightRatio; }
             set
             {
-                _heightRatio = value;
+                heightRatio = value;
                 OnPropertyChanged("HeightRatio");
             }
         }
@@ -609,24 +598,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _infoSet360DegreeViewVisible;
         public Visibility InfoSet360DegreeViewVisible
         {
-            get { return _infoSet360DegreeViewVisible; }
+            get { return infoSet360DegreeViewVisible; }
             set
             {
-                _infoSet360DegreeViewVisible = value;
+                infoSet360DegreeViewVisible = value;
                 OnPropertyChanged("InfoSet360DegreeViewVisible");
             }
         }
 
-        private Visibility _infoSetViewVisible;
         public Visibility InfoSetViewVisible
         {
-            get { return _infoSetViewVisible; }
+            get { return infoSetViewVisible; }
             set
             {
-                _infoSetViewVisible = value;
+                infoSetViewVisible = value;
                 OnPropertyChanged("InfoSetViewVisible");
             }
         }
@@ -697,13 +684,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private bool _isExpendOpenEnabled;
         public bool IsExpendOpenEnabled
         {
-            get { return _isExpendOpenEnabled; }
+            get { return isExpendOpenEnabled; }
             set
             {
-                _isExpendOpenEnabled = value;
+                isExpendOpenEnabled = value;
                 OnPropertyChanged("IsExpendOpenEnabled");
             }
         }
@@ -730,13 +716,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _lineCountInfoSetViewVisible;
         public Visibility LineCountInfoSetViewVisible
         {
-            get { return _lineCountInfoSetViewVisible; }
+            get { return lineCountInfoSetViewVisible; }
             set
             {
-                _lineCountInfoSetViewVisible = value;
+                lineCountInfoSetViewVisible = value;
                 OnPropertyChanged("LineCountInfoSetViewVisible");
             }
         }
@@ -854,24 +839,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _maskAreaSettingInformationVisible;
         public Visibility MaskAreaSettingInformationVisible
         {
-            get { return _maskAreaSettingInformationVisible; }
+            get { return maskAreaSettingInformationVisible; }
             set
             {
-                _maskAreaSettingInformationVisible = value;
+                maskAreaSettingInformationVisible = value;
                 OnPropertyChanged("MaskAreaSettingInformationVisible");
             }
         }
 
-        private Visibility _maskAreaSettingViewVisible;
         public Visibility MaskAreaSettingViewVisible
         {
-            get { return _maskAreaSettingViewVisible; }
+            get { return maskAreaSettingViewVisible; }
             set
             {
-                _maskAreaSettingViewVisible = value;
+                maskAreaSettingViewVisible = value;
                 OnPropertyChanged("MaskAreaSettingViewVisible");
             }
         }
@@ -887,13 +870,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _motionAlarmVisibility;
         public Visibility MotionAlarmVisibility
         {
-            get { return _motionAlarmVisibility; }
+            get { return motionAlarmVisibility; }
             set
             {
-                _motionAlarmVisibility = value;
+                motionAlarmVisibility = value;
                 OnPropertyChanged("MotionAlarmVisibility");
             }
         }
@@ -909,24 +891,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _occupancyDetection360DegreeVisible;
         public Visibility OccupancyDetection360DegreeVisible
         {
-            get { return _occupancyDetection360DegreeVisible; }
+            get { return occupancyDetection360DegreeVisible; }
             set
             {
-                _occupancyDetection360DegreeVisible = value;
+                occupancyDetection360DegreeVisible = value;
                 OnPropertyChanged("OccupancyDetection360DegreeVisible");
             }
         }
 
-        private Visibility _occupancyDetectionVisible;
         public Visibility OccupancyDetectionVisible
         {
-            get { return _occupancyDetectionVisible; }
+            get { return occupancyDetectionVisible; }
             set
             {
-                _occupancyDetectionVisible = value;
+                occupancyDetectionVisible = value;
                 OnPropertyChanged("OccupancyDetectionVisible");
             }
         }
@@ -1019,13 +999,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private int _psApiLineCountControlIndex;
         public int PsApiLineCountControlIndex
         {
-            get { return _psApiLineCountControlIndex; }
+            get { return psApiLineCountControlIndex; }
             set
             {
-                _psApiLineCountControlIndex = value;
+                psApiLineCountControlIndex = value;
                 OnPropertyChanged("PsApiLineCountControlIndex");
             }
         }
@@ -1085,13 +1064,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _settingBtnVisibility;
         public Visibility SettingBtnVisibility
         {
-            get { return _settingBtnVisibility; }
+            get { return settingBtnVisibility; }
             set
             {
-                _settingBtnVisibility = value;
+                settingBtnVisibility = value;
                 OnPropertyChanged("SettingBtnVisibility");
             }
         }
@@ -1107,24 +1085,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private double _settingButtonHeight;
         public double SettingButtonHeight
         {
-            get { return _settingButtonHeight; }
+            get { return settingButtonHeight; }
             set
             {
-                _settingButtonHeight = value;
+                settingButtonHeight = value;
                 OnPropertyChanged("SettingButtonHeight");
             }
         }
 
-        private double _settingButtonWidth;
         public double SettingButtonWidth
         {
-            get { return _settingButtonWidth; }
+            get { return settingButtonWidth; }
             set
             {
-                _settingButtonWidth = value;
+                settingButtonWidth = value;
                 OnPropertyChanged("SettingButtonWidth");
             }
         }
@@ -1206,13 +1182,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _thumbnailListViewVisible;
         public Visibility ThumbnailListViewVisible
         {
-            get { return _thumbnailListViewVisible; }
+            get { return thumbnailListViewVisible; }
             set
             {
-                _thumbnailListViewVisible = value;
+                thumbnailListViewVisible = value;
                 OnPropertyChanged("ThumbnailListViewVisible");
             }
         }
@@ -1272,13 +1247,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private int _upperGridSquaresRow;
         public int UpperGridSquaresRow
         {
-            get { return _upperGridSquaresRow; }
+            get { return upperGridSquaresRow; }
             set
             {
-                _upperGridSquaresRow = value;
+                upperGridSquaresRow = value;
                 OnPropertyChanged("UpperGridSquaresRow");
             }
         }
@@ -1305,24 +1279,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _vmdViewVisibity;
         public Visibility VmdViewVisibity
         {
-            get { return _vmdViewVisibity; }
+            get { return vmdViewVisibity; }
             set
             {
-                _vmdViewVisibity = value;
+                vmdViewVisibity = value;
                 OnPropertyChanged("VmdViewVisibity");
             }
         }
 
-        private double _widthRatio;
         public double WidthRatio
         {
-            get { return _widthRatio; }
+            get { return widthRatio; }
             set
             {
-                _widthRatio = value;
+                widthRatio = value;
                 OnPropertyChanged("WidthRatio");
             }
         }
@@ -1338,13 +1310,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             }
         }
 
-        private Visibility _zoomOrExZoomVisibility;
         public Visibility ZoomOrExZoomVisibility
         {
-            get { return _zoomOrExZoomVisibility; }
+            get { return zoomOrExZoomVisibility; }
             set
             {
-                _zoomOrExZoomVisibility = value;
+                zoomOrExZoomVisibility = value;
                 OnPropertyChanged("ZoomOrExZoomVisibility");
             }
         }
