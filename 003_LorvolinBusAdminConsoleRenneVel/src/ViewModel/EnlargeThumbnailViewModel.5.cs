@@ -715,6 +715,14 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             // The API parameters must be set before ResetSize so the layout uses the newly
             // selected resolution.
             SetPsApiParam();
+            // After the window has loaded, a choice restarts the live view with the new stream as
+            // the settings' restart does; at load the window's own start plays it, and the
+            // window's own reread (IsAutoRefresh) reselects without a restart.
+            if (IsLoadedFlag() && !IsAutoRefresh)
+            {
+                StopPsAPI();
+                StartPsAPI();
+            }
             ResetSize(false);
         }
 
