@@ -426,8 +426,17 @@ namespace CameraStandIn
         }
 
         /// <summary>
+        /// The applications' switches, which 003 reads as TRUE / FALSE: the preferences of
+        /// CameraInfo.m_ConvertCgiList and the det_fig human / car / bike ticks (IsStrDetFigTrue).
+        /// </summary>
+        private static readonly System.Text.RegularExpressions.Regex Switch = new System.Text.RegularExpressions.Regex(
+            "^(area[1-8]_state(_360Degree)?|(CommonSet_)?(notify|ssl)[1-4]|Common\\w+_switch|Det_fig[1-8]_stat_LineCount|alarm_notification_360Degree"
+            + "|c[12]_det_fig[1-8]_(human|car|bike)|(adam_cgi_)?Det_fig[1-8]_(human|car)_360Degree)$");
+
+        /// <summary>
         /// sendDataToAdamApplication: s_appData is Base64 of "{{appMethod:M},{k:v},...}". Each k:v is
-        /// stored as a preference (the pages write with POST, set_data, alm, info, area and map).
+        /// stored as a preference (the pages write with POST, set_data, alm, info, area and map), a
+        /// switch sent as 1 / 0 as TRUE / FALSE.
         /// POST and set_data answer nothing; "map" with no k:v answers the heat-map report; any
         /// other method answers the preferences as "name=value" CRLF lines.
         /// </summary>
@@ -452,7 +461,8 @@ namespace CameraStandIn
             {
                 condition = item.Key == "sel_condition" ? "c" + item.Value + "_" : condition;
                 bool isFigure = item.Key.StartsWith("det_fig", StringComparison.Ordinal) || item.Key.StartsWith("mask_fig", StringComparison.Ordinal);
-                app.SetPreference(condition != null && isFigure ? condition + item.Key : item.Key, item.Value);
+                var name = condition != null && isFigure ? condition + item.Key : item.Key;
+                app.SetPreference(name, Switch.IsMatch(name) && (item.Value == "1" || item.Value == "0") ? (item.Value == "1" ? "TRUE" : "FALSE") : item.Value);
             }
             if (method == "POST" || method == "set_data")
             {

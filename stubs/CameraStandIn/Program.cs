@@ -15,6 +15,14 @@ namespace CameraStandIn
             }
             using (var server = new CameraServer(args.Length > 3 ? args[3] : "127.0.0.1", port, args[1], args[2]))
             {
+                // One installed application per function id of 003's FunctionIDT, named as the pages
+                // address it, else as its FunctionIDT member (no registration key, no trial time).
+                foreach (var app in new[] { "272 iVmdApp", "273 AiPrivacyGuard", "276 NumCatchApp", "277 MaskNotWornDetection", "278 FaceBestshotApp",
+                    "279 HumanBestshotApp", "280 VehicleBestshotApp", "281 AIOccupancyDetection", "284 FaceBestShotOptionApp", "285 iVmdApp" })
+                {
+                    var part = app.Split(' ');
+                    server.Applications.Add(new AdamApplication { FuncId = part[0], InstallId = "7F" + part[0], AppName = part[1] });
+                }
                 server.Start();
                 Console.WriteLine("Camera stand-in on http://" + server.Host + ":" + port + "/cgi-bin/ - press Enter to stop.");
                 Console.ReadLine();

@@ -70,13 +70,13 @@ namespace Tests.Part003
             m_App.SetPreference("c2_det_fig1_mode", "4");
 
             // What AI_VMDAreaPageViewModel.DeleteInfoSetClick sends to clear area 1 of the second
-            // condition: mode 1 again.
+            // condition: mode 1 again; and a human tick as the page's SetData writes TRUE: 1.
             string[] reply = HttpHelper.HttpPost(Mac, "adam.cgi", new Dictionary<string, string>
             {
                 { "methodName", "sendDataToAdamApplication" },
                 { "installId", "7F01" },
                 { "s_appDataType", "259" },
-                { "s_appData", HttpHelper.IsToBase64("{{sel_condition:2},{det_fig1:},{det_fig1_mode:1},{det_fig1_direction:l}}") },
+                { "s_appData", HttpHelper.IsToBase64("{{sel_condition:2},{det_fig1:},{det_fig1_mode:1},{det_fig1_direction:l},{det_fig1_human:1}}") },
             });
             Assert.Equal("200", reply[0]);
 
@@ -84,6 +84,7 @@ namespace Tests.Part003
             CameraInfo.Instance.ExpandInitCameraData(Mac, Read("7F01", out _, out _));
             Assert.Equal("1", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.adam_cgi_Det_fig1_mode));
             Assert.Equal("4", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.Det_fig1_mode));
+            Assert.True(CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.adam_cgi_Det_fig1_human).IsStrDetFigTrue());
         }
 
         [Fact]
