@@ -1,6 +1,7 @@
 // STAND-IN, not product code: starts the camera stand-in by hand.
 // Usage: CameraStandIn.exe <port> <user> <password> [host]   (host defaults to 127.0.0.1)
 using System;
+using System.Linq;
 
 namespace CameraStandIn
 {
@@ -23,6 +24,10 @@ namespace CameraStandIn
                     var part = app.Split(' ');
                     server.Applications.Add(new AdamApplication { FuncId = part[0], InstallId = "7F" + part[0], AppName = part[1] });
                 }
+                // The VMD, privacy guard, people count and mask pages write as iVmdApp and read their own
+                // install id: those applications share one preference store.
+                var vmdPreferences = server.Applications[0].Preferences;
+                server.Applications.Where(a => "272 273 276 277 285".Contains(a.FuncId)).ToList().ForEach(a => a.Preferences = vmdPreferences);
                 server.Start();
                 Console.WriteLine("Camera stand-in on http://" + server.Host + ":" + port + "/cgi-bin/ - press Enter to stop.");
                 Console.ReadLine();
