@@ -19,7 +19,7 @@ namespace CameraStandIn
         public string RegistrationKey { get; set; }
         /// <summary>Cleared by addon_uninstall.</summary>
         public bool AddonInstalled { get; set; } = true;
-        public List<AdamPreference> Preferences { get; set; } = new List<AdamPreference>();
+        public List<AdamPreference> Preferences { get; } = new List<AdamPreference>();
 
         /// <summary>Sets a preference's value, adding it (type String) when it is new.</summary>
         public void SetPreference(string name, string value)
