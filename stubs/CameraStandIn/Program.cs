@@ -12,7 +12,7 @@ namespace CameraStandIn
         private static readonly Dictionary<string, string> AppNames = new Dictionary<string, string>
         {
             { "272", "iVmdApp" }, { "273", "AiPrivacyGuard" }, { "276", "NumCatchApp" }, { "277", "MaskNotWornDetection" }, { "278", "FaceBestshotApp" },
-            { "279", "HumanBestshotApp" }, { "280", "VehicleBestshotApp" }, { "281", "AIOccupancyDetection" }, { "284", "FaceBestShotOptionApp" }, { "285", "iVmdApp" },
+            { "279", "HumanBestshotApp" }, { "280", "VehicleBestshotApp" }, { "281", "AIOccupancyDetection" }, { "284", "FaceBestshotApp" }, { "285", "iVmdApp" },
         };
 
         public static int Main(string[] args)
@@ -25,6 +25,11 @@ namespace CameraStandIn
             }
             using (var server = new CameraServer(args.Length > 3 ? args[3] : "127.0.0.1", port, args[1], args[2]))
             {
+                // The image settings a camera starts with, which the AI pages' check reads (PageSwitch.IsExpCanUseByImgMode).
+                server.Parameters["IMG_MODE"] = "4";
+                server.Parameters["IMAGE_ROTATION"] = "0";
+                server.Parameters["Layout"] = "ceiling";
+                server.Parameters["ImagePattern"] = "fisheye";
                 // The listed applications in that order, each with its own preferences (no registration key, no trial time).
                 foreach (var funcId in funcIds)
                 {
