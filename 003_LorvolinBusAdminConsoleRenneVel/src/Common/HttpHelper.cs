@@ -476,7 +476,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 certValiddata.bTrustedChain = true;
             }
 
-            if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateNotAvailable) == SslPolicyErrors.RemoteCertificateNotAvailable)
+            if ((sslPolicyErrors & (SslPolicyErrors.RemoteCertificateNotAvailable | SslPolicyErrors.RemoteCertificateNameMismatch)) != SslPolicyErrors.None)
             {
                 certValiddata.bNotRevoded = false;
                 returnValue = false;

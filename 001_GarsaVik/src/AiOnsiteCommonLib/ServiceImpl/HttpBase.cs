@@ -117,7 +117,7 @@ namespace GarsaVik.AiOnsiteCommonLib.ServiceImpl
             }
 
             // 無効な証明書の場合
-            if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateNotAvailable) == SslPolicyErrors.RemoteCertificateNotAvailable)
+            if ((sslPolicyErrors & (SslPolicyErrors.RemoteCertificateNotAvailable | SslPolicyErrors.RemoteCertificateNameMismatch)) != SslPolicyErrors.None)
             {
                 result = false;
             }
