@@ -58,7 +58,7 @@ namespace GarsaVik.AiOnsiteCommonLib.ServiceImpl
             foreach (var _tmpip in ips)
             {
                 // Skips the adapter that last ran out of bind retries.
-                if (_tmpip == _isErrIp)
+                if (_tmpip == _isErrIp && string.IsNullOrEmpty(IPEndAddress))
                 {
                     continue;
                 }
@@ -115,12 +115,14 @@ namespace GarsaVik.AiOnsiteCommonLib.ServiceImpl
                     }
                     // The bitmap is handed to the output and not disposed here, so the caller owns
                     // it.
-                    originalBitmap = new Bitmap(stream);
+                    MemoryStream imageStream = new MemoryStream();
+                    stream.CopyTo(imageStream);
+                    originalBitmap = new Bitmap(imageStream);
                     httpOutputData.InfoData.Add(new MachineInfoData("Image", string.Empty, originalBitmap));
                     httpOutputData.InfoData.Add(new MachineInfoData("Type", response.ContentType, null));
+                    httpOutputData.ResStatusCode = response.StatusCode;
                     stream.Close();
                     response.Close();
-                    httpOutputData.ResStatusCode = response.StatusCode;
                     // Locks in this adapter for later calls.
                     IPEndAddress = IPEndPoint; //記録後續就使用該IP
                     return httpOutputData;
