@@ -258,6 +258,7 @@ namespace GarsaVik.AiOnsiteCommonLib.Utils
                 datas.Add(new RectangleInfoData() 
                 {
                     DetIndex = _tmp.DetIndex,
+                    Label = (ObjectLabelT)_tmp.Label,
                     Xmin = _tmp.Xmin,
                     Ymin = _tmp.Ymin,
                     Xmax = _tmp.Xmax,
@@ -273,8 +274,8 @@ namespace GarsaVik.AiOnsiteCommonLib.Utils
             }
 
 
-            // Label is never copied above, so it keeps its default value and the BODY and UPSHOT
-            // adjustments only run when that default matches one of them.
+            // Label is copied above, so the BODY and UPSHOT adjustments apply to the matching
+            // records.
             UpdateCodData(filePath, personJudgmentThresholdValue, ref datas);
 
             foreach (var rectData in datas)
