@@ -168,5 +168,33 @@ namespace Tests.Part001
                 Assert.Equal(ObjectLabelT.Cars, car.Label);
             }
         }
+
+        [Fact]
+        public async Task Detector_ReplyLongerThanOneRead_GivesEveryFrame()
+        {
+            // 40 x 23 small squares: the reply runs far past the 30 KB of one read.
+            string picture = Path.Combine(dir, "many.png");
+            using (var bitmap = new Bitmap(640, 360))
+            using (var g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                for (int x = 4; x < 640; x += 16)
+                {
+                    for (int y = 4; y < 360; y += 16)
+                    {
+                        g.FillRectangle(Brushes.Black, x, y, 8, 8);
+                    }
+                }
+                bitmap.Save(picture, ImageFormat.Png);
+            }
+            using (var detector = new DetectorServer())
+            {
+                detector.Start();
+
+                var frames = await new NamedPipeClientStreamHelper(".", "activeguardcod1").GetCodData(picture);
+
+                Assert.Equal(40 * 23, frames.Count);
+            }
+        }
     }
 }

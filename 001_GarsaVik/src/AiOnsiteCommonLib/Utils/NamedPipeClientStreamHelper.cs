@@ -5,6 +5,7 @@ using GarsaVik.AiOnsiteOfflineCommonLib.Enum;
 using GarsaVik.AiOnsiteOfflineCommonLib.Utils;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.IO.Pipes;
 using System.Security.Principal;
 using System.Text;
@@ -27,6 +28,37 @@ namespace GarsaVik.AiOnsiteCommonLib.Utils
         {
             Ip = ip;
             Name = name;
+        }
+
+        /// <summary>
+        /// Reads the reply in chunks until it forms complete JSON or the pipe ends.
+        /// </summary>
+        private static string ReadReply(NamedPipeClientStream pipeClient, int chunkSize)
+        {
+            byte[] chunk = new byte[chunkSize];
+            JavaScriptSerializer js = new JavaScriptSerializer();
+            using (MemoryStream ms = new MemoryStream())
+            {
+                while (true)
+                {
+                    int read = pipeClient.Read(chunk, 0, chunkSize);
+                    if (read <= 0)
+                    {
+                        break;
+                    }
+                    ms.Write(chunk, 0, read);
+                    string text = Encoding.GetEncoding("Shift_JIS").GetString(ms.ToArray()).Replace("\0", string.Empty);
+                    try
+                    {
+                        js.DeserializeObject(text);
+                        break;
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                return Encoding.GetEncoding("Shift_JIS").GetString(ms.ToArray());
+            }
         }
 
 
@@ -53,14 +85,10 @@ namespace GarsaVik.AiOnsiteCommonLib.Utils
                 pipeClient.Flush();
                 #endregion
                 #region 收
-                // The reply is read with a single Read into 30 KB; a longer or fragmented reply
-                // gets cut off and then fails JSON parsing.
+                // The reply is read in 30 KB chunks until it forms complete JSON or the pipe ends.
                 int intReceviceSize = 1024 * 30;
-                byte[] receviceData = new byte[intReceviceSize];
-                pipeClient.Read(receviceData, 0, intReceviceSize);
-                string AddrName = Encoding.GetEncoding("Shift_JIS").GetString(receviceData);
-                // The unused part of the buffer is zero-filled, and those NULs are removed before
-                // parsing.
+                string AddrName = ReadReply(pipeClient, intReceviceSize);
+                // Any NULs in the reply are removed before parsing.
                 AddrName = AddrName.Replace("\0", string.Empty);
 
                 JavaScriptSerializer js = new JavaScriptSerializer();
@@ -273,9 +301,7 @@ namespace GarsaVik.AiOnsiteCommonLib.Utils
                 #endregion
                 #region 收
                 int intReceviceSize = 1024 * 30;
-                byte[] receviceData = new byte[intReceviceSize];
-                pipeClient.Read(receviceData, 0, intReceviceSize);
-                string AddrName = Encoding.GetEncoding("Shift_JIS").GetString(receviceData);
+                string AddrName = ReadReply(pipeClient, intReceviceSize);
                 AddrName = AddrName.Replace("\0", string.Empty);
                 JavaScriptSerializer js = new JavaScriptSerializer();
                 JsonData jsonData = js.Deserialize<JsonData>(AddrName);
