@@ -43,9 +43,14 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Data
         private bool isReset;
         public object Clone()
         {
-            // Returns the same instance rather than a copy, so a "clone" shares every field,
-            // bitmap and window reference with the source.
-            return this;
+            // Returns a new instance with its own fields and its own copy of the bitmap; the
+            // window reference is still shared with the source.
+            ImageControlData copy = (ImageControlData)this.MemberwiseClone();
+            if (this.imageInput != null)
+            {
+                copy.imageInput = (Bitmap)this.imageInput.Clone();
+            }
+            return copy;
         }
 
         /// <summary>
@@ -304,9 +309,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Data
         public Visibility LearningComplete
         {
             get { return learningComplete; }
-            // This setter raises no change notice, so a bound view does not update when the value
-            // changes after binding.
-            set { learningComplete = value; }
+            set { learningComplete = value; OnPropertyChanged("LearningComplete"); }
         }
         /// <summary>
         /// 是No image
