@@ -1156,7 +1156,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
                     else if (data.ObjectLabel == ObjectLabelT.UPSHOT)
                     {
                         var score = DrawGraphicsUtils.BodyScoreToUpshotScore(SimulationData.HumanScore);
-                        if (SimulationData.HumanScore < data.ShowScore)
+                        if (score < data.ShowScore)
                         {
                             isThreshold = true;
                         }
