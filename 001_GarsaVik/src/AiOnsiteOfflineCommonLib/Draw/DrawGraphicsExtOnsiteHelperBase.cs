@@ -1557,6 +1557,8 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
                         rectData.Rectangle.Height = Math.Abs(rectData.EndPoint.Y - rectData.StartPoint.Y);
                         rectData.IsResetSize = false;
                     }
+                    Canvas.SetLeft(rectData.Rectangle, rectData.StartPoint.X);
+                    Canvas.SetTop(rectData.Rectangle, rectData.StartPoint.Y);
                     RectData[nowGraphics] = rectData;
                     break;
             }
@@ -1849,6 +1851,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
                         Margin = new Thickness(startPos.X + positionChanged, startPos.Y - ImageMargin, 0, 0),
                         Content = "New"
                     };
+                    OnsiteCanvas.Children.Add(rectangleInfo.NewImageLabel);
                 }
             }
 
