@@ -127,8 +127,8 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Utils
                     // A zero width or height means use the window's own size, rounded to int; for
                     // a window with Width 801.5 and no width given, Left = (1920 - 802) / 2 = 559
                     // on a 1920-wide screen.
-                    height = height == 0 ? win.Height.ToInt() : height;
-                    width = width == 0 ? win.Width.ToInt() : width;
+                    height = height == 0 ? (double.IsNaN(win.Height) ? win.ActualHeight : win.Height).ToInt() : height;
+                    width = width == 0 ? (double.IsNaN(win.Width) ? win.ActualWidth : win.Width).ToInt() : width;
 
                     // Vertical position is clamped at 0 so a window taller than the primary screen
                     // keeps its title bar visible; horizontal position is not clamped and can go
@@ -346,6 +346,11 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Utils
 
             foreach (var property in autoGetT.GetType().GetProperties())
             {
+                if (!property.CanWrite)
+                {
+                    continue;
+                }
+
                 if (property.PropertyType.IsGenericType && property.PropertyType.GetGenericTypeDefinition().Equals(typeof(Nullable<>)))
                 {
                     property.SetValue(autoGetT, null, null);
@@ -353,9 +358,10 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Utils
                 else
                 {
                     // Non-nullable properties are copied from t through Convert.ChangeType, so
-                    // each value must be IConvertible or already of the property type; nullable
-                    // properties are always left null rather than copied.
-                    property.SetValue(autoGetT, Convert.ChangeType(property.GetValue(t), property.PropertyType), null);
+                    // each value must be IConvertible or already assignable to the property type;
+                    // nullable properties are always left null rather than copied.
+                    var value = property.GetValue(t);
+                    property.SetValue(autoGetT, property.PropertyType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, property.PropertyType), null);
                 }
 
 
