@@ -205,11 +205,10 @@ namespace GarsaVik.AiOnsiteOfflineTools.Control
         {
             var control = d as ComboBoxElement;
             control.comboBox.ItemsSource = e.NewValue as Dictionary<int, string>;
-            // The number is matched against the dictionary keys (SelectedValuePath is Key), not
-            // item positions. With items {3:"A", 5:"B"} and SelectedIndex 5, "B" is selected,
-            // while 0 selects nothing. It is applied after ItemsSource so the selection survives
+            // The number is a position in the new list, as in the SelectedIndex callback, and -1
+            // selects nothing. It is applied after ItemsSource so the selection survives
             // the list being replaced.
-            control.comboBox.SelectedValue = control.SelectedIndex;
+            control.comboBox.SelectedIndex = control.SelectedIndex;
         }
 
         /// <summary>
