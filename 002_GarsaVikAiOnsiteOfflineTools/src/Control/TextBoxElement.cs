@@ -366,7 +366,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.Control
             // 数値小数
             if (!flag && ((int)InputModes.Decimal == ((int)InputModes.Decimal & InputLimit.InputMode)))
             {
-                if (!flag) flag = IsKanjiKana(characterCode);
+                if (!flag) flag = IsNumeric(characterCode);
                 if (!flag)
                 {
                     return Convert.ToChar(".") == characterCode;
@@ -519,7 +519,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.Control
             bool limitedMode = this.InputLimit.LimitedMode;
 
             // Marking the input handled here does not return early; the checks below still run.
-            if (this.Text.Length + e.Text.Length > this.InputLimit.MaxLength)
+            if (this.InputLimit.MaxLength > 0 && this.Text.Length - this.SelectedText.Length + e.Text.Length > this.InputLimit.MaxLength)
                 e.Handled = true;
 
             var validFlg = true;
