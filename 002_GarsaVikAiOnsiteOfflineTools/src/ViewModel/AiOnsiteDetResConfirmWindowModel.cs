@@ -609,7 +609,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                             new List<object> { LanguageUtils.GetLangStr("10000008") });
 
             // Only a failure described as "Learning" produces a dialog, and never during a batch
-            // save. Other failures fall through to reading resData.Object below.
+            // save. A failure without a result object ends the method with false.
             resData = await LibraryUtils.GetDetectionData(path);
             if (resData == null || resData.Result == false)
                 if (isSaveProcess == false)
@@ -620,6 +620,9 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                             {
                                 ToolsUtils.FormatMsg(LanguageUtils.GetLangStr("10000135"), resData?.Description)
                             });
+
+            if (resData?.Object == null)
+                return false;
 
             DetectionResAllData = resData.Object;
             // DetIndex is numbered from 1 in detector order: three results get 1, 2 and 3.
@@ -800,7 +803,9 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                             {
                                 // Each saved image is drawn on a fresh off-screen canvas at the
                                 // original resolution, not the 640-bounded preview.
-                                var imageSource = System.Drawing.Image.FromFile(path).ToBitmapImage();
+                                var gdiImage = System.Drawing.Image.FromFile(path);
+                                var imageSource = gdiImage.ToBitmapImage();
+                                gdiImage.Dispose();
 
                                 var canvas = new OnsiteCanvas
                                 {
@@ -885,14 +890,17 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
 
             // Levels are stored inverted: level = 100 − slider. For example, a human slider of 20
             // is stored as "80". InitObject applies the same formula in reverse.
-            OnsiteCgiJsonData.Human_level = (100 - HumanThresholdPageValue).ToString();
-            OnsiteCgiJsonData.Car_level = (100 - CarThresholdPageValue).ToString();
-            OnsiteCgiJsonData.Bike_level = (100 - TwoWheelerThresholdPageValue).ToString();
-            OnsiteCgiJsonData.Label1_level = (100 - Obj1ThresholdPageValue).ToString();
-            OnsiteCgiJsonData.Label2_level = (100 - Obj2ThresholdPageValue).ToString();
-            OnsiteCgiJsonData.Label3_level = (100 - Obj3ThresholdPageValue).ToString();
-            OnsiteCgiJsonData.Label4_level = (100 - Obj4ThresholdPageValue).ToString();
-            OnsiteCgiJsonData.Label5_level = (100 - Obj5ThresholdPageValue).ToString();
+            if (OnsiteCgiJsonData != null)
+            {
+                OnsiteCgiJsonData.Human_level = (100 - HumanThresholdPageValue).ToString();
+                OnsiteCgiJsonData.Car_level = (100 - CarThresholdPageValue).ToString();
+                OnsiteCgiJsonData.Bike_level = (100 - TwoWheelerThresholdPageValue).ToString();
+                OnsiteCgiJsonData.Label1_level = (100 - Obj1ThresholdPageValue).ToString();
+                OnsiteCgiJsonData.Label2_level = (100 - Obj2ThresholdPageValue).ToString();
+                OnsiteCgiJsonData.Label3_level = (100 - Obj3ThresholdPageValue).ToString();
+                OnsiteCgiJsonData.Label4_level = (100 - Obj4ThresholdPageValue).ToString();
+                OnsiteCgiJsonData.Label5_level = (100 - Obj5ThresholdPageValue).ToString();
+            }
 
             // Returns without drawing when no helper exists at all, or for an on-screen redraw
             // while ImageInfo still shows the loading text. The levels above are still stored.
