@@ -1075,11 +1075,14 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
             {
                 return;
             }
-            // The category color is read without a null check, so the helper must already exist
-            // here. It is put back after the removal so new boxes keep the chosen category.
-            CategoryT tempColor = m_DrawGraphicsExtOnsiteHelper.CategoryColor;
-            m_DrawGraphicsExtOnsiteHelper?.RemoveRectGraphics(DetectorDrawAreaT.ALL);
-            m_DrawGraphicsExtOnsiteHelper.SetGraphicsColor(tempColor);
+            // The category color is only read when the helper exists. It is put back after the
+            // removal so new boxes keep the chosen category.
+            if (m_DrawGraphicsExtOnsiteHelper != null)
+            {
+                CategoryT tempColor = m_DrawGraphicsExtOnsiteHelper.CategoryColor;
+                m_DrawGraphicsExtOnsiteHelper.RemoveRectGraphics(DetectorDrawAreaT.ALL);
+                m_DrawGraphicsExtOnsiteHelper.SetGraphicsColor(tempColor);
+            }
             IsSelected = false;
             SelectedAreaId = DetectorDrawAreaT.NOTHING;
             // Clearing counts as an edit, so closing will offer to save the empty result.
@@ -1422,14 +1425,20 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 {
                     if (ImageList.Count() - (ImageListIndex + 1) > 0)
                     {
-                        ForwardCommandProcess(null);
+                        PagingProcess(true);
+                        DetControlIndex = 0;
+                        ShowImageProcess(resShow);
+                        return;
                     }
                 }
                 else
                 {
                     if (ImageListIndex > 0)
                     {
-                        BackwardCommandProcess(null);
+                        PagingProcess(false);
+                        DetControlIndex = 0;
+                        ShowImageProcess(resShow);
+                        return;
                     }
                 }
             }
