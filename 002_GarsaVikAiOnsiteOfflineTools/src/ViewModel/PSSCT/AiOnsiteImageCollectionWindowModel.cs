@@ -645,7 +645,7 @@ public class AiOnsiteImageCollectionWindowModel : BaseViewModel
             // already shutting down on an error.
             if (Directory.Exists(SaveFolderVal) && !isShowMsg) // 告警時不開啟資料夾
             {
-                System.Diagnostics.Process.Start(SaveFolderVal);
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(SaveFolderVal) { UseShellExecute = true });
             }
             Application.Current.Shutdown();
         }
@@ -865,7 +865,7 @@ public class AiOnsiteImageCollectionWindowModel : BaseViewModel
         IsSaving = true;
         _autoSaveThread = new Thread(() =>
         {
-            while (IsSaving)
+            while (IsSaving && _autoSaveThread == Thread.CurrentThread)
             {
                 // 停止儲存或進度滿100%
                 var r = true;
@@ -990,8 +990,8 @@ public class AiOnsiteImageCollectionWindowModel : BaseViewModel
     /// </summary>
     private bool SaveImageProcess(ref bool checkRes, int? timeout = null, Size? checkSize = null)
     {
-        // Returns true only when saving or counting throws. A failed camera read, a missing image
-        // entry, or a non-bitmap value all return false, as does a folder that cannot be created.
+        // Returns true when the camera read fails, the image entry is missing or not a bitmap, or
+        // saving or counting throws. A folder that cannot be created returns false.
         var result = false;
         // yyyyMMdd_HHmmss.jpg
         var saveDateTime = DateTime.Now.ToString("yyyyMMdd_HHmmss");
@@ -1028,18 +1028,18 @@ public class AiOnsiteImageCollectionWindowModel : BaseViewModel
         // 讀IPCam 失敗
         if (img == null || img.ResStatusCode != HttpStatusCode.OK)
         {
-            return false;
+            return true;
         }
 
         var infoData = img.InfoData.FirstOrDefault(x => x.Key == "Image");
         if (infoData == null)
         {
-            return false;
+            return true;
         }
         Bitmap image = infoData.OtherValue as Bitmap;
         if (image == null)
         {
-            return false;
+            return true;
         }
 
         try
