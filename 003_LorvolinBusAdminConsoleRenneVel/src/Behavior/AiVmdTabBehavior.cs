@@ -29,6 +29,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
             if (tabItem.AssociatedObject != null)
             {
                 tabControl = tabItem.AssociatedObject;
+                tabControl.SelectedIndex = (int)e.NewValue;
             }
         }
     }
