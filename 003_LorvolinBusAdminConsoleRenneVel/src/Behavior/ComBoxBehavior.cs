@@ -1680,7 +1680,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
 
                     if (!dic.ContainsKey(oldValue))
                     {
-                        cBox.SelectedIndex = dic.FirstOrDefault().Key;
+                        cBox.SelectedIndex = dic.Any() ? 0 : -1;
                     }
 
                 }
