@@ -35,6 +35,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
             // The callback only runs for a non-Default value that has a registered, non-empty
             // action table; the property is set back to Default when the work finishes.
             var fBehavior = (JpegStreamChangedBehavior)d;
+            var changed = fBehavior.JpegStreamChanged;
             if (fBehavior.JpegStreamChanged != JpegStreamChangedT.Default
                 && JpegStreamChangedFuncDic != null
                 && JpegStreamChangedFuncDic.Count > 0
@@ -59,15 +60,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                     // The MAC address and child elements are taken again each run so the actions
                     // see the grid as it is now.
                     fBehavior.m_ElementBaseList = VisualHelper.GetControls<ElementBase>(fBehavior.AssociatedObject.Children);
-                    foreach (var funcT in fBehavior.GetChangedFlagByJpegStreamChanged(fBehavior.JpegStreamChanged))
+                    foreach (var funcT in fBehavior.GetChangedFlagByJpegStreamChanged(changed))
                     { 
                         // A flag with no registered action is skipped; each parameter set calls
                         // the action once.
-                        if (JpegStreamChangedFuncDic[fBehavior.JpegStreamChanged].ContainsKey(funcT.Key))
+                        if (JpegStreamChangedFuncDic[changed].ContainsKey(funcT.Key))
                         {
                             foreach (var pDic in fBehavior.GetJpegStreamOperationParam(funcT.Key, funcT.Value))
                             {
-                                JpegStreamChangedFuncDic[fBehavior.JpegStreamChanged][funcT.Key].Invoke(fBehavior, pDic);
+                                JpegStreamChangedFuncDic[changed][funcT.Key].Invoke(fBehavior, pDic);
                             }
                         }
                     }
