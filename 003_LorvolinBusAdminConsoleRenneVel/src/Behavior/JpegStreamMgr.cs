@@ -402,16 +402,19 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                     {
                         switch (h264Size.CgiReq)
                         {
-                            // The H264SIZE_2, _3 and _4 requests are read into jpeg1Size,
-                            // jpeg2Size and jpeg4Size respectively.
+                            // The H264SIZE_2 and _4 requests are read into jpeg2Size and
+                            // jpeg4Size, H264SIZE_3 is not used, and the remaining stream size
+                            // (Stream1) is read into jpeg1Size.
                             case CgiReqT.H264SIZE_2:
-                                jpeg1Size = (H264SizeT)((KeyValuePair<int, string>)h264Size.SelectedItem).Key;
+                                jpeg2Size = (H264SizeT)((KeyValuePair<int, string>)h264Size.SelectedItem).Key;
                                 break;
                             case CgiReqT.H264SIZE_3:
-                                jpeg2Size = (H264SizeT)((KeyValuePair<int, string>)h264Size.SelectedItem).Key;
                                 break;
                             case CgiReqT.H264SIZE_4:
                                 jpeg4Size = (H264SizeT)((KeyValuePair<int, string>)h264Size.SelectedItem).Key;
+                                break;
+                            default:
+                                jpeg1Size = (H264SizeT)((KeyValuePair<int, string>)h264Size.SelectedItem).Key;
                                 break;
                         }
                     }
