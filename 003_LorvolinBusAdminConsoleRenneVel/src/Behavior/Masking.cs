@@ -72,8 +72,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         private static void ErrorMessageDisplay(InputLimitT inputLimitT, ElementBase elementBase, InputLimitModel limitModel)
         {
             // InputLimitTDic must hold every status passed here, otherwise the indexer throws
-            // KeyNotFoundException; the callers in LostFocus and InitInputLimit check ContainsKey
-            // first, the typing handler does not.
+            // KeyNotFoundException; the callers in LostFocus, InitInputLimit and the typing
+            // handler check ContainsKey first.
             var text = CommonFunc.GetLanguageStr(InputLimitTDic[(int)inputLimitT].LanId);
             switch (inputLimitT)
             {
@@ -273,7 +273,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
             TextBoxCustom textBoxCustom = sender as TextBoxCustom;
             ElementBase elementBase = textBoxCustom.TextBoxCustomType != TextBoxCustomType.PassWord ? textBoxCustom.TextBoxElement as ElementBase :
                                                                                                        (textBoxCustom as PasswordBoxCustom).PassWordElement as ElementBase;
-            elementBase.ErrText.MaxWidth = int.MaxValue;
+            if (elementBase != null)
+                elementBase.ErrText.MaxWidth = int.MaxValue;
             textBoxCustom.MaxWidth = int.MaxValue;
 
             //第一次加载触发LostFouces时，只进行修饰不进行校验
@@ -492,7 +493,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                 bool Focused = textBox.IsFocused;
                 if (updLimitT != InputLimitT.OK)
                 {
-                    ErrorMessageDisplay(updLimitT, elementBase, limitModel);
+                    if (InputLimitTDic != null && InputLimitTDic.ContainsKey((int)updLimitT))
+                    {
+                        ErrorMessageDisplay(updLimitT, elementBase, limitModel);
+                    }
                 }
                 else if (InputLimitModelMgr.Instance.UpdateErrorMsg)
                 {
