@@ -120,7 +120,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                     // otherwise a drop-down from another tab would change the controls of the
                     // visible tab. If no period control was found, m_TimePeriodElement is null
                     // here.
-                    if (comboBox.Tag.Equals(m_TimePeriodElement.ViewTabId) == false)
+                    if (m_TimePeriodElement == null || comboBox.Tag.Equals(m_TimePeriodElement.ViewTabId) == false)
                     {
                         return;
                     }
