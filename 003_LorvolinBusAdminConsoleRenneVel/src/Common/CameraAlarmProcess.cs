@@ -155,6 +155,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 }
 
                 ViewMode = viewMode;
+                if (ViewMode.AlarmAllDone != null)
+                {
+                    ViewMode.AlarmAllDone.Set();
+                }
                 // A new unsignalled event per call; the calling thread blocks on it until the
                 // stream ends or fails.
                 ViewMode.AlarmAllDone = new ManualResetEvent(false);
@@ -178,6 +182,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 viewMode.AlarmHttpWebRequest.ProtocolVersion = Version.Parse("1.0");
                 RequestState data = new RequestState();
                 data.request = viewMode.AlarmHttpWebRequest;
+                data.allDone = ViewMode.AlarmAllDone;
                 result = (IAsyncResult)viewMode.AlarmHttpWebRequest.BeginGetResponse(new AsyncCallback(this.RespCallback), data);
                 // The wait is registered with a 3000 ms timeout, but the timeout callback does
                 // nothing, so a slow connect is not cancelled here.
@@ -220,9 +225,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex, "");
-                if (ViewMode.AlarmAllDone != null)
+                ManualResetEvent allDone = ((RequestState)asynchronousResult.AsyncState).allDone;
+                if (allDone != null)
                 {
-                    ViewMode.AlarmAllDone.Set();
+                    allDone.Set();
                 }
 
                 IsRestarting = false;
@@ -256,11 +262,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                     // Each chunk replaces the previous text; a line split across two chunks is
                     // parsed as two fragments.
                     requestState.requestData.Append(Encoding.ASCII.GetString(requestState.BufferRead, 0, read));
+                    StringBuilder tmpInfo = new StringBuilder(requestState.requestData.ToString());
 
                     //メッセージを読み込み尽くされる場合
                     asynchronousResult = responseStream.BeginRead(requestState.BufferRead, 0, 1024, new AsyncCallback(ReadCallBack), requestState);
 
-                    StringBuilder tmpInfo = ((RequestState)(asynchronousResult.AsyncState)).requestData;
                     // Receiving data means the connection is live, so a new restart is allowed
                     // again.
                     IsRestarting = false;
@@ -288,9 +294,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                     // BeginGetResponse return.
                     responseStream.Close();
 
-                    if (ViewMode.AlarmAllDone != null)
+                    ManualResetEvent allDone = ((RequestState)asyncResult.AsyncState).allDone;
+                    if (allDone != null)
                     {
-                        ViewMode.AlarmAllDone.Set();
+                        allDone.Set();
                     }
                 }
             }
@@ -298,9 +305,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             {
                 LogHelper.WriteLog(ex, "");
 
-                if (ViewMode.AlarmAllDone != null)
+                ManualResetEvent allDone = ((RequestState)asyncResult.AsyncState).allDone;
+                if (allDone != null)
                 {
-                    ViewMode.AlarmAllDone.Set();
+                    allDone.Set();
                 }
 
                 IsRestarting = false;
@@ -621,6 +629,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         public HttpWebRequest request;
         public HttpWebResponse response;
         public Stream streamResponse;
+        public ManualResetEvent allDone;
         public RequestState()
         {
             // 1024 bytes must match the read length passed to BeginRead.
