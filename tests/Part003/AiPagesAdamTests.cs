@@ -177,5 +177,28 @@ namespace Tests.Part003
             Assert.Equal(-1, CommonFunc.WriteCsv(System.Text.Encoding.UTF8.GetBytes("{\"error\":1}\r\n"), ref path, ref period, ref index, ref key, false));
             Assert.Equal("unused_{0}_{1}.csv", path);
         }
+
+        [Fact]
+        public void ThePeriodIsReadInTheGregorianCalendarWhateverTheUserCulture()
+        {
+            string csv = "20240101,1000,20240101,1100,xxxxxx+09:00";
+            string body = "--myboundary\r\nContent-Length: " + csv.Length + "\r\n\r\n" + csv + "\r\n";
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "heatmap_" + Guid.NewGuid().ToString("N") + "_{0}_{1}.csv");
+            string period = string.Empty, key = string.Empty;
+            int index = 0;
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                Assert.Equal(0, CommonFunc.WriteCsv(System.Text.Encoding.UTF8.GetBytes(body), ref path, ref period, ref index, ref key, true));
+                Assert.Equal("2024/01/01 19:00 - 2024/01/01 20:00", period);
+                Assert.EndsWith("_202401011900_202401012000.csv", path);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                System.IO.File.Delete(path);
+            }
+        }
     }
 }

@@ -1360,18 +1360,18 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             // arguments unless they are overwritten below.
             dateInfo[0] = inputData.Substring(0, 8) + inputData.Substring(9, 4);
             dateInfo[1] = inputData.Substring(14, 8) + inputData.Substring(23, 4);
-            DateTime start = DateTime.ParseExact(dateInfo[0], "yyyyMMddHHmm", CultureInfo.CurrentCulture);
+            DateTime start = DateTime.ParseExact(dateInfo[0], "yyyyMMddHHmm", CultureInfo.InvariantCulture);
             // The same offset goes on both stamps. For example, "+09" hours and "+30" minutes turn
             // 202401010000 into 202401010930.
             start = start.AddHours(hour.ToDoubleValue(true));
             var hasStart = start.AddMinutes(minute.ToDoubleValue(true));
-            DateTime end = DateTime.ParseExact(dateInfo[1], "yyyyMMddHHmm", CultureInfo.CurrentCulture);
+            DateTime end = DateTime.ParseExact(dateInfo[1], "yyyyMMddHHmm", CultureInfo.InvariantCulture);
             end = end.AddHours(hour.ToDoubleValue(true));
             var hasEnd = end.AddMinutes(minute.ToDoubleValue(true));
             // The shifted stamps replace the raw ones, so the CSV file name built from dateInfo
             // uses the shifted time.
-            dateInfo[0] = hasStart.ToString("yyyyMMddHHmm");
-            dateInfo[1] = hasEnd.ToString("yyyyMMddHHmm");
+            dateInfo[0] = hasStart.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
+            dateInfo[1] = hasEnd.ToString("yyyyMMddHHmm", CultureInfo.InvariantCulture);
 
             var startYear = hasStart.Year.ToString();
             var startMonth = hasStart.Month.ToString().PadLeft(2, '0');

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.ComponentModel;
+using System.Globalization;
 using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.CgiParam;
@@ -1068,7 +1069,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl
                             // true because canOpenExtFun is still at its initial value.
                             currentDate = cameraData[CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.Set_time).GetParam].Value.Split(',');
 
-                            currentTime = DateTime.Parse(DateTime.Parse($"{currentDate[0]}-{currentDate[1]}-{currentDate[2]} {currentDate[3]}:{currentDate[4]}").ToString("yyyy-MM-dd HH:mm"));
+                            currentTime = DateTime.Parse(DateTime.Parse($"{currentDate[0]}-{currentDate[1]}-{currentDate[2]} {currentDate[3]}:{currentDate[4]}", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd HH:mm"));
                             // For BestShot, the schedule CGI values are not in cameraData
                             // (GetCgiListByPage leaves them out), so they are filled from the
                             // add-on preference data here.
@@ -1135,8 +1136,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl
                                 // Each schedule row's start and end times are built on today's
                                 // date from the current date parts, so a row only matches times
                                 // inside the current day.
-                                var startDate = DateTime.Parse(sDateTime);
-                                var endDate = DateTime.Parse(eDateTime);
+                                var startDate = DateTime.Parse(sDateTime, CultureInfo.InvariantCulture);
+                                var endDate = DateTime.Parse(eDateTime, CultureInfo.InvariantCulture);
 
                                 // An end of 00:00 is taken as midnight at the end of the day, so
                                 // it is moved one day forward. Example: a row 22:00 to 00:00 then
