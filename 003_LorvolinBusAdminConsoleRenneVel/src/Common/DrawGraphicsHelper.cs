@@ -163,10 +163,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                     var arrowList = EditStringPosToList(pos, mac);
                     int d = arrowList[0][0];
                     arrowList.RemoveAt(0);
-                    // After the count is removed, the first entry's x is the arrow type code (1, 2
-                    // or 3, as written by EditPos); the list passed on still holds that entry.
+                    // After the count is removed, the last entry's x is the arrow type code (1, 2
+                    // or 3, as written by EditPos); it is taken off the list passed on.
                     // Errors, including empty lists, are logged and give an empty dictionary.
-                    list.Add(PosTypeToDrawLineType(arrowList[0][0]), arrowList);
+                    int type = arrowList[arrowList.Count - 1][0];
+                    arrowList.RemoveAt(arrowList.Count - 1);
+                    list.Add(PosTypeToDrawLineType(type), arrowList);
                 }
             }
             catch (Exception ex)
