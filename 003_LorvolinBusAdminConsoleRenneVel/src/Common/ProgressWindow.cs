@@ -180,10 +180,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         {
             try
             {
-                // With the overlay requested but no view model, the job is skipped. isBusy stays
-                // set and the queue does not move on.
+                // With the overlay requested but no view model, the job is skipped and the queue
+                // moves on to the next one.
                 if (_enlargeThumbnailViewModel == null && _showProgressWindow)
+                {
+                    ClearBusyStatus();
                     return;
+                }
                 if (_showProgressWindow && !_hiddenProgressWindow)
                 {
                     isProgressing = true;
