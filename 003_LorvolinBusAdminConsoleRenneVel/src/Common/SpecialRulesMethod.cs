@@ -388,8 +388,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             string[] numArray;
             int num = 0;
             // A dot selects the IPv4 path, and anything else is normalised through ConvertToIPv6
-            // into 8 colon-separated groups. The first field is then converted with
-            // Convert.ToInt32 as a decimal number.
+            // into 8 colon-separated groups. The first field is then parsed as a decimal
+            // number.
             if (text.Contains('.'))
             {
                 numArray = text.Split(new char[] { '.' });
@@ -414,7 +414,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 expectText[0] = text;
                 return InputLimitT.InputWrong;
             }
-            num = Convert.ToInt32(numArray[0]);
+            if (!int.TryParse(numArray[0], out num))
+            {
+                expectText[0] = text;
+                return InputLimitT.InputWrong;
+            }
             // IPv4 multicast requires a first octet from 224 to 239. On the IPv6 path the first
             // group must be at least 65280 (0xFF00), so "ff02::1" passes only if ConvertToIPv6
             // writes groups in decimal.
