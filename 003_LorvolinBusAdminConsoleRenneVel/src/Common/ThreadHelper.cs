@@ -267,7 +267,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                             }
                             else if (isDrawGraphics)
                             {
-                                if (SendData != null && SendData.Count > 0)
+                                if (SendData != null && SendData.ContainsKey(mac + key) && SendData[mac + key].Count > 0)
                                 {
                                     parameter.Clear();
                                     // Only the head of the queue is read. It is not dequeued, so
