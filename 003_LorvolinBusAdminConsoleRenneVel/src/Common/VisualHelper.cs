@@ -72,11 +72,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 if (target != null)
                 {
                     DependencyObject contentParent = VisualTreeHelper.GetParent(target);
-                    // The exact-type test means a parent that is only derived from T does not end
-                    // the search. The walk goes on upward, and the derived parent is returned only
-                    // if nothing further up replaces it. If the recursion finds nothing it yields
-                    // null and default(T) is returned.
-                    if (contentParent != null && contentParent.GetType() != typeof(T))
+                    // The type test accepts types derived from T, so the nearest such parent ends
+                    // the search. If the recursion finds nothing it yields null and default(T) is
+                    // returned.
+                    if (contentParent != null && !(contentParent is T))
                     {
                         contentParent = FindFirstVisualParent<T>(contentParent) as DependencyObject;
                     }
@@ -153,7 +152,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 if (target != null)
                 {
                     // Depth-first: the first match down the first branch wins over a shallower
-                    // match in a later branch. Unlike the parent search, derived types of T match
+                    // match in a later branch. As in the parent search, derived types of T match
                     // here.
                     int count = VisualTreeHelper.GetChildrenCount(target);
                     for (int i = 0; i < count; i++)
