@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             }
             // Only a value equal to the boxed int 1 checks the box; a string "1", a null or any
             // other number leaves it unchecked.
-            checkBox.IsChecked = ValueByCamera.Equals(1);
+            checkBox.IsChecked = object.Equals(ValueByCamera, 1);
             // IsChecked mirrors the inner checkbox so bindings see the value loaded from the
             // camera.
             IsChecked = checkBox.IsChecked == true;
