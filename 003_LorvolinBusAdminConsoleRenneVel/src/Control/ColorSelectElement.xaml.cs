@@ -237,7 +237,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                 this.greenCgiParamModel = CgiParam.CgiParamMgr.GetCgiParamModelByIndex(RGBCgiList[1]);
                 this.blueCgiParamModel = CgiParam.CgiParamMgr.GetCgiParamModelByIndex(RGBCgiList[2]);
                 //RGB値が更新された場合G/Bを更新する
-                if (!this.txtG.Text.Equals(this.greenValueByCamera.ToString()) && ValidationCheck(this.greenValueByCamera.ToString()))
+                if (!this.txtG.Text.Equals(this.greenValueByCamera.ToString()) && ValidationCheck(this.txtG.Text))
                 {
                     this.greenCgiParamModel.SetValue = this.txtG.Text;
                 }
@@ -247,7 +247,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                     this.greenCgiParamModel.SetValue = null;
                 }
 
-                if (!this.txtB.Text.Equals(this.blueValueByCamera.ToString()) && ValidationCheck(this.blueValueByCamera.ToString()))
+                if (!this.txtB.Text.Equals(this.blueValueByCamera.ToString()) && ValidationCheck(this.txtB.Text))
                 {
                     this.blueCgiParamModel.SetValue = this.txtB.Text;
                 }
