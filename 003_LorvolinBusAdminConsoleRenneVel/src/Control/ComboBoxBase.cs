@@ -731,7 +731,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         {
             // In on/off mode "1" stands for whatever non-zero value the camera had, so that raw
             // value is returned. Example: camera 3, shown 1, reported 3.
-            if (CgiReq == CgiReqT.Time_display && IsTimeDisplayOnOff() && GetComboBoxControl().SelectedValue != null && GetComboBoxControl().SelectedValue.Equals(1))
+            if (CgiReq == CgiReqT.Time_display && IsTimeDisplayOnOff() && GetComboBoxControl().SelectedValue != null && GetComboBoxControl().SelectedValue.Equals(1) && !0.Equals(ValueByCamera))
             {
                 return ValueByCamera;
             }
@@ -745,10 +745,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             {
                 if (IsTimeDisplayOnOff())
                 {
-                    // Time_display is not written when the on/off control stays on key 1, which
-                    // keeps the camera's own non-zero mode. Without on/off mode, a disabled
-                    // control is never written.
-                    notSet = SelectedItem.HasValue && SelectedItem.Value.Key == 1;
+                    // Time_display is not written when the on/off control stays on key 1 while
+                    // the camera holds a non-zero mode, which keeps that mode. Without on/off
+                    // mode, a disabled control is never written.
+                    notSet = SelectedItem.HasValue && SelectedItem.Value.Key == 1 && !0.Equals(ValueByCamera);
                 }
                 else
                 {
