@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         ///     zoomOrFocus和zoomValue的中间值
         /// </summary>
         public static readonly DependencyProperty MiddleValueProperty =
-            DependencyProperty.Register("MiddleValue", typeof(double), typeof(CustomCanvas), new PropertyMetadata(0d));
+            DependencyProperty.Register("MiddleValue", typeof(double), typeof(CustomCanvas), new PropertyMetadata(0d, PanValuePropertyCallBack));
 
         public double MiddleValue
         {
@@ -32,7 +32,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         ///     SetZoomOrFocus的数值表达对应的十进制值
         /// </summary>
         public static readonly DependencyProperty SetMiddleValueProperty =
-            DependencyProperty.Register("SetMiddleValue", typeof(double), typeof(CustomCanvas), new PropertyMetadata(0d));
+            DependencyProperty.Register("SetMiddleValue", typeof(double), typeof(CustomCanvas), new PropertyMetadata(0d, PanValuePropertyCallBack));
 
         public double SetMiddleValue
         {
@@ -55,8 +55,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 
         private static void PanValuePropertyCallBack(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            // Pan, width and height changes all redraw, so the frame stays in sync with whichever
-            // changes last.
+            // Pan, middle, width and height changes all redraw, so the frame stays in sync with
+            // whichever changes last.
             DrawZoomOrFocusRect(d as CustomCanvas);
         }
 
