@@ -467,7 +467,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                 }
                 else
                 {
+                    var visibility = CustomGrid.GraphVisibility;
                     CustomGrid.CreateImageGrid();
+                    if (CustomGrid.m_GraphCanvas != null)
+                    {
+                        CustomGrid.GraphVisibilityChanged(visibility);
+                    }
                 }
             }
             else
@@ -517,7 +522,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                 }
                 else
                 {
+                    var visibility = CustomGrid.GraphVisibility;
                     CustomGrid.CreateImageGrid();
+                    if (CustomGrid.m_GraphCanvas != null)
+                    {
+                        CustomGrid.GraphVisibilityChanged(visibility);
+                    }
                 }
             }
         }
@@ -725,7 +735,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                 int columnCountMax = 0;
                 int rowCountMax = 0;
 
-                if (imageRotation == ImageRotationT.ImageRotation_0 ||
+                if (imageRotation == null ||
+                    imageRotation == ImageRotationT.ImageRotation_0 ||
                     imageRotation == ImageRotationT.ImageRotation_180)
                 {
                     columnCountMax = columnType.GetEnumValues().Length;
