@@ -227,8 +227,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         /// </summary>
         public bool Is24Hour
         {
-            get { return (bool)GetValue(Is24HourProperty); }
-            set { SetValue(Is24HourProperty, value); }
+            get { return Is24HourPair.HasValue && Is24HourPair.Value.Key == (int)Constant.Is24Hours.Hours24; }
+            set { Is24HourPair = value ? new KeyValuePair<int, string>((int)Constant.Is24Hours.Hours24, string.Empty) : (KeyValuePair<int, string>?)null; }
         }
 
         public KeyValuePair<int, string>? Is24HourPair
