@@ -82,7 +82,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 
         /// <summary>
         /// With no previous selection, the first app in the list is selected. If the list is empty
-        /// or null, First() throws, and the exception is not caught here.
+        /// or null, the value is left null.
         /// </summary>
         public static void GetComboBoxDisplayForExtSchedule(string mac, CgiParamModel model, KeyValuePair<int, string>? selectedItem, out object value, out IEnumerable source,
             out string titleTxt, out string toolTipTxt, out bool isSelectItem)
@@ -91,7 +91,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             toolTipTxt = GetHintLanguageStr(model);
             source = GetExtScheduleModeComboBoxSource(model, mac);
             var dict = source as Dictionary<int, string>;
-            value = selectedItem == null ? dict.First().Key : selectedItem.Value.Key;
+            value = selectedItem == null ? (dict != null && dict.Count > 0 ? (object)dict.First().Key : null) : selectedItem.Value.Key;
             isSelectItem = false;
         }
 
