@@ -905,7 +905,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                         {
                             // Only the box whose id is ClearId is cleared. The coordinates are
                             // unused for this operation and passed as 0.
-                            liveCtrl.axipropsapiCtrl.BoxOperation(liveCtrl.ClearId, (short)EOpCode.OP_CLEANONE, liveCtrl.LineColor, (short)EOpCode.OP_REDRAW, 0, 0, 0, 0);
+                            liveCtrl.axipropsapiCtrl.BoxOperation(liveCtrl.ClearId, (short)EOpCode.OP_REDRAW, liveCtrl.LineColor, (short)EOpCode.OP_CLEANONE, 0, 0, 0, 0);
                         }
                     }
                 }
