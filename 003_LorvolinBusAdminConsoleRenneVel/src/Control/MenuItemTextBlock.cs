@@ -13,7 +13,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         /// <summary>
         /// DisEnableForeground
         /// </summary>
-        public static readonly DependencyProperty DisEnableForegroundProperty = DependencyProperty.Register("DisEnableForeground", typeof(bool), typeof(MenuItemTextBlock), new PropertyMetadata(true, SetDisEnableForeground));
+        public static readonly DependencyProperty DisEnableForegroundProperty = DependencyProperty.Register("DisEnableForeground", typeof(SolidColorBrush), typeof(MenuItemTextBlock), new PropertyMetadata(null, SetDisEnableForeground));
 
         /// <summary>
         /// DisEnableForeground
