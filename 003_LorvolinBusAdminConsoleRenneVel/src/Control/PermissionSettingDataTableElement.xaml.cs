@@ -212,7 +212,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 
         public override string GetStringToCameraValue(bool isReset)
         {
-            return this.GetUserPermissionSettingValue();
+            // The camera parses the access flags as hex, so the decimal sum is converted here.
+            return Convert.ToInt32(this.GetUserPermissionSettingValue()).ToString("X");
         }
 
         /// <summary>
