@@ -349,7 +349,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                             }
                             // A default outside Min..Max is ignored and the slider keeps its
                             // current value. If Max or Min is null, nothing is changed.
-                            if (this.CgiParamModel.Min <= defaultV && defaultV <= this.CgiParamModel.Max)
+                            if (this.slider.Minimum <= defaultV && defaultV <= this.slider.Maximum)
                             {
                                 this.slider.SetValue(RangeBase.ValueProperty, defaultV);
                             }
