@@ -356,7 +356,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 					{
 						if (iValue == 39)
 						{
-							return 39;
+							return "100";
 						}
 
 						// 79 shows as 200, matching what is sent, instead of the computed 201.
