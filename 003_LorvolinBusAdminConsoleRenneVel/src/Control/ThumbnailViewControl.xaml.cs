@@ -336,8 +336,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             }
         }
         /// <summary>
-        /// Same redraw as SelectThumbnailFrame, but a deselected slot keeps whatever border brush
-        /// it had. Only its thickness and checkbox are reset.
+        /// Same redraw as SelectThumbnailFrame. A deselected slot gets a transparent border brush,
+        /// and its thickness and checkbox are reset.
         /// </summary>
         private static void ThumbnailScrollChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
         {
@@ -371,6 +371,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                         }
                         else
                         {
+                            control.BorderBrush = new SolidColorBrush(Colors.Transparent);
                             control.BorderThickness = new Thickness(2);
                             control.checkBoxSelect.IsChecked = false;
                         }
