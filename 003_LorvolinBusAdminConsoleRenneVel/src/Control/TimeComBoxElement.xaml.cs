@@ -111,8 +111,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         /// <returns></returns>
         public override object GetDispValue()
         {
-            // Assumes the month box has an int selection. A null SelectedValue throws here.
-            return (int)this.comboBoxMonth.SelectedValue;
+            // Uses the month box selection. With no selection the camera's month value is returned.
+            return this.comboBoxMonth.SelectedValue ?? this.ValueByCamera;
         }
 
         public override bool EqualsCheckMulti()
@@ -153,15 +153,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 
         private string GetStringToCameraValueByComboBox(CgiReqT cgiReq, ComboBox cbx)
         {
-            object selectedValue = cbx.SelectedValue;
+            object selectedValue = cbx.SelectedValue ?? this.ValueByCamera;
 
             var dic = CommonResource.GetEnumAttributesByCgiReq(cgiReq);
 
             // An int key found in the enum table is converted to its camera-side string. Any other
             // value is sent as its own ToString.
-            if (cbx.SelectedValue is int && dic.ContainsKey((int)cbx.SelectedValue))
+            if (selectedValue is int && dic.ContainsKey((int)selectedValue))
             {
-                selectedValue = dic[(int)cbx.SelectedValue].Value;
+                selectedValue = dic[(int)selectedValue].Value;
             }
 
             return selectedValue.ToString();
