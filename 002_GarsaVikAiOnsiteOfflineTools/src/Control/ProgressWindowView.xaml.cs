@@ -82,7 +82,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.Control
         public void OpenSubWindowEvent(object sender, object current, EventArgs e)
         {
             Window owner = sender as Window;
-            owner.Activate();
+            owner?.Activate();
             ProgressWindowView win = current as ProgressWindowView;
             // The window is shown only when the owner became active. Otherwise this open request
             // shows nothing.

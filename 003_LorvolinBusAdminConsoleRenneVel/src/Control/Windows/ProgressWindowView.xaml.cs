@@ -138,7 +138,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control.Windows
             Window parent = sender as Window;
             // The owner is activated first so the IsActive check below can pass; if the owner is
             // not active afterwards the window is never shown.
-            parent.Activate();
+            parent?.Activate();
             ProgressWindowView currentWindow = current as ProgressWindowView;
 
             if ((null != parent) && parent.IsActive == true)
