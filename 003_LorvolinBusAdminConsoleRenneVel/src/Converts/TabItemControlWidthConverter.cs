@@ -36,7 +36,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Converts
             if (param.Equals("NextMultiCamera"))
             {
                 CameraInfoModel infoModel = CameraInfoModelMgr.Instance.GetCameraModelInfo();
-                if (infoModel.IsNextMultiCamera())
+                if (infoModel != null && infoModel.IsNextMultiCamera())
                 {
                     columnCount = (int) infoModel.CameraModel.GetCameraChannelNo();
                 }
