@@ -88,6 +88,18 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void AnAreaStateKeptAsTrueIsReadAsOn()
+        {
+            // CameraInfo.GetCgiValue turns the application's state flags into the camera's 1 / 0.
+            m_App.SetPreference("area1_state_360Degree", "true");
+            m_App.SetPreference("area2_state_360Degree", "false");
+
+            CameraInfo.Instance.ExpandInitCameraData(Mac, Read("7F01", out _, out _));
+            Assert.Equal("1", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.area1_state_360Degree));
+            Assert.Equal("0", CameraInfo.Instance.GetCameraDataByIndex(Mac, CgiReqT.area2_state_360Degree));
+        }
+
+        [Fact]
         public void AnUnknownApplicationIsRefusedAndLeavesNoData()
         {
             var prefs = Read("0000", out bool ok, out string code);

@@ -234,11 +234,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
             string strDefValue = item.Value.defaultValue;
             if(ConvertParamList.Contains(item.Key))
             {
-                // The "true" literal is uppercased before the compare, so only an exact "TRUE"
-                // becomes 1; "true", "True", null and anything else become 0. Both the value and
+                // Both sides are uppercased before the compare, so "true" in any letter case
+                // becomes 1; null and anything else become 0. Both the value and
                 // the default value get this flag-to-digit conversion.
-                value = "true".ToUpper().Equals(value) ? 1.ToString() : 0.ToString();
-                strDefValue = "true".ToUpper().Equals(strDefValue) ? 1.ToString() : 0.ToString();
+                value = "true".ToUpper().Equals(value?.ToUpper()) ? 1.ToString() : 0.ToString();
+                strDefValue = "true".ToUpper().Equals(strDefValue?.ToUpper()) ? 1.ToString() : 0.ToString();
             }
             else if (ConvertLineCountParamList.Contains(item.Key))
             {
@@ -251,11 +251,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
             }
             else if (ConvertConvertLineCrossDirectionParamList.Contains(item.Key))
             {
-                // The direction conversion runs only when the value is empty, and it writes the
-                // result to the default value, not to the value.
-                if (string.IsNullOrEmpty(value))
+                // The direction conversion runs only when the value is non-empty, and it writes the
+                // result to the value, not to the default value.
+                if (!string.IsNullOrEmpty(value))
                 {
-                    strDefValue = CommonFunc.GetDetFigDirectionValueToCamera(value);
+                    value = CommonFunc.GetDetFigDirectionValueToCamera(value);
                 }
             }
             // This is a separate if, not an else-if, so a key may also match one of the conversion
