@@ -891,17 +891,17 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
         /// <summary>
         /// ビットレート 帯域圧縮率[自動制御(2048kbps)]
         /// </summary>
-        public static int BandWind_2048 = GetEnumAttributeByField(SelH264BwcT.SelH264Bwc_2048).Value.ToTypeDef<int>(0);
+        public static int BandWind_2048 = GetEnumAttributeByField(SelH264BwcT.SelH264Bwc_2048)?.Value.ToTypeDef<int>(0) ?? 0;
 
         /// <summary>
         /// ビットレート 帯域圧縮率[自動制御(8192kbps)]
         /// </summary>
-        public static int BandWind_8192 = GetEnumAttributeByField(SelH264BwcT.SelH264Bwc_8192).Value.ToTypeDef<int>(0);
+        public static int BandWind_8192 = GetEnumAttributeByField(SelH264BwcT.SelH264Bwc_8192)?.Value.ToTypeDef<int>(0) ?? 0;
 
         /// <summary>
         /// ビットレート 帯域圧縮率[自動制御(12288kbps)]
         /// </summary>
-        public static int BandWind_12288 = GetEnumAttributeByField(SelH264BwcT.SelH264Bwc_12288).Value.ToTypeDef<int>(0);
+        public static int BandWind_12288 = GetEnumAttributeByField(SelH264BwcT.SelH264Bwc_12288)?.Value.ToTypeDef<int>(0) ?? 0;
         #endregion
 
         #region 更新ボタン
