@@ -467,15 +467,19 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
                 }
             }
 
-            // Only HasValue is read; the value of areaCount never limits the output. Any non-null
-            // areaCount appends every entry of both keys, 80 models. If area was also given, that
-            // area's five entries appear twice.
+            // A non-null areaCount appends the entries of the given key for every area up to and
+            // including areaCount. An area already added above is not added again.
             if (areaCount.HasValue)
             {
-                foreach (var dict in AiVMDTree360Degree)
+                foreach (var dict in new[] { AiVMDTree360Degree[index] })
                 {
-                    foreach (var dict2 in dict.Value)
+                    foreach (var dict2 in dict)
                     {
+                        if (dict2.Key > areaCount.Value || (area.HasValue && dict2.Key == area.Value))
+                        {
+                            continue;
+                        }
+
                         foreach (var cgiReqT in dict2.Value)
                         {
                             // One model is added per entry, whatever GetCgiParamModelByIndex
