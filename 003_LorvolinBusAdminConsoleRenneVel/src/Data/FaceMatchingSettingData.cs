@@ -186,6 +186,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
                 {
                     // Only the actual image bytes are copied; the offset below still skips the
                     // full reserved area so later fields keep fixed positions.
+                    if (m_selectedImageData.Length > m_maxSelectedImageLength)
+                    {
+                        throw new InvalidOperationException("Selected image data exceeds the reserved image area.");
+                    }
                     Buffer.BlockCopy(m_selectedImageData, 0, bytes, currentPoint, m_selectedImageData.Length);
                 }
 
