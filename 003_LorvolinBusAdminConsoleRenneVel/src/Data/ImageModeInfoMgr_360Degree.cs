@@ -113,12 +113,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
                 ImagePatternT.Wall_4_PTZ,
                 ImagePatternT.Wall_1_PTZ
             };
-            // Note that Ceiling_Double_Panorama and Wall_FishEye_Panorama are grouped together
+            // Note that Ceiling_Double_Panorama and Wall_Panorama are grouped together
             // here and get the 140 offset for the scene change pages.
             List<ImagePatternT> imagePatternListFor360_3 = new List<ImagePatternT>
             {
                 ImagePatternT.Ceiling_Double_Panorama,
-                ImagePatternT.Wall_FishEye_Panorama
+                ImagePatternT.Wall_Panorama
             };
             List<ImagePatternT> imagePatternListFor360_4 = new List<ImagePatternT>
             {
@@ -131,7 +131,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
             // Each view model type appears with several pattern lists, so a pattern should not be
             // placed in more than one list for the same view model set. The scene change entries
             // separate group 3 (offset 140), group 4 (offset 80) and the fisheye group (offset 0),
-            // but Wall_FishEye_Panorama is in both group 3 and group 1, so its entries overlap.
+            // and no pattern is in more than one of these groups.
             PosOffsetModelList = new List<PosOffsetModel>
             {
                 new PosOffsetModel(800, 800, 0, imagePatternListFor360_2, new List<ImageRotationT>(), vmdViewModelList),
