@@ -418,9 +418,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
         /// <returns>标准H.264面尺寸编号的大小</returns>
         public override H264SizeT GetStandardH264Size(object obj)
         {
-            // The argument is ignored and the size always follows the current mode's ratio. 16:9
+            // The size follows the target mode's ratio, or the current mode's ratio when no target
+            // is given. 16:9
             // gives 640x360, and everything else, which here means 4:3, gives 640x480.
-            return GetCurrentImageModeRatio() == ImageRatioT.Ratio16_9 ? H264SizeT.H264Size_640x360 : H264SizeT.H264Size_640x480;
+            return GetTargetImageRatio(obj) == ImageRatioT.Ratio16_9 ? H264SizeT.H264Size_640x360 : H264SizeT.H264Size_640x480;
         }
 
         /// <summary>
