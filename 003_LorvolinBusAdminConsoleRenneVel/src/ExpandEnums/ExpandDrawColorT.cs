@@ -32,13 +32,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ExpandEnums
         /// <summary>
         /// ffeb3b
         /// </summary>
-        [System.ComponentModel.Description("16771899")]
+        [System.ComponentModel.Description("3927039")]
         C_ffeb3b = 4,
 
         /// <summary>
         /// 29b6f6
         /// </summary>
-        [System.ComponentModel.Description("2733814")]
+        [System.ComponentModel.Description("16168489")]
         C_29b6f6 = 5,
 
         /// <summary>
