@@ -32,6 +32,8 @@ namespace Tests.Part003
             Assert.Equal(LanConsts.ImageQuality_Max1_4000s, attr.LanId);
             // A value the table does not hold gives no member.
             Assert.Null("1_9999".StrToEnumByCgiReq<SlowShutterT>(Mac, CgiReqT.Slowshutter));
+            // The bitrate steps by 1024 kbps: "9216" lies between 8192 and 10240.
+            Assert.Equal(SelH264BwcT.SelH264Bwc_9126, "9216".StrToEnumByCgiReq<SelH264BwcT>(Mac, CgiReqT.SelH264BWC));
         }
 
         [Fact]

@@ -158,10 +158,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
         SelH264Bwc_8192 = 14,
 
         /// <summary>
-        /// 9126
+        /// 9216
         /// </summary>
         [Lorvolin.Bus.AdminConsole.RenneVel.Common.Enum(
-            "9126",
+            "9216",
             SystemResourceID.IDS_STRING61858,
             CameraTypeT.Next_S_Camera | CameraTypeT.AI_X_Camera | CameraTypeT.AI_360Degree_Camera | CameraTypeT.IPROmini_AI_Camera | CameraTypeT.High_S_Camera,
             new[] { CgiReqT.SelH264BWC, CgiReqT.SelH264BWC_2, CgiReqT.SelH264BWC_3, CgiReqT.SelH264BWC_4 })]
