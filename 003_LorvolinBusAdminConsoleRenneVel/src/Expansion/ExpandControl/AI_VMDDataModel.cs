@@ -133,7 +133,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl
         /// <param name="newAI_VMDDataModel"></param>
         public static void Copy(AI_VMDDataModel old, AI_VMDDataModel newAI_VMDDataModel)
         {
-            newAI_VMDDataModel = (AI_VMDDataModel)old.MemberwiseClone();
+            newAI_VMDDataModel.AccountCheck = old.AccountCheck;
+            newAI_VMDDataModel.CarCheck = old.CarCheck;
+            newAI_VMDDataModel.MotorbikeCheck = old.MotorbikeCheck;
+            newAI_VMDDataModel.ModoSelectedItem = old.ModoSelectedItem;
+            newAI_VMDDataModel.DirectionSelectedItem = old.DirectionSelectedItem;
+            newAI_VMDDataModel.DeleteInfoSelectedItem = old.DeleteInfoSelectedItem;
         }
 
     }
