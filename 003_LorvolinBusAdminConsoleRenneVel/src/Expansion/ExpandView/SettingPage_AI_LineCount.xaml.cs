@@ -93,6 +93,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandView
                     && this.dPosition.Top >= 0 
                     && (this.dPosition.Top + ing.Height) <= LineCountInImageCanvas.Height)
                     ing.Margin = this.dPosition; //onMousemove時會持續變更物件left, top的位置，使看起來像是被拖拉
+                else
+                    this.dPosition = ing.Margin;
             }
         }
 
