@@ -242,8 +242,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 
         public string CameraModify(Dictionary<string, string> changedDic)
         {
-            // An exception during the post is logged and reported as "200", so callers see
-            // success.
+            // An exception during the post is reported by PostCameraData as a failure code;
+            // any other exception here is logged and reported as "200".
             var httpRes = "200";
             try
             {
@@ -265,7 +265,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
         /// <returns></returns>
         public string[] PostCameraData(Dictionary<string, string> changedDic, ExpandAppMethodType appMethodType = ExpandAppMethodType.AppMethodAlm)
         {
-            // Default result when building or posting throws: code "200" with no body.
+            // Default result before posting: code "200" with no body; a throw yields a failure code.
             var returnValue = new string[2] { "200", null };
             try
             {
@@ -276,6 +276,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex, "");
+                returnValue = new string[2] { ((int)System.Net.HttpStatusCode.ServiceUnavailable).ToString(), null };
             }
             return returnValue;
         }
