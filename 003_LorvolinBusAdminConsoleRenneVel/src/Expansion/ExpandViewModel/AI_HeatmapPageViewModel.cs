@@ -275,16 +275,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 });
                 // The CSV and image fetch runs off the UI thread so the progress window stays
                 // responsive while the camera answers.
-                await Task.Run(() =>
+                try
                 {
-                    confirmWindowViewModel.GetCSVAndJPGInfo(true);
-                });
-                //关闭等待窗口
-                ProgressWindowHelper.CloseProcessWindow();
+                    await Task.Run(() =>
+                    {
+                        confirmWindowViewModel.GetCSVAndJPGInfo(true);
+                    });
+                }
+                finally
+                {
+                    //关闭等待窗口
+                    ProgressWindowHelper.CloseProcessWindow();
+                }
 
                 // Shown only after the progress window is closed, so the modal dialog is not
-                // stacked behind it. If the fetch throws, the catch below skips both the close and
-                // the dialog.
+                // stacked behind it. If the fetch throws, the progress window is still closed and
+                // the catch below skips the dialog.
                 window.ShowDialog();
             }
             catch (Exception ex)
