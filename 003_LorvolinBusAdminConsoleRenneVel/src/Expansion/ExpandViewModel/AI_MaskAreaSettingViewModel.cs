@@ -355,8 +355,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 CgiParamModel cpm = CgiParamMgr.GetCgiParamModelByIndex(cgiReq);
                 changedDic.Add(cpm.SetParam, movePos);
 
-                // The JSON is built with AppMethodAlm and not with this page's AppMethodArea.
-                GetSetInfo(changedDic, ExpandAppMethodType.AppMethodAlm, ref jsonData);
+                // The JSON is built with this page's AppMethodArea.
+                GetSetInfo(changedDic, GetCurrentPageAppMethodType(), ref jsonData);
 
                 string webContent = HttpHelper.IsToBase64(jsonData);
                 GetCgiPram(webContent);
@@ -374,9 +374,17 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     // Camera data is reloaded only after the modify returns a response code, so
                     // the check below sees the values saved on the camera.
-                    ret = CameraModify(changedDic);
-                    if (HttpHelper.IsResponseCode(ret))
-                        ret = InitCameraJsonData(true);
+                    try
+                    {
+                        ret = CameraModify(changedDic);
+                        if (HttpHelper.IsResponseCode(ret))
+                            ret = InitCameraJsonData(true);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.WriteLog(ex);
+                        ret = string.Empty;
+                    }
                 });
 
                 //关闭等待窗口
