@@ -1664,10 +1664,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     {
                         if (EnlargeThumbnailViewModel.CoordinateListInit.Count > i)
                         {
-                            // Point 0 is kept even when it is (0,0), because it is the origin the
+                            // The area's first point is kept even at (0,0), because it is the origin the
                             // encoded shape always starts with. Any later (0,0) point is treated
                             // as padding and dropped.
-                            if (i == 0 || EnlargeThumbnailViewModel.CoordinateListInit[i][0] != 0 || EnlargeThumbnailViewModel.CoordinateListInit[i][1] != 0)
+                            if (i == index || EnlargeThumbnailViewModel.CoordinateListInit[i][0] != 0 || EnlargeThumbnailViewModel.CoordinateListInit[i][1] != 0)
                             {
                                 list.Add(EnlargeThumbnailViewModel.CoordinateListInit[i]);
                             }

@@ -390,9 +390,9 @@ public sealed partial class AI_VMDAreaPageViewModel : BaseViewModel
 					List<int[]> list = new List<int[]>();
 					for (int i = num; i < num + num2; i++)
 					{
-						// Index 0 is kept even at (0,0); any other (0,0) point is skipped, so the
-						// list can hold fewer than num2 points.
-						if (EnlargeThumbnailViewModel.CoordinateListInit.Count > i && (i == 0 || EnlargeThumbnailViewModel.CoordinateListInit[i][0] != 0 || EnlargeThumbnailViewModel.CoordinateListInit[i][1] != 0))
+						// The area's first point is kept even at (0,0); any other (0,0) point is skipped, so
+						// the list can hold fewer than num2 points.
+						if (EnlargeThumbnailViewModel.CoordinateListInit.Count > i && (i == num || EnlargeThumbnailViewModel.CoordinateListInit[i][0] != 0 || EnlargeThumbnailViewModel.CoordinateListInit[i][1] != 0))
 						{
 							list.Add(EnlargeThumbnailViewModel.CoordinateListInit[i]);
 						}
