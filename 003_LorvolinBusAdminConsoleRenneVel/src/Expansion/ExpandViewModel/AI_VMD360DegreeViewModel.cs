@@ -1148,7 +1148,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             }
             // Add rather than AddOrUpdate: this throws if the base dictionary already holds this
             // key.
-            cgiParmDic.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.intruder_time_360Degree).GetParam, ChangeIntruderTimeValueToCameraFunc);
+            cgiParmDic.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.intruder_time_360Degree).SetParam, ChangeIntruderTimeValueToCameraFunc);
             return cgiParmDic;
         }
 
@@ -1734,7 +1734,6 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     // val still holds the previous item's value here; only after the branches
                     // below does it become the empty string or the camera default sent for this
                     // item. For the first item val is the empty string.
-                    ExpandViewModelData.SetAiVMDTree360Degree(cgiReq, val);
                     CgiParamModel cgiParamModel = CgiParamMgr.GetCgiParamModelByIndex(cgiReq);
                     cgiParamModel.SetValue = val;
                     // Line (figure) CGIs are cleared to empty. Human and car are reset to the
@@ -1757,6 +1756,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         val = CameraInfo.Instance.GetCameraDefaultValueByIndex(this.GetMacAddress(), cgiReq);
                         cgiParamModel.SetValue = val;
                     }
+                    ExpandViewModelData.SetAiVMDTree360Degree(cgiReq, Convert.ToString(cgiParamModel.SetValue));
                     dicCgi.Add(CgiParamMgr.GetCgiParamModelByIndex(cgiReq).SetParam, val);
                 }
             }
