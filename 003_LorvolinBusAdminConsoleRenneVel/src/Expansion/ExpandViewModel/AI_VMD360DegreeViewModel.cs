@@ -2446,9 +2446,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     ExpandViewModelData.SetAiVMDTree360Degree(cgis[1].CgiReq, str);
                 }
             }
-            // Mode is written only when either group has a selected mode; the value comes from the
-            // group given by tabIndex.
-            if ((this.ModeSelectedItem1 != null || this.ModeSelectedItem2 != null))
+            // Mode is written only when the group given by tabIndex has a selected mode.
+            if (tabIndex == 0 ? this.ModeSelectedItem1 != null : this.ModeSelectedItem2 != null)
             {
                 str = Convert.ToString(trigger[tabIndex][2]);
                 if (str != cgis[3].Value)//Mode

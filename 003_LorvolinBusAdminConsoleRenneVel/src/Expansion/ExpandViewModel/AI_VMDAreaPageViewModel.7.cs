@@ -368,10 +368,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 cgiParamModel.SetValue = value;
             }
 
-            // This test looks at either tab's selection, not just tabIndex, so the mode for this
-            // tab is written whenever the other tab has a mode selected. If this tab has none, an
-            // empty string is staged.
-            if (ModeSelectedItem1.HasValue || ModeSelectedItem2.HasValue)
+            // This test looks only at the selection of the tab given by tabIndex, so the mode for
+            // this tab is written only when this tab has a mode selected.
+            if (tabIndex == 0 ? ModeSelectedItem1.HasValue : ModeSelectedItem2.HasValue)
             {
                 // モードチェックボックス
                 cgiParamModel = CgiParamMgr.GetCgiParamModelByIndex(cgiArry[4]);
