@@ -168,6 +168,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         Common.ProgressWindowHelper.OpenProcessWindow(this, window,
                             Common.CommonFunc.GetLanguageStr(60560));
                     });
+                    try
+                    {
                     await Task.Run(() =>
                     {
                         // Only the first element of the post result is kept, and it is checked as
@@ -233,6 +235,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                             delGraphics[TabSelectedIndexAI] = delAreas;
                         }
                     });
+                    }
+                    catch (Exception taskEx)
+                    {
+                        Common.LogHelper.WriteLog(taskEx);
+                    }
 
                     // Closed on every path that reaches this point, whether the post succeeded or
                     // not.
