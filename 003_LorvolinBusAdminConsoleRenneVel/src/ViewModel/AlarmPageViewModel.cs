@@ -188,6 +188,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     ProgressWindowHelper.OpenProcessWindow(this, window, CommonFunc.GetLanguageStr((int)CommonStr.KEY_60560));
                 });
                 string httpCode = string.Empty;
+                try
+                {
                 await Task.Run(() =>
                 {
                     Dictionary<object, string> dicCgiList = new Dictionary<object, string>();
@@ -199,9 +201,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     dicCgiList.Add(CgiReqT.Trm_alarm3, allSettingOffValue);
                     httpCode = HttpHelper.SendCgiCommand(GetMacAddress(), dicCgiList, "");
                 });
-                // Execution is back on the caller's context after the await, so the window is
-                // closed from the thread that opened it.
-                ProgressWindowHelper.CloseProcessWindow();
+                }
+                finally
+                {
+                    // Execution is back on the caller's context after the await, so the window is
+                    // closed from the thread that opened it.
+                    ProgressWindowHelper.CloseProcessWindow();
+                }
                 if (!HttpHelper.IsResponseCode(httpCode))
                 {
                     // Reverting assigns true, which re-enters the setter.
@@ -459,6 +465,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 ProgressWindowHelper.OpenProcessWindow(this, window, CommonFunc.GetLanguageStr((int)CommonStr.KEY_60560));
             });
             string httpCode = string.Empty;
+            try
+            {
             await Task.Run(() =>
             {
                 Dictionary<object, string> dicCgiList = new Dictionary<object, string>();
@@ -481,7 +489,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 }
                 httpCode = HttpHelper.SendCgiCommand(GetMacAddress(), dicCgiList, "");
             });
-            ProgressWindowHelper.CloseProcessWindow();
+            }
+            finally
+            {
+                ProgressWindowHelper.CloseProcessWindow();
+            }
             if (!HttpHelper.IsResponseCode(httpCode))
             {
                 // The flag is raised before reverting so that restoring the switch does not send

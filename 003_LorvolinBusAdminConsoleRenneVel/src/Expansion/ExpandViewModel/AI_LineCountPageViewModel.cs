@@ -2341,6 +2341,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         ProgressWindowHelper.OpenProcessWindow(this, owner, CommonFunc.GetLanguageStr(60560));
                     });
 
+                    try
+                    {
                     await Task.Run(() =>
                     {
                         ret = CameraModify(changedDic);
@@ -2350,8 +2352,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                             ret = InitCameraJsonData(true);
                         }
                     });
-                    
-                    ProgressWindowHelper.CloseProcessWindow();
+                    }
+                    finally
+                    {
+                        ProgressWindowHelper.CloseProcessWindow();
+                    }
 
                     // The circle-frame-only direction is set after the request returns. When area
                     // 1 or all areas were cleared, the next DrawWriteLine then draws no auto line.
@@ -3078,6 +3083,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 
                 // CameraModify and the reload run off the UI thread. On success the page re-reads
                 // all camera data, so the comparison below uses fresh values.
+                try
+                {
                 await Task.Run(() =>
                 {
                     ret = CameraModify(changedDic);
@@ -3088,10 +3095,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         ret = InitCameraJsonData(true);
                     }
                 });
-
-                // The progress window is closed before the error branch, so a failure never leaves
-                // it open.
-                ProgressWindowHelper.CloseProcessWindow();
+                }
+                finally
+                {
+                    // The progress window is closed before the error branch, so a failure never leaves
+                    // it open.
+                    ProgressWindowHelper.CloseProcessWindow();
+                }
 
                 bool isSuccess;
                 if (!HttpHelper.IsResponseCode(ret))

@@ -204,14 +204,19 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             });
             // Starts as 200, so if the worker is never reached the result is taken as success.
             HttpStatusCodeT httpCode = HttpStatusCodeT.HTTP_200;
+            try
+            {
             await Task.Run(() =>
             {
                 //获取摄像头重新编辑JsonData
                 httpCode = GetAdamJsonData();
             });
-
-            //关闭等待窗口
-            ProgressWindowHelper.CloseProcessWindow();
+            }
+            finally
+            {
+                //关闭等待窗口
+                ProgressWindowHelper.CloseProcessWindow();
+            }
 
             // Option取得：成功 
             if (HttpCodeIsSuccess(httpCode))

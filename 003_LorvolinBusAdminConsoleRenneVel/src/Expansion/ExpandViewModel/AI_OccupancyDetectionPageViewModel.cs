@@ -1278,6 +1278,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 });
 
                 string httpRes = string.Empty;
+                try
+                {
                 await Task.Run(() =>
                 {
                     //http
@@ -1293,8 +1295,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         httpRes = Convert.ToString(ResArray[2]);//200
                     }
                 });
-
-                ProgressWindowHelper.CloseProcessWindow();
+                }
+                finally
+                {
+                    ProgressWindowHelper.CloseProcessWindow();
+                }
 
                 var message = GetErrorMsg(httpRes,ref isSuccess);
                 if (HttpHelper.IsResponseCode(httpRes))
@@ -1972,6 +1977,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             }));
 
             string ret = string.Empty;
+            try
+            {
             await Task.Run(() =>
             {
                 ret = HttpHelper.HttpPost(GetMacAddress(), "adam.cgi", dic, null, "", "")[0];
@@ -1984,8 +1991,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 }
                
             });
-
-            ProgressWindowHelper.CloseProcessWindow();
+            }
+            finally
+            {
+                ProgressWindowHelper.CloseProcessWindow();
+            }
 
             if (HttpHelper.IsResponseCode(ret))
             {

@@ -1385,6 +1385,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 var enlargeWinow = this.GetEnlargeThumbnailViewMode().EnlargeWindow;
                 ProgressWindowHelper.OpenProcessWindow(this, enlargeWinow, CommonFunc.GetLanguageStr(60560));
             }));
+            try
+            {
             await Task.Run(() =>
             {
                 ret = HttpHelper.HttpPost(GetMacAddress(), "adam.cgi", parDic)[0];
@@ -1400,8 +1402,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 
                 }
             });
-
-            ProgressWindowHelper.CloseProcessWindow();
+            }
+            finally
+            {
+                ProgressWindowHelper.CloseProcessWindow();
+            }
 
 			bool result= true;
             // Index 2 of an area's entry holds the figure position. If the camera did not keep the

@@ -562,6 +562,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             string ret = string.Empty;
             // The post and the data reload run off the UI thread. The code after the await resumes
             // in the calling context.
+            try
+            {
             await Task.Run(() =>
             {
                 ret = HttpHelper.HttpPost(this.GetMacAddress(), "adam.cgi", parDic, null)[0];
@@ -572,7 +574,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     ret = this.InitCameraData(false);
                 }
             });
-            ProgressWindowHelper.CloseProcessWindow();
+            }
+            finally
+            {
+                ProgressWindowHelper.CloseProcessWindow();
+            }
 
             bool isAllChangedSuccess = CheckGraphics(movePos, setToCameraCgiParamModelList);
 

@@ -185,6 +185,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         Window owner = GetEnlargeThumbnailViewMode().EnlargeWindow;
                         //[打开进度条]
                         ProgressWindowHelper.OpenProcessWindow(this, owner, CommonFunc.GetLanguageStr(60560));
+                        try
+                        {
                         await Task.Run(() =>
                         {
                             isSuccess = UpdatePictureQualityData(picDataInfoList, ref httpRes, out cgiReqList);
@@ -197,8 +199,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                                 httpRes = HttpRes;
                             }
                         });
-                        //[关闭进度条]
-                        ProgressWindowHelper.CloseProcessWindow();
+                        }
+                        finally
+                        {
+                            //[关闭进度条]
+                            ProgressWindowHelper.CloseProcessWindow();
+                        }
                     }
                     // httpRes stays empty when nothing needed changing or the user declined, so no
                     // status message is shown in those cases.
@@ -254,6 +260,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         // [打开进度条]
                         ProgressWindowHelper.OpenProcessWindow(this, owner, CommonFunc.GetLanguageStr(60560));
                     });
+                    try
+                    {
                     await Task.Run(() =>
                     {
                         HttpRes = HttpHelper.HttpPost(GetMacAddress(), "adam.cgi", parDic)[0];
@@ -264,8 +272,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                             HttpRes = InitCameraData(true);
                         }
                     });
-                    // [关闭进度条]
-                    ProgressWindowHelper.CloseProcessWindow();
+                    }
+                    finally
+                    {
+                        // [关闭进度条]
+                        ProgressWindowHelper.CloseProcessWindow();
+                    }
                     List<CgiParamModel> paramList = new List<CgiParamModel>();
                     if (CameraModifyResultProcess(HttpRes, paramList))
                     {
@@ -530,7 +542,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                                     SetInfoData("0", itemStr[0], true, ref strData4);
                                 }
                             }
-                            if (itemStr[0] == "ivmd3d_type")
+                            else if (itemStr[0] == "ivmd3d_type")
                             {
                                 SetInfoData("manual", itemStr[0], true, ref strData4);
                             }
