@@ -549,8 +549,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 
             // Tab 1 values are read first and then replaced when the active tab is 1.
             DrawAreaT curArea = GetAreaByColor(AreaDrawColor1);
-            DetectionModeT mode = (DetectionModeT)ModeSelectedItem1.Value.Key;
-            DirectionSetupT direction = (DirectionSetupT)DetFig_DirectionItem1.Value.Key;
+            DetectionModeT mode = (DetectionModeT)ModeSelectedItem1.GetValueOrDefault().Key;
+            DirectionSetupT direction = (DirectionSetupT)DetFig_DirectionItem1.GetValueOrDefault().Key;
 
             if (tabSelectedIndexAI == 1)
             {
