@@ -376,7 +376,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                         }
                     }
                 }
-                else if (CameraInfoModelMgr.Instance.GetCameraModelInfo().IsBestShot(SelectedFunctionId.Value))
+                else if (CameraInfoModelMgr.Instance.GetCameraModelInfo().IsBestShot(SelectedFunctionId ?? CameraInfoModelMgr.Instance.GetCameraModelInfo().GetDefaultFunctionID().Value))
                 {
                     var keyList = new List<CgiReqT>(CgiReqAndValueDic[this.GetExtAppIndex()].Keys);
                     foreach (var cgiReq in keyList)
