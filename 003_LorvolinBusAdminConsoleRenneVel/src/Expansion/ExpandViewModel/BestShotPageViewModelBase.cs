@@ -1372,11 +1372,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 SetMaskAreaInfo();
                 bool sendStatus = true;
                 // After the reload this reads the camera's stored value for the area. If it
-                // differs from the value cached before the send, the camera did not keep what was
+                // differs from the value that was sent, the camera did not keep what was
                 // drawn, so the figure is redrawn from camera data and the result is reported as
                 // failed.
                 var newPos = CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), MaskAreaCgi[(int)area - 9]);
-                if (newPos != null && !newPos.Equals(mask_area_info[(int)area - 9]))
+                if (newPos != null && !newPos.Equals(pos))
                 {
                     sendStatus = false;
                     CameraDataReDraw(area);
