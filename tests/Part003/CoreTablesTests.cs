@@ -126,6 +126,19 @@ namespace Tests.Part003
         }
 
         [Fact]
+        public void CameraModelAnswersFromItsModelCode()
+        {
+            // Standard "S1571": form 1 (box), resolution 7; suffix L (IR LED) and V (zoom/focus).
+            CameraModel high = CameraModel_Factory.Create(CameraTypeT.High_S_Camera, "AB-S1571LV");
+            Assert.True(high.IsBox());
+            Assert.True(high.IsIRLedExists());
+            Assert.Equal(ZoomTypeT.ZoomFocusAdjust, high.GetZoomType());
+            Assert.False(high.IsAudioMonitorExists());
+            // A multi camera's channel count is the last digit of Standard.
+            Assert.Equal(CameraChannelNoT.Ch3, CameraModel_Factory.Create(CameraTypeT.Next_Multi_Camera, "AB-X8573-N").GetCameraChannelNo());
+        }
+
+        [Fact]
         public void CameraInfoModelMgrKeepsOneRecordPerMac()
         {
             var mgr = new CameraInfoModelMgr();

@@ -106,6 +106,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
         public CameraModel(string strCameraModel)
         {
             m_CameraModel = strCameraModel;
+            Regex regex;
+            if (strCameraModel != null && GetRegexByCameraModel(strCameraModel, out regex))
+            {
+                SetFieldValues(regex, strCameraModel);
+                SetPropertyByStandard();
+                SetSuffixProperty();
+            }
         }
 
         private static Dictionary<string, CameraModelEnd_SuffixT> GetSuffixDic()
