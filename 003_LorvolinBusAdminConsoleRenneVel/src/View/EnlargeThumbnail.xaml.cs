@@ -473,6 +473,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.View
                 DisablePTZControls();
                 return;
             }
+            // hook ssl protocol
+            if (m_ServiceUri != null && new DeviceInfo(m_ServiceUri).IsHTTPS)
+            {
+                m_Binding.SecurityMode |= ONVIF_SecurityMode.TLS;
+            }
             UpdateWSSecurity_OffsetUtcTime(null);
             _ptzclient = new PTZClient(m_Binding, new EndpointAddress(m_PTZServiceUri));
 
