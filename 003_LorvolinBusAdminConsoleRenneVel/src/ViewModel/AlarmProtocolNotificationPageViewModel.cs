@@ -692,6 +692,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 // InitInfoByCameraData.
                 this.GotoPageIndex = newPage;
             }
+            else
+            {
+                this.isSwitchingPage = false;
+            }
         }
 
         protected void ShowPage(int newPage)
