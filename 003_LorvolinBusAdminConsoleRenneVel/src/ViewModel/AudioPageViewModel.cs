@@ -418,6 +418,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 {
                     if (CommonFunc.ShowMessageWindow(this.GetEnlargeThumbnailViewMode().EnlargeWindow, new List<dynamic> { 81524 }, MessageBoxButton.OKCancel, MessageIconT.Info) != MessageBoxResult.OK)
                     {
+                        this.m_IsNeedChangeAudioCorrectionEnableOff = false;
                         return false;
                     }
                 }
