@@ -134,8 +134,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         /// <returns>執行成功或失敗</returns>
         public virtual string CameraModifyHttpProcess(Dictionary<string, string> changedDic)
         {
-            // "200" is returned when the post throws, so a failed request is reported with the
-            // success code; only the first response element is used otherwise.
+            // An empty code is returned when the post throws, so a failed request is not reported
+            // with the success code; only the first response element is used otherwise.
             string httpRes = "200";
             try
             {
@@ -144,6 +144,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             catch (Exception exp)
             {
                 LogHelper.WriteLog(exp);
+                httpRes = string.Empty;
             }
             return httpRes;
         }
@@ -273,7 +274,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         /// <param name="model">ViewModel</param>
         public void ChangePageByType(Type type, EnlargeThumbnailViewModel model)
         {
-            SubItem subItem = GetSubItemByType(type, model);
+            SubItem subItem = (model != null && model.MenuViewModel != null) ? GetSubItemByType(type, model) : null;
 
             // Every link in the chain is checked because the menu model may not be built yet;
             // nothing happens if any part is missing.
