@@ -685,7 +685,14 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             
             await Task.Run(() =>
             {
-                RefreshPageDataBefore();
+                try
+                {
+                    RefreshPageDataBefore();
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.WriteLog(ex, string.Empty);
+                }
             });
 
             ProgressWindowHelper.CloseProcessWindow();
