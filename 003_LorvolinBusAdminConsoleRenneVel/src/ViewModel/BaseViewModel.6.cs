@@ -258,13 +258,14 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                         foreach (KeyValuePair<CgiReqT, string> pair in par)
                         {
                             CgiParamModel cgiMdl = CgiParamMgr.GetCgiParamModelByIndex(pair.Key);
+                            val = string.Empty;
                             if (cgiMdl is not null)
                             {
                                 val = CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), pair.Key);
                             }
 
                             // When CGI type is Http URL type, do not need check return value because of always is empty.
-                            if (cgiMdl.CgiReq.IsHttpUrlByCgiReq())
+                            if (cgiMdl is not null && cgiMdl.CgiReq.IsHttpUrlByCgiReq())
                             {
                                 res.Add(pair.Key, true);
                                 continue;
