@@ -292,9 +292,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 {
                     aI_VMD360DegreeViewModel = new AI_VMD360DegreeViewModel(this, SetUpdateInfo);
                     m_ViewModelDic.Add(ai360VMDType, aI_VMD360DegreeViewModel);
-                    // This flag is shared with the AI VMD page above. Because this block runs
-                    // later, its values win: an uninstalled 360 app sets it to false even if AI
-                    // VMD just set it to true.
+                    // This flag is shared with the AI VMD page above. An uninstalled 360 app
+                    // clears it only when AI VMD is not installed either.
                     AIVMDDetailExpanderOpened = true;
                 }
 
@@ -336,8 +335,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 {
                     m_ViewModelDic.Remove(ai360VMDType);
                 }
-                // This resets the VMD expander flag that the AI VMD page uses as well.
-                AIVMDDetailExpanderOpened = false;
+                // The VMD expander flag is shared with the AI VMD page, so it is reset only when
+                // that page is absent too.
+                if (!CameraInfoModel.IsInstallByFuncId(FunctionIDT.AiVmdApp))
+                {
+                    AIVMDDetailExpanderOpened = false;
+                }
 
                 AI_MaskAreaSettingViewModel = null;
                 if (m_ViewModelDic.ContainsKey(maskAreaSettingSTType))
