@@ -82,6 +82,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
                 // The HTTP request and the disk write run off the UI thread so the progress window
                 // stays responsive; getImageFlag is read only after the await.
+                try
+                {
                 await Task.Run(() =>
                 {
                     Image originImage;
@@ -100,9 +102,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                             CommonFunc.WriteImage(originImage, filePath, ThumbnailCtrlViewModel.GetImageName()), getImageFlag.Value);
                     }
                 });
-                // Skipped when the task throws; the exception goes to the catch blocks with the
-                // progress window still open.
-                ProgressWindowHelper.CloseProcessWindow();
+                }
+                finally
+                {
+                    // Runs even when the task throws, so the progress window is always closed.
+                    ProgressWindowHelper.CloseProcessWindow();
+                }
                 // Both checks must pass: the camera reply has to count as a response code and the
                 // image has to have been written; either failure discards the new folder.
                 if (!HttpHelper.IsResponseCode(getImageFlag.Value) || (!getImageFlag.Key))
