@@ -313,6 +313,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 // writing the shared channel data. The lock is taken before the file is opened, so
                 // the data read here is consistent.
                 Mutex mut = CommonFunc.LockGlobalMutex(MacAddress + "garsaVikAdvancedSettingsMemory");
+                try
+                {
                 CameraMemoryData cameraMemoryData = new CameraMemoryData();
                 MemoryMappedFile mmf = MemoryMappedFile.OpenExisting(MacAddress + "garsaVikAdvancedSettingsMemory");
                 cameraMemoryData.ReadData(mmf);
@@ -375,8 +377,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     cameraMemoryData.SaveData(mmf);
                     CameraInfoModelMgr.Instance.GetCameraModelInfo().SetSelectChannelNoByUserToChannel1();
                 }
-                // The lock is released only after all shared-memory writes above are finished.
-                CommonFunc.ReleaseLockGlobalMutex(mut);
+                }
+                finally
+                {
+                    // The lock is released only after all shared-memory writes above are finished.
+                    CommonFunc.ReleaseLockGlobalMutex(mut);
+                }
             }
         }
 

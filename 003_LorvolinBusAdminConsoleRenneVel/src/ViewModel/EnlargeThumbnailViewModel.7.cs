@@ -85,17 +85,22 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 // processes editing the same camera's memory are kept out.
                 string mutexName = MacAddress + @"garsaVikAdvancedSettingsMemory";
                 Mutex mutex = CommonFunc.LockGlobalMutex(mutexName);
-                // OpenExisting throws if no process has created the map.
-                MemoryMappedFile memoryOutputMapped = MemoryMappedFile.OpenExisting(mutexName);
-                CameraMemoryData cameraMemoryData = new CameraMemoryData();
+                try
+                {
+                    // OpenExisting throws if no process has created the map.
+                    MemoryMappedFile memoryOutputMapped = MemoryMappedFile.OpenExisting(mutexName);
+                    CameraMemoryData cameraMemoryData = new CameraMemoryData();
 
-                cameraMemoryData.ReadData(memoryOutputMapped);
-                cameraMemoryData.IsSpecialImageMode = true;
-                cameraMemoryData.SaveData(memoryOutputMapped);
-                // Panorama and quad views are handled as channel 1.
-                cameraInfoModel.CameraChannelNo = CameraChannelNoT.CameraChannel1;
-
-                CommonFunc.ReleaseLockGlobalMutex(mutex);
+                    cameraMemoryData.ReadData(memoryOutputMapped);
+                    cameraMemoryData.IsSpecialImageMode = true;
+                    cameraMemoryData.SaveData(memoryOutputMapped);
+                    // Panorama and quad views are handled as channel 1.
+                    cameraInfoModel.CameraChannelNo = CameraChannelNoT.CameraChannel1;
+                }
+                finally
+                {
+                    CommonFunc.ReleaseLockGlobalMutex(mutex);
+                }
 
                 this.UpdateExtAppInfo();
                 // -1 clears the menu selection after the app info changes.
@@ -299,9 +304,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             set
             {
                 deleteListSelectedItem = value;
-                // Reading .Value throws when the value assigned is null. Key 1 enables delete only
+                // A null value is handled like a key other than 1. Key 1 enables delete only
                 // when the camera holds pictures for areas 1 to 16.
-                if (value.Value.Key == 1)
+                if (value.HasValue && value.Value.Key == 1)
                 {
                     if (DrawGraphicsHelper.IsPictures(MacAddress, DrawAreaT.AreaId16, DrawAreaT.AreaId1))
                     {
