@@ -701,7 +701,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 
 
                 // 被删除模块处于可视状态
-                if (this.EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1 &&
+                if (this.EnlargeThumbnailViewModel.DeleteListSelectedItem != null &&
+                  this.EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1 &&
                   DrawGraphicsHelper.IsPictures(GetMacAddress(),
                        DrawAreaT.AreaId16,
                        DrawAreaT.AreaId1))

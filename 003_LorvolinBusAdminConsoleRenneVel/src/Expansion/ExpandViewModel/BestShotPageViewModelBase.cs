@@ -641,9 +641,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     }
                     else
                     {
-                        // DeleteListSelectedItem is dereferenced here without the null check used
-                        // earlier in this method.
-                        if (EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1)
+                        // DeleteListSelectedItem is checked for null here, as earlier in this method.
+                        if (EnlargeThumbnailViewModel.DeleteListSelectedItem != null && EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1)
                         {
                             EnlargeThumbnailViewModel.DeleteBtnIsEnabled = true;
                         }
@@ -1396,7 +1395,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 // The sent position is recorded as the cached value even when the camera's value
                 // differed, so the next comparison is made against what the user last sent.
                 mask_area_info[(int)area - 9] = pos;
-                if (EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1)
+                if (EnlargeThumbnailViewModel.DeleteListSelectedItem != null && EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1)
                 {
                     EnlargeThumbnailViewModel.DeleteBtnIsEnabled = true;
                 }
