@@ -385,10 +385,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 Point coordinate = (Point)param;
                 // Map screen coordinates to actual picture coordinates
                 Point standardSize = ImageModeInfoMgrBase.Instance.GetStandardPoint();
-                // The dragged point arrives as a fraction of the displayed frame; multiplying by
-                // the standard size gives camera units. Example: 0.5 on a standard width of 1920
-                // sends 960.
-                Point actalCoordinate = new Point(coordinate.X * standardSize.X, coordinate.Y * standardSize.Y);
+                // The dragged point arrives as a fraction of the displayed frame; once the letterbox
+                // offset that GetLeftTopPoint adds is removed, multiplying by the standard size gives
+                // camera units. Example: 0.5 on a standard width of 1920 sends 960.
+                Point maxOverlaySize = ImageModeInfoMgrBase.Instance.GetMaxResolutionByRatio();
+                int offset = GetOverlayOffset(maxOverlaySize, standardSize);
+                bool isHorizontal = ImageModeInfoMgrBase.Instance.IsHorizontal();
+                double fracX = isHorizontal ? coordinate.X : (coordinate.X * maxOverlaySize.X - offset) / maxOverlaySize.X;
+                double fracY = isHorizontal ? (coordinate.Y * maxOverlaySize.Y - offset) / maxOverlaySize.Y : coordinate.Y;
+                Point actalCoordinate = new Point(fracX * standardSize.X, fracY * standardSize.Y);
                 // The cast truncates toward zero; the drag value is not rounded to a multiple of 4
                 // here, unlike the typed limits.
                 int valueX = (int)actalCoordinate.X;
@@ -691,8 +696,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             // shifted by the letterbox offset in frame pixels and divided by the frame size again.
             Point cameraPos = new Point(CameraPositionX / standardSize.X, CameraPositionY / standardSize.Y);
             int offset = GetOverlayOffset(maxOverlaySize, standardSize);
-            cameraPos.X = (cameraPos.X * maxOverlaySize.X + offset) / maxOverlaySize.X;
-            cameraPos.Y = (cameraPos.Y * maxOverlaySize.Y + offset) / maxOverlaySize.Y;
+            bool isHorizontal = ImageModeInfoMgrBase.Instance.IsHorizontal();
+            cameraPos.X = (cameraPos.X * maxOverlaySize.X + (isHorizontal ? 0 : offset)) / maxOverlaySize.X;
+            cameraPos.Y = (cameraPos.Y * maxOverlaySize.Y + (isHorizontal ? offset : 0)) / maxOverlaySize.Y;
             return cameraPos;
         }
 
