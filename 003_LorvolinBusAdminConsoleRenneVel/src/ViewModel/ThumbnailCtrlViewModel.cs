@@ -674,7 +674,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             for (int i = 0; i < thumbnailGetNum; i++)
             {
 
-                if (i < this.ThumbnailDataList.Count)
+                if (this.ThumbnailDataList != null && i < this.ThumbnailDataList.Count)
                 {
                     this.DispThumblDataList[i] = this.ThumbnailDataList[i];
                     //ボータを読みます
