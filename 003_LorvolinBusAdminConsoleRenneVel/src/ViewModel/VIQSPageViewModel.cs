@@ -773,9 +773,9 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     StatusToggleIsChecked8 = true;
                     IsToggleBtnViqsStatus8Enabled = true;
                 }
-                // DeleteListSelectedItem is used without a null check here, unlike in the type 1
-                // branch, so a selection must exist whenever a type 2 event arrives.
-                if (EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1 && DrawGraphicsHelper.IsPictures(GetMacAddress(), DrawAreaT.AreaId16, DrawAreaT.AreaId1))
+                // DeleteListSelectedItem is checked for null here, as in the type 1 branch, since
+                // no selection may exist when a type 2 event arrives.
+                if (EnlargeThumbnailViewModel.DeleteListSelectedItem != null && EnlargeThumbnailViewModel.DeleteListSelectedItem.Value.Key == 1 && DrawGraphicsHelper.IsPictures(GetMacAddress(), DrawAreaT.AreaId16, DrawAreaT.AreaId1))
                 {
                     EnlargeThumbnailViewModel.DeleteBtnIsEnabled = true;
                 }
