@@ -9,7 +9,7 @@ namespace Tests.Part003
 {
     /// <summary>
     /// The start records this process in the camera's shared memory, where the main window's
-    /// channel handling (EnlargeThumbnailViewModel.4) and its close check read it.
+    /// channel handling (EnlargeThumbnailViewModel.CameraStatus) and its close check read it.
     /// </summary>
     public class CameraMemoryDataTests
     {

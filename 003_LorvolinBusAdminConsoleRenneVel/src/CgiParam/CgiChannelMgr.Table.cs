@@ -7,7 +7,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.CgiParam
 {
     /// <summary>
     /// Builds the channel table that CgiChannelMgr.cs declares (m_CgiChannelNoCgiReqDic) and
-    /// CgiChannelMgr.2.cs reads. The multi-channel requests carry their channel in the member name:
+    /// CgiChannelMgr.ChannelLookup.cs reads. The multi-channel requests carry their channel in the member name:
     /// X (Ch1), X_CH2, X_CH3, X_CH4. Each Ch1 request that has such siblings maps every channel,
     /// Ch1 included, to its request.
     /// </summary>

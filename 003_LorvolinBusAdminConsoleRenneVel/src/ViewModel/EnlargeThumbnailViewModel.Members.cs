@@ -18,7 +18,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.ExpandViewModel;
 namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
 {
     /// <summary>
-    /// Members of EnlargeThumbnailViewModel that its pieces (.cs, .2 to .8), the pages and the helpers use
+    /// Members of EnlargeThumbnailViewModel that its pieces (EnlargeThumbnailViewModel*.cs), the pages and the helpers use
     /// but no piece declares: the page view models, the host window's bound states (visibilities, sizes,
     /// texts), the backing fields of the pieces' properties and the alarm thread state.
     /// </summary>

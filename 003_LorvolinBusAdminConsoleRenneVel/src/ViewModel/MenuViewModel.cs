@@ -12,7 +12,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
     /// The settings menu of the main window: the standard root and the extensions root, the
     /// selected entry and the page type it shows (bound to FrameBehavior.PageType of the setting
     /// frame). Every entry's ChangePage selects it; a click on an entry goes through the owner's
-    /// page-change check (MenuViewModel.2.cs).
+    /// page-change check (MenuViewModel.EnlargeThumbnailLink.cs).
     /// </summary>
     public partial class MenuViewModel : INotifyPropertyChanged
     {
@@ -141,10 +141,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             return root;
         }
 
-        /// <summary>A click on an entry (MenuViewModel.2.cs: the owner's page-change check).</summary>
+        /// <summary>A click on an entry (MenuViewModel.EnlargeThumbnailLink.cs: the owner's page-change check).</summary>
         partial void SubItemClicked(SubItem item);
 
-        /// <summary>Fills texts and hides entries without a page (MenuViewModel.2.cs).</summary>
+        /// <summary>Fills texts and hides entries without a page (MenuViewModel.EnlargeThumbnailLink.cs).</summary>
         partial void MenuBuilt(TreesModel root);
 
         private void OnSubItemClick(SubItem item)

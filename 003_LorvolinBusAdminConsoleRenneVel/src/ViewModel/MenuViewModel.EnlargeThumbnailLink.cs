@@ -64,7 +64,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
     }
 
     /// <summary>
-    /// The main window's menu (set in the constructor, EnlargeThumbnailViewModel.2.cs); the window
+    /// The main window's menu (set in the constructor, EnlargeThumbnailViewModel.Construction.cs); the window
     /// binds the menu tree and the setting frame's page to it.
     /// </summary>
     public partial class EnlargeThumbnailViewModel
