@@ -149,13 +149,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             string macAddress = string.Empty;
             try
             {
-                LiveControl ctrlLove = (LiveControl)d;
-                if (ctrlLove.StartLivePlay)
+                LiveControl liveControl = (LiveControl)d;
+                if (liveControl.StartLivePlay)
                 {
-                    macAddress = ctrlLove.MacAddress;
+                    macAddress = liveControl.MacAddress;
                     // Passing false keeps the current player instead of disposing it first. The
                     // rebuild still runs only if the control has loaded once.
-                    ctrlLove.ReLoadLiveControl(false, kbps);
+                    liveControl.ReLoadLiveControl(false, kbps);
                 }
             }
             catch (Exception ex)
@@ -174,12 +174,12 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             string macAddress = string.Empty;
             try
             {
-                LiveControl ctrlLove = (LiveControl)d;
-                if (ctrlLove.StopLivePlay)
+                LiveControl liveControl = (LiveControl)d;
+                if (liveControl.StopLivePlay)
                 {
                     // Read before CtrlDispose, while the player for this MacAddress still exists.
-                    kbps = DrawGraphicsHelper.GetVideoRcvBitRateEnable(ctrlLove.MacAddress);
-                    ctrlLove.CtrlDispose();
+                    kbps = DrawGraphicsHelper.GetVideoRcvBitRateEnable(liveControl.MacAddress);
+                    liveControl.CtrlDispose();
                 }
             }
             catch (Exception ex)
@@ -1306,11 +1306,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         }
 
         /// <summary>
-        /// axiprospspis the control on audio detect.
+        /// axipropsapis the control on audio detect.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="_IipropsapionvifCtrlEvents_OnAudioDetectEvent" /> instance containing the event data.</param>
-        private void axiprospspiCtrl_OnAudioDetect(object sender, _IipropsapionvifCtrlEvents_OnAudioDetectEvent e)
+        private void axipropsapiCtrl_OnAudioDetect(object sender, _IipropsapionvifCtrlEvents_OnAudioDetectEvent e)
         {
             try
             {
@@ -1328,11 +1328,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         }
 
         /// <summary>
-        /// axiprospspis the control on image refresh.
+        /// axipropsapis the control on image refresh.
         /// </summary>
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
-        private void axiprospspiCtrl_OnImageRefresh(object sender, EventArgs e)
+        private void axipropsapiCtrl_OnImageRefresh(object sender, EventArgs e)
         {
             try
             {
@@ -1444,8 +1444,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                     axipropsapiCtrl.MouseDownEvent -= new AxIPROPSAPIONVIFLib._IipropsapionvifCtrlEvents_MouseDownEventHandler(axipropsapiCtrl_MouseDownEvent);
                     axipropsapiCtrl.MouseUpEvent -= new AxIPROPSAPIONVIFLib._IipropsapionvifCtrlEvents_MouseUpEventHandler(axipropsapiCtrl_MouseUpEvent);
                     axipropsapiCtrl.OnFigureAreaID -= new AxIPROPSAPIONVIFLib._IipropsapionvifCtrlEvents_OnFigureAreaIDEventHandler(axipropsapiCtrl_OnFigureAreaID);
-                    axipropsapiCtrl.OnAudioDetect -= new AxIPROPSAPIONVIFLib._IipropsapionvifCtrlEvents_OnAudioDetectEventHandler(axiprospspiCtrl_OnAudioDetect);
-                    axipropsapiCtrl.OnImageRefresh -= new EventHandler(axiprospspiCtrl_OnImageRefresh);
+                    axipropsapiCtrl.OnAudioDetect -= new AxIPROPSAPIONVIFLib._IipropsapionvifCtrlEvents_OnAudioDetectEventHandler(axipropsapiCtrl_OnAudioDetect);
+                    axipropsapiCtrl.OnImageRefresh -= new EventHandler(axipropsapiCtrl_OnImageRefresh);
                     axipropsapiCtrl.Close();
                     axipropsapiCtrl.Dispose();
                     // Setting this to null makes the drawing, box and reload paths skip the player
