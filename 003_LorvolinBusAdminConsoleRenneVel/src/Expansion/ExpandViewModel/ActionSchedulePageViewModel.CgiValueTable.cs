@@ -22,7 +22,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             string installid = null;
             // The weekday value is read once from the attribute on ExtDayT.off and reused for all
             // seven days of all five apps. Every day therefore starts switched off.
-            string mditExtDayOff = CommonResource.GetEnumAttributeByField(ExtDayT.off).Value;
+            string extDayOffValue = CommonResource.GetEnumAttributeByField(ExtDayT.off).Value;
             // The mode value is read once from the attribute on ExtTimeScheModeT.ExtTimeScheMode_0
             // and reused for every slot's MODE entry.
             string defaultMode = CommonResource.GetEnumAttributeByField(ExtTimeScheModeT.ExtTimeScheMode_0).Value; // default mode
@@ -40,13 +40,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     ExtAppNoT.ExtAppNo1, new Dictionary<CgiReqT, string>() {
                         { CgiReqT.installid, installid },
-                        { CgiReqT.EXT1_MON, mditExtDayOff },
-                        { CgiReqT.EXT1_TUE, mditExtDayOff },
-                        { CgiReqT.EXT1_WED, mditExtDayOff },
-                        { CgiReqT.EXT1_THU, mditExtDayOff },
-                        { CgiReqT.EXT1_FRI, mditExtDayOff },
-                        { CgiReqT.EXT1_SAT, mditExtDayOff },
-                        { CgiReqT.EXT1_SUN, mditExtDayOff },
+                        { CgiReqT.EXT1_MON, extDayOffValue },
+                        { CgiReqT.EXT1_TUE, extDayOffValue },
+                        { CgiReqT.EXT1_WED, extDayOffValue },
+                        { CgiReqT.EXT1_THU, extDayOffValue },
+                        { CgiReqT.EXT1_FRI, extDayOffValue },
+                        { CgiReqT.EXT1_SAT, extDayOffValue },
+                        { CgiReqT.EXT1_SUN, extDayOffValue },
                         { CgiReqT.EXT1_TIME1_SCHE1_START_H, defaultNumber },
                         { CgiReqT.EXT1_TIME1_SCHE1_START_M, defaultNumber },
                         { CgiReqT.EXT1_TIME1_SCHE1_END_H, defaultNumber },
@@ -112,13 +112,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     ExtAppNoT.ExtAppNo2, new Dictionary<CgiReqT, string>() {
                         { CgiReqT.installid, installid },
-                        { CgiReqT.EXT2_MON, mditExtDayOff },
-                        { CgiReqT.EXT2_TUE, mditExtDayOff },
-                        { CgiReqT.EXT2_WED, mditExtDayOff },
-                        { CgiReqT.EXT2_THU, mditExtDayOff },
-                        { CgiReqT.EXT2_FRI, mditExtDayOff },
-                        { CgiReqT.EXT2_SAT, mditExtDayOff },
-                        { CgiReqT.EXT2_SUN, mditExtDayOff },
+                        { CgiReqT.EXT2_MON, extDayOffValue },
+                        { CgiReqT.EXT2_TUE, extDayOffValue },
+                        { CgiReqT.EXT2_WED, extDayOffValue },
+                        { CgiReqT.EXT2_THU, extDayOffValue },
+                        { CgiReqT.EXT2_FRI, extDayOffValue },
+                        { CgiReqT.EXT2_SAT, extDayOffValue },
+                        { CgiReqT.EXT2_SUN, extDayOffValue },
                         { CgiReqT.EXT2_TIME1_SCHE1_START_H, defaultNumber },
                         { CgiReqT.EXT2_TIME1_SCHE1_START_M, defaultNumber },
                         { CgiReqT.EXT2_TIME1_SCHE1_END_H, defaultNumber },
@@ -184,13 +184,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     ExtAppNoT.ExtAppNo3, new Dictionary<CgiReqT, string>() {
                         { CgiReqT.installid, installid },
-                        { CgiReqT.EXT3_MON, mditExtDayOff },
-                        { CgiReqT.EXT3_TUE, mditExtDayOff },
-                        { CgiReqT.EXT3_WED, mditExtDayOff },
-                        { CgiReqT.EXT3_THU, mditExtDayOff },
-                        { CgiReqT.EXT3_FRI, mditExtDayOff },
-                        { CgiReqT.EXT3_SAT, mditExtDayOff },
-                        { CgiReqT.EXT3_SUN, mditExtDayOff },
+                        { CgiReqT.EXT3_MON, extDayOffValue },
+                        { CgiReqT.EXT3_TUE, extDayOffValue },
+                        { CgiReqT.EXT3_WED, extDayOffValue },
+                        { CgiReqT.EXT3_THU, extDayOffValue },
+                        { CgiReqT.EXT3_FRI, extDayOffValue },
+                        { CgiReqT.EXT3_SAT, extDayOffValue },
+                        { CgiReqT.EXT3_SUN, extDayOffValue },
                         { CgiReqT.EXT3_TIME1_SCHE1_START_H, defaultNumber },
                         { CgiReqT.EXT3_TIME1_SCHE1_START_M, defaultNumber },
                         { CgiReqT.EXT3_TIME1_SCHE1_END_H, defaultNumber },
@@ -256,13 +256,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     ExtAppNoT.ExtAppNo4, new Dictionary<CgiReqT, string>() {
                         { CgiReqT.installid, installid },
-                        { CgiReqT.EXT4_MON, mditExtDayOff },
-                        { CgiReqT.EXT4_TUE, mditExtDayOff },
-                        { CgiReqT.EXT4_WED, mditExtDayOff },
-                        { CgiReqT.EXT4_THU, mditExtDayOff },
-                        { CgiReqT.EXT4_FRI, mditExtDayOff },
-                        { CgiReqT.EXT4_SAT, mditExtDayOff },
-                        { CgiReqT.EXT4_SUN, mditExtDayOff },
+                        { CgiReqT.EXT4_MON, extDayOffValue },
+                        { CgiReqT.EXT4_TUE, extDayOffValue },
+                        { CgiReqT.EXT4_WED, extDayOffValue },
+                        { CgiReqT.EXT4_THU, extDayOffValue },
+                        { CgiReqT.EXT4_FRI, extDayOffValue },
+                        { CgiReqT.EXT4_SAT, extDayOffValue },
+                        { CgiReqT.EXT4_SUN, extDayOffValue },
                         { CgiReqT.EXT4_TIME1_SCHE1_START_H, defaultNumber },
                         { CgiReqT.EXT4_TIME1_SCHE1_START_M, defaultNumber },
                         { CgiReqT.EXT4_TIME1_SCHE1_END_H, defaultNumber },
@@ -328,13 +328,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     ExtAppNoT.ExtAppNo5, new Dictionary<CgiReqT, string>() {
                         { CgiReqT.installid, installid },
-                        { CgiReqT.EXT5_MON, mditExtDayOff },
-                        { CgiReqT.EXT5_TUE, mditExtDayOff },
-                        { CgiReqT.EXT5_WED, mditExtDayOff },
-                        { CgiReqT.EXT5_THU, mditExtDayOff },
-                        { CgiReqT.EXT5_FRI, mditExtDayOff },
-                        { CgiReqT.EXT5_SAT, mditExtDayOff },
-                        { CgiReqT.EXT5_SUN, mditExtDayOff },
+                        { CgiReqT.EXT5_MON, extDayOffValue },
+                        { CgiReqT.EXT5_TUE, extDayOffValue },
+                        { CgiReqT.EXT5_WED, extDayOffValue },
+                        { CgiReqT.EXT5_THU, extDayOffValue },
+                        { CgiReqT.EXT5_FRI, extDayOffValue },
+                        { CgiReqT.EXT5_SAT, extDayOffValue },
+                        { CgiReqT.EXT5_SUN, extDayOffValue },
                         { CgiReqT.EXT5_TIME1_SCHE1_START_H, defaultNumber },
                         { CgiReqT.EXT5_TIME1_SCHE1_START_M, defaultNumber },
                         { CgiReqT.EXT5_TIME1_SCHE1_END_H, defaultNumber },

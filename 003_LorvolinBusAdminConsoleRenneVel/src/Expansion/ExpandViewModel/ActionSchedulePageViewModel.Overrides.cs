@@ -287,7 +287,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 var cgiReqList = new List<CgiReqT>();
                 CgiParamModel cgiParamModel;
                 List<CgiParamModel> cgiParamModelList = new List<CgiParamModel>();
-                Dictionary<string, string> dityTemp = new Dictionary<string, string>();
+                Dictionary<string, string> deleteParams = new Dictionary<string, string>();
                 // A missing or zero-keyed selection deletes only the slots ticked in the current
                 // colour tab. Any other selection deletes every request that
                 // GetDeleteScheduleCgiList returns.
@@ -307,13 +307,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                             for (ActionScheduleDataTypeT j = ActionScheduleDataTypeT.StartHour; (int)j < ScheduleDataTypeCount; j++)
                             {
                                 int startOrEndIndex = (int)j;
-                                int foodIndex = delIndex + startOrEndIndex;
+                                int deleteCgiIndex = delIndex + startOrEndIndex;
                                 // The guard compares against the slot's first entry only. The read
                                 // below uses delIndex plus the type offset, so a list shorter than
                                 // delIndex + 5 still indexes past its end.
                                 if (deleteCgiReqList.Count > delIndex)
                                 {
-                                    var cgiReq = deleteCgiReqList[foodIndex];
+                                    var cgiReq = deleteCgiReqList[deleteCgiIndex];
                                     cgiParamModel = CgiParamMgr.GetCgiParamModelByIndex(cgiReq);
                                     string key = cgiParamModel.SetParam;
                                     if (m_ActionScheduleAdamPageViewModel != null)
@@ -329,7 +329,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                                     // that position.
                                     cgiParamModel.SetValue = 0.ToString();
                                     cgiParamModelList.Add(cgiParamModel);
-                                    dityTemp.AddOrUpdate(key, cgiParamModel.SetValue.ToString());
+                                    deleteParams.AddOrUpdate(key, cgiParamModel.SetValue.ToString());
                                 }
                                 else
                                 {
@@ -353,7 +353,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 
                         cgiParamModel.SetValue = 0.ToString();
                         cgiParamModelList.Add(cgiParamModel);
-                        dityTemp.AddOrUpdate(key, cgiParamModel.SetValue.ToString());
+                        deleteParams.AddOrUpdate(key, cgiParamModel.SetValue.ToString());
                     }
                 }
 
@@ -372,7 +372,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                             cgiParamModel = CgiParamMgr.GetCgiParamModelByIndex(cgiReq);
                             cgiParamModel.SetValue = CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), cgiReq);
                             cgiParamModelList.Add(cgiParamModel);
-                            dityTemp.AddOrUpdate(cgiParamModel.SetParam, cgiParamModel.SetValue.ToString());
+                            deleteParams.AddOrUpdate(cgiParamModel.SetParam, cgiParamModel.SetValue.ToString());
                         }
                     }
                 }
@@ -392,7 +392,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
 
                             cgiParamModel.SetValue = CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), cgiReq);
                             cgiParamModelList.Add(cgiParamModel);
-                            dityTemp.AddOrUpdate(key, cgiParamModel.SetValue.ToString());
+                            deleteParams.AddOrUpdate(key, cgiParamModel.SetValue.ToString());
                         }
                     }
                 }
@@ -400,13 +400,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     if (CameraInfoModelMgr.Instance.GetCameraModelInfo().IsNextMultiCamera())
                     {
-                        // Only the final branch adds installid. dityTemp.Add throws if that key is
+                        // Only the final branch adds installid. deleteParams.Add throws if that key is
                         // already present, unlike the AddOrUpdate calls above.
-                        dityTemp.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.installid).SetParam, CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), ExtIdDic[this.GetExtAppIndex()]));
+                        deleteParams.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.installid).SetParam, CameraInfo.Instance.GetCameraDataByIndex(GetMacAddress(), ExtIdDic[this.GetExtAppIndex()]));
                     }
                     else
                     {
-                        dityTemp.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.installid).SetParam, CommonResource.GetEnumAttributeByField(this.GetSelectedFuncId()).Value);
+                        deleteParams.Add(CgiParamMgr.GetCgiParamModelByIndex(CgiReqT.installid).SetParam, CommonResource.GetEnumAttributeByField(this.GetSelectedFuncId()).Value);
                     }
 
                     // installid is added to the request list after the parameter list is built, so
@@ -417,7 +417,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 // The order of this array is read back by index in DeleteBefore and DeleteAfter:
                 // [0] is the MAC address, [1] the post body, [2] the request list, [3] the zeroed
                 // models.
-                InputParams = new object[] { GetMacAddress(), dityTemp, cgiReqList, cgiParamModelList };
+                InputParams = new object[] { GetMacAddress(), deleteParams, cgiReqList, cgiParamModelList };
             }
         }
 
