@@ -1438,7 +1438,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
             // 960 x 540 gives 50 x 25.
             double defaultHight = 100 / (1920 / OnsiteCanvas.CanvasWidth);
             double defaultWidth = 50 / (1080 / OnsiteCanvas.CanvasHeight);
-            int snowGraphics = nowGraphics;
+            int savedNowGraphics = nowGraphics;
             switch (GetDrawModel())
             {
                 case DrawModelT.DRAW_RECTANGLE:
@@ -1456,14 +1456,14 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Draw
                     {
                         nowGraphics = SelectedGraphicsIndex;
                     }
-                    if (nowGraphics == -1 && snowGraphics == -1)
+                    if (nowGraphics == -1 && savedNowGraphics == -1)
                     {
                         return;
                     }
 
                     if (nowGraphics < 0)
                     {
-                        nowGraphics = snowGraphics;
+                        nowGraphics = savedNowGraphics;
                     }
 
                     RectangleInfoData rectData = RectData[nowGraphics];
