@@ -66,20 +66,20 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 // Point 0 contributes only its first value as decimal text and point 1 only its
                 // first value as hex text. Each later point adds X then Y, each zero-padded to
                 // four digits: the point (12, 345) adds "00120345".
-                for (int poslop = 0; poslop < pos.Count; poslop++)
+                for (int posIndex = 0; posIndex < pos.Count; posIndex++)
                 {
-                    if (poslop == 0)
+                    if (posIndex == 0)
                     {
-                        posStr = Convert.ToString(pos[poslop][0]);
+                        posStr = Convert.ToString(pos[posIndex][0]);
                     }
-                    else if (poslop == 1)
+                    else if (posIndex == 1)
                     {
-                        posStr = posStr + pos[poslop][0].ToHexStr();
+                        posStr = posStr + pos[posIndex][0].ToHexStr();
                     }
                     else
                     {
-                        posStr = posStr + Convert.ToString(pos[poslop][0]).PadLeft(4, '0');
-                        posStr = posStr + Convert.ToString(pos[poslop][1]).PadLeft(4, '0');
+                        posStr = posStr + Convert.ToString(pos[posIndex][0]).PadLeft(4, '0');
+                        posStr = posStr + Convert.ToString(pos[posIndex][1]).PadLeft(4, '0');
                     }
                 }
             }
@@ -149,20 +149,20 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 // returned.
                 if (pos != null && pos.Count >= 4)
                 {
-                    for (int poslop = 0; poslop < pos.Count; poslop++)
+                    for (int posIndex = 0; posIndex < pos.Count; posIndex++)
                     {
-                        if (poslop == 0)
+                        if (posIndex == 0)
                         {
-                            posStr = Convert.ToString(pos[poslop][0]);
+                            posStr = Convert.ToString(pos[posIndex][0]);
                         }
-                        else if (poslop == 1)
+                        else if (posIndex == 1)
                         {
-                            posStr = posStr + pos[poslop][0].ToHexStr();
+                            posStr = posStr + pos[posIndex][0].ToHexStr();
                         }
                         else
                         {
-                            posStr = posStr + Convert.ToString(pos[poslop][0]).PadLeft(4, '0');
-                            posStr = posStr + Convert.ToString(pos[poslop][1]).PadLeft(4, '0');
+                            posStr = posStr + Convert.ToString(pos[posIndex][0]).PadLeft(4, '0');
+                            posStr = posStr + Convert.ToString(pos[posIndex][1]).PadLeft(4, '0');
                         }
                     }
                 }
