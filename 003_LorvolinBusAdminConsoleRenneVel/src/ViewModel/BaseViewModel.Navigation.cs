@@ -687,10 +687,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     // The target name is looked up by matching the raw posted string against each
                     // enum member's attribute value; FirstOrDefault with no match leaves a default
                     // pair whose Value is null, so .LanId would throw.
-                    string tager = CommonFunc.GetLanguageStr(CommonResource.GetEnumAttributeByType(typeof(ImageModeT)).FirstOrDefault(str => str.Value.Value == strImgMode).Value.LanId);
+                    string targetModeName = CommonFunc.GetLanguageStr(CommonResource.GetEnumAttributeByType(typeof(ImageModeT)).FirstOrDefault(str => str.Value.Value == strImgMode).Value.LanId);
 
                     MessageParamModel messageParamModel1 = new MessageParamModel(cur);
-                    MessageParamModel messageParamModel2 = new MessageParamModel(tager);
+                    MessageParamModel messageParamModel2 = new MessageParamModel(targetModeName);
 
                     MessageEachModel mess = new MessageEachModel(CommonConst.LAN_ID_62195, new List<MessageParamModel> { messageParamModel1, messageParamModel2 });
 
