@@ -797,8 +797,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             bool isOn = false;
             try
             {
-                EnableT? boolcdStatus = CameraInfo.Instance.GetCameraDataByCgiReq<EnableT>(GetMacAddress(), CgiReqT.ScdAreaStatus);
-                if (boolcdStatus != null && boolcdStatus == EnableT.On)
+                EnableT? scdStatus = CameraInfo.Instance.GetCameraDataByCgiReq<EnableT>(GetMacAddress(), CgiReqT.ScdAreaStatus);
+                if (scdStatus != null && scdStatus == EnableT.On)
                 {
                     isOn = true;
                 }
