@@ -35,7 +35,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         /// <summary>
         /// CgiReqNameテンプレートのリスト
         /// </summary>
-        public static List<string> CigReqNameTpls = new List<CgiReqT>()
+        public static List<string> CgiReqNameTemplates = new List<CgiReqT>()
         {
             CgiReqT.Notice1_onoff,
             CgiReqT.Notice1_self_onoff,
@@ -75,34 +75,34 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             int num = (itemNo.PageIndex * PageSize) + itemNo.TabItemIndex + PropertyStartNo;
             // If the formatted name does not match a CgiReqT member, Notice_equips is passed to
             // ToEnumDef as the fallback.
-            itemNo.chxOnOff.CgiReq = string.Format(CigReqNameTpls[0], num).ToEnumDef(CgiReqT.Notice_equips);
-            itemNo.chxSelfOnOff.CgiReq = string.Format(CigReqNameTpls[1], num).ToEnumDef(CgiReqT.Notice_equips);
+            itemNo.chxOnOff.CgiReq = string.Format(CgiReqNameTemplates[0], num).ToEnumDef(CgiReqT.Notice_equips);
+            itemNo.chxSelfOnOff.CgiReq = string.Format(CgiReqNameTemplates[1], num).ToEnumDef(CgiReqT.Notice_equips);
 
             //addr
-            itemNo.tbxAddr.CgiReq = string.Format(CigReqNameTpls[2], num).ToEnumDef(CgiReqT.Notice_equips);
+            itemNo.tbxAddr.CgiReq = string.Format(CgiReqNameTemplates[2], num).ToEnumDef(CgiReqT.Notice_equips);
             // The address field's mask is reset because the field now refers to a different entry.
             itemNo.tbxAddr.ResetMask();
 
             //vmd_onoff
-            itemNo.cbxVmdOnOff.CgiReq = string.Format(CigReqNameTpls[3], num).ToEnumDef(CgiReqT.Notice_equips);
+            itemNo.cbxVmdOnOff.CgiReq = string.Format(CgiReqNameTemplates[3], num).ToEnumDef(CgiReqT.Notice_equips);
 
             //areano
-            itemNo.cbxAreaNo.CgiReq = string.Format(CigReqNameTpls[4], num).ToEnumDef(CgiReqT.Notice_equips);
+            itemNo.cbxAreaNo.CgiReq = string.Format(CgiReqNameTemplates[4], num).ToEnumDef(CgiReqT.Notice_equips);
 
             // Slots 5..7 get their request only where the page asks for them
             // (AlarmProtocolNotificationPageViewModel.GetCgiReqAllList): on set every element hands
             // in its value, and the page sends only when they match its list.
             if (CameraInfoModelMgr.Instance.GetCameraModelInfo().IsNextMultiCamera())
             {
-                itemNo.chxOrgliveOnOff.CgiReq = string.Format(CigReqNameTpls[5], num).ToEnumDef(CgiReqT.Notice_equips);
+                itemNo.chxOrgliveOnOff.CgiReq = string.Format(CgiReqNameTemplates[5], num).ToEnumDef(CgiReqT.Notice_equips);
 
                 if (!ImageModeInfoMgrBase.Instance.IsPanoramaOrQuadMode())
                 {
                     //org_vmd_cam_onoff
-                    itemNo.cbxOrgVmdCamOnOff.CgiReq = string.Format(CigReqNameTpls[6], num).ToEnumDef(CgiReqT.Notice_equips);
+                    itemNo.cbxOrgVmdCamOnOff.CgiReq = string.Format(CgiReqNameTemplates[6], num).ToEnumDef(CgiReqT.Notice_equips);
 
                     //orgvmdcamId
-                    itemNo.cbxOrgVmdCamId.CgiReq = string.Format(CigReqNameTpls[7], num).ToEnumDef(CgiReqT.Notice_equips);
+                    itemNo.cbxOrgVmdCamId.CgiReq = string.Format(CgiReqNameTemplates[7], num).ToEnumDef(CgiReqT.Notice_equips);
                 }
             }
         }

@@ -214,7 +214,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         /// Right click to enable or disable split screen All Modify
         /// true = default transmission partial parameter
         /// </summary>
-        private bool isLoadAllCigReq = true;
+        private bool isLoadAllCgiReq = true;
 
         /// <summary>
         ///Use to send cgi command
@@ -225,7 +225,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         /// Key Tpl: Notice1_onoff, Notice1_self_onoff, Notice1_addr, Notice1_vmd_onoff, Notice1_areano, Notice1_orglive_onoff, Notice1_orgvmdcam_onoff, Notice1_orgvmdcamID
         /// Id is Based on Multi-Camera without quad/panorama, 48/8
         /// </summary>
-        public static List<string> CigReqNameTpls = new List<CgiReqT>()
+        public static List<string> CgiReqNameTemplates = new List<CgiReqT>()
             {
                 CgiReqT.Notice1_onoff, CgiReqT.Notice1_self_onoff, CgiReqT.Notice1_addr, CgiReqT.Notice1_vmd_onoff, CgiReqT.Notice1_areano
                 , CgiReqT.Notice1_orglive_onoff, CgiReqT.Notice1_orgvmdcam_onoff, CgiReqT.Notice1_orgvmdcamID
@@ -268,20 +268,20 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 // Template slot 0 is "Notice{0}_onoff", and i + 1 fills the placeholder because
                 // input numbers start at 1. Enum.Parse throws if no CgiReqT member matches the
                 // built name.
-                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[0], i + 1)));
-                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[1], i + 1)));
-                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[2], i + 1)));
-                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[3], i + 1)));
-                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[4], i + 1)));
+                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[0], i + 1)));
+                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[1], i + 1)));
+                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[2], i + 1)));
+                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[3], i + 1)));
+                cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[4], i + 1)));
                 // Slots 5..7 are requested only on a Multi-Camera. Slots 6 and 7 are also skipped
                 // in panorama or quad mode, so the request list varies per model and mode.
                 if (CameraInfoModelMgr.Instance.GetCameraModelInfo().IsNextMultiCamera())
                 {
-                    cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[5], i + 1)));
+                    cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[5], i + 1)));
                     if (!ImageModeInfoMgrBase.Instance.IsPanoramaOrQuadMode())
                     {
-                        cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[6], i + 1)));
-                        cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CigReqNameTpls[7], i + 1)));
+                        cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[6], i + 1)));
+                        cgiReqAllList.Add((CgiReqT)Enum.Parse(enumType, string.Format(CgiReqNameTemplates[7], i + 1)));
                     }
                 }
             }
@@ -375,7 +375,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             // Toggling false then true makes the setter fire even when the value is already true,
             // which forces a reload. The full toggle runs only when the last save sent more than
             // the common settings.
-            if (this.isLoadAllCigReq)
+            if (this.isLoadAllCgiReq)
             {
                 this.IsAllModify = false;
                 this.IsAllModify = true;
@@ -502,14 +502,14 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
         {
             // Clear the settings for the specified input signal, with support for an empty Cgi command
             this.PsAPIClear(0, new CgiReqT[]{
-                    new string(string.Format(CigReqNameTpls[0], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
-                    ,new string(string.Format(CigReqNameTpls[1], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
-                    ,new string(string.Format(CigReqNameTpls[2], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
-                    ,new string(string.Format(CigReqNameTpls[3], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
-                    ,new string(string.Format(CigReqNameTpls[4], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
-                    ,new string(string.Format(CigReqNameTpls[5], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
-                    ,new string(string.Format(CigReqNameTpls[6], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
-                    ,new string(string.Format(CigReqNameTpls[7], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    new string(string.Format(CgiReqNameTemplates[0], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    ,new string(string.Format(CgiReqNameTemplates[1], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    ,new string(string.Format(CgiReqNameTemplates[2], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    ,new string(string.Format(CgiReqNameTemplates[3], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    ,new string(string.Format(CgiReqNameTemplates[4], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    ,new string(string.Format(CgiReqNameTemplates[5], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    ,new string(string.Format(CgiReqNameTemplates[6], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
+                    ,new string(string.Format(CgiReqNameTemplates[7], (int)area).ToCharArray()).ToEnumDef(default(CgiReqT))
                 }, ref par);
         }
 
@@ -579,7 +579,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             // result also decides whether the next load uses the full All Modify toggle.
             if (this.isSwitchingPage)
             {
-                // Skip some settings, If thereValueexist,isLoadAllCigReqIs true
+                // Skip some settings, If thereValueexist,isLoadAllCgiReqIs true
                 var flag = setToCameraCgiParamModelList.Exists(m =>
                     m.CgiReq != CgiReqT.Pana_alm
                     && m.CgiReq != CgiReqT.Pana_port
@@ -587,13 +587,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     && m.CgiReq != CgiReqT.Pana_almInfo
                     && m.SetValue != null && this.IsNeedSendToCamera(m));
 
-                this.isLoadAllCigReq = flag;// Use this to get parameters when switching pages All Modify Button Cgi parameter
+                this.isLoadAllCgiReq = flag;// Use this to get parameters when switching pages All Modify Button Cgi parameter
 
                 return flag;
             }
             else
             {
-                this.isLoadAllCigReq = true;// Use this to get parameters when switching pages All Modify Button Cgi parameter
+                this.isLoadAllCgiReq = true;// Use this to get parameters when switching pages All Modify Button Cgi parameter
                 return base.HasChangedSetData(setToCameraCgiParamModelList);
             }
         }
