@@ -444,15 +444,15 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
             AutoChangeResolution(paramDic);
         }
 
-        private static void AutoChangeeStreamFps(JpegStreamChangedBehavior behavior, Dictionary<Type, Object> paramDic)
+        private static void AutoChangeStreamFps(JpegStreamChangedBehavior behavior, Dictionary<Type, Object> paramDic)
         {
             if (behavior != null)
             {
-                behavior.AutoChangeeStreamFps(paramDic);
+                behavior.AutoChangeStreamFps(paramDic);
             }
         }
 
-        private void AutoChangeeStreamFps(Dictionary<Type, object> paramDic)
+        private void AutoChangeStreamFps(Dictionary<Type, object> paramDic)
         {
             // A frame rate change rebuilds the fps choices through AutoChangeFps.
             AutoChangeFps(paramDic);

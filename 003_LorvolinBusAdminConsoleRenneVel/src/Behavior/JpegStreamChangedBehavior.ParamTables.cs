@@ -438,13 +438,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         };
         #endregion
 
-        #region AutoChangeeStreamFpsParamDic
+        #region AutoChangeStreamFpsParamDic
         /// <summary>
         /// This table has only the All key. It lists the four stream frame-rate entries without the
         /// JPEG one, unlike AutoChangeJpegAndStreamFpsParamDic. An indexer lookup with a single
         /// stream flag would throw KeyNotFoundException.
         /// </summary>
-        private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeeStreamFpsParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
+        private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeStreamFpsParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
             { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream12,Stream22,Stream32,Stream42} }
         };
@@ -685,7 +685,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
             { JpegStreamChangedFuncT.AutoByPrivacyGuard, AutoByPrivacyGuardParamDic },
             { JpegStreamChangedFuncT.AutoChangeFpriority, AutoChangeFpriorityParamDic },
             { JpegStreamChangedFuncT.AutoChangeByStreamResolution, AutoChangeByStreamResolutionParamDic },
-            { JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeeStreamFpsParamDic },
+            { JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeStreamFpsParamDic },
             { JpegStreamChangedFuncT.AutoChangeByRtspMode, AutoChangeByRtspModeParamDic },
             { JpegStreamChangedFuncT.AutoChangeByTransmissionType, AutoChangeByTransmissionTypeParamDic }
         };
@@ -740,7 +740,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                     // Only stream 1 has H264 and NR frame-rate cases. Other streams have no case
                     // here for those settings.
                     case JpegStreamChangedT.Stream1H264:
-                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeeStreamFps);
+                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeStreamFps);
                         break;
                     // The encode type cases for all four streams register the same six actions.
                     // The stream they act on comes from the parameters, not from the case.
@@ -769,7 +769,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeRefreshTime, AutoChangeRefreshTime);
                         break;
                     case JpegStreamChangedT.Stream1NrFrameRate:
-                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeeStreamFps);
+                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeStreamFps);
                         break;
                     case JpegStreamChangedT.Stream1SmartCoding:
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeBandWidth, AutoChangeBandWidth);
@@ -796,7 +796,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoByPrivacyGuard, AutoByPrivacyGuard);
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeByStreamResolution, AutoChangeByStreamResolution);
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeBandWidth, AutoChangeBandWidth);
-                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeeStreamFps);
+                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeStreamFps);
                         break;
                     case JpegStreamChangedT.Stream2Fpriority:
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeBandWidth, AutoChangeBandWidth);
@@ -855,7 +855,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoByPrivacyGuard, AutoByPrivacyGuard);
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeByStreamResolution, AutoChangeByStreamResolution);
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeBandWidth, AutoChangeBandWidth);
-                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeeStreamFps);
+                        jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeStreamFps, AutoChangeStreamFps);
                         break;
                     case JpegStreamChangedT.Stream4Fpriority:
                         jpegStreamChanged.Add(JpegStreamChangedFuncT.AutoChangeBandWidth, AutoChangeBandWidth);
