@@ -128,7 +128,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// Unlike Jpeg, this has no H264SizeT key. Code reading it must not assume that key is
         /// present.
         /// </summary>
-        private static readonly Dictionary<Type, object> Jpeg3 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> JpegFps = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.JPEG},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -138,10 +138,10 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
         #region Stream1
         /// <summary>
-        /// Unlike Stream22 to Stream42, this has no EnableT or H264NRFrameRateT key. All four
+        /// Unlike Stream2Fps to Stream4Fps, this has no EnableT or H264NRFrameRateT key. All four
         /// entries list the sizes of streams 2 and 4.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream12 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1Fps = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -156,7 +156,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// EnableT and H264NRFrameRateT point at stream 1's requests. Streams 2 to 4 each read
         /// stream 1's H264 and NR frame-rate settings.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream22 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2Fps = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -169,7 +169,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream32 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3Fps = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -182,7 +182,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream42 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4Fps = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -199,11 +199,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// </summary>
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeJpegAndStreamFpsParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream12}},
-            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream22}},
-            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream32}},
-            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream42}},
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Jpeg3,Stream12,Stream22,Stream32,Stream42} }
+            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1Fps}},
+            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2Fps}},
+            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3Fps}},
+            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4Fps}},
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{JpegFps,Stream1Fps,Stream2Fps,Stream3Fps,Stream4Fps} }
         };
         #endregion
 
@@ -220,7 +220,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// resolution and frame-rate tables. KbpsTextBoxElement and ComboBoxElement are the two
         /// targets written per stream.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream13 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1BandWidth = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
             {typeof(H264SizeT),CgiReqT.H264SIZE},
@@ -233,7 +233,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream2
-        private static readonly Dictionary<Type, object> Stream23 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2BandWidth = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             {typeof(H264SizeT),CgiReqT.H264SIZE_2},
@@ -246,7 +246,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream33 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3BandWidth = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             {typeof(H264SizeT),CgiReqT.H264SIZE_3},
@@ -259,7 +259,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream43 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4BandWidth = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             {typeof(H264SizeT),CgiReqT.H264SIZE_4},
@@ -272,11 +272,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeBandWidthParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream13}},
-            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream23} },
-            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream33} },
-            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream43} },
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream13,Stream23,Stream33,Stream43} }
+            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1BandWidth}},
+            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2BandWidth} },
+            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3BandWidth} },
+            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4BandWidth} },
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1BandWidth,Stream2BandWidth,Stream3BandWidth,Stream4BandWidth} }
         };
         #endregion
 
@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// <summary>
         /// The quality entries have no ImageModeT key, unlike the smart coding entries that follow.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream14 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1Quality = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
             {typeof(EncodeTypeT),CgiReqT.ENCODE_TYPE},
@@ -295,7 +295,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream2
-        private static readonly Dictionary<Type, object> Stream24 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2Quality = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             {typeof(EncodeTypeT),CgiReqT.ENCODE_TYPE_2},
@@ -305,7 +305,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream34 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3Quality = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             {typeof(EncodeTypeT),CgiReqT.ENCODE_TYPE_3},
@@ -315,7 +315,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream44 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4Quality = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             {typeof(EncodeTypeT),CgiReqT.ENCODE_TYPE_4},
@@ -325,11 +325,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeQualityParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream14} },
-            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream24} },
-            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream34} },
-            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream44}},
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream14,Stream24,Stream34,Stream44} }
+            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1Quality} },
+            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2Quality} },
+            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3Quality} },
+            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4Quality}},
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1Quality,Stream2Quality,Stream3Quality,Stream4Quality} }
         };
         #endregion
 
@@ -339,7 +339,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// The target is the stream's own SMARTCODING request, which the bandwidth and refresh-time
         /// entries then read under SmartCodingT.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream15 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1SmartCoding = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -350,7 +350,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream2
-        private static readonly Dictionary<Type, object> Stream25 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2SmartCoding = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -361,7 +361,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream35 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3SmartCoding = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -372,7 +372,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream45 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4SmartCoding = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             {typeof(ImageModeT),CgiReqT.IMG_MODE},
@@ -383,11 +383,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeSmartCodingParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream15} },
-            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream25}},
-            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream35}},
-            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream45}},
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream15,Stream25,Stream35,Stream45} }
+            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1SmartCoding} },
+            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2SmartCoding}},
+            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3SmartCoding}},
+            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4SmartCoding}},
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1SmartCoding,Stream2SmartCoding,Stream3SmartCoding,Stream4SmartCoding} }
         };
         #endregion
 
@@ -396,7 +396,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// <summary>
         /// The refresh interval entry depends only on the same stream's smart coding request.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream16 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1RefreshTime = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
             {typeof(SmartCodingT),CgiReqT.SMARTCODING},
@@ -404,7 +404,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         };
         #endregion
         #region Stream2
-        private static readonly Dictionary<Type, object> Stream26 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2RefreshTime = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             {typeof(SmartCodingT),CgiReqT.SMARTCODING_2},
@@ -412,7 +412,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         };
         #endregion
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream36 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3RefreshTime = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             {typeof(SmartCodingT),CgiReqT.SMARTCODING_3},
@@ -420,7 +420,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         };
         #endregion
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream46 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4RefreshTime = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             {typeof(SmartCodingT),CgiReqT.SMARTCODING_4},
@@ -430,11 +430,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
 
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeRefreshTimeParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-             { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream16} },
-             { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream26} },
-             { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream36} },
-             { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream46} },
-             { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream16,Stream26,Stream36,Stream46} }
+             { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1RefreshTime} },
+             { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2RefreshTime} },
+             { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3RefreshTime} },
+             { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4RefreshTime} },
+             { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1RefreshTime,Stream2RefreshTime,Stream3RefreshTime,Stream4RefreshTime} }
         };
         #endregion
 
@@ -446,7 +446,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// </summary>
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeStreamFpsParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream12,Stream22,Stream32,Stream42} }
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1Fps,Stream2Fps,Stream3Fps,Stream4Fps} }
         };
         #endregion
 
@@ -455,28 +455,28 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// <summary>
         /// Each entry holds only the flag and the stream's own priority request as target.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream17 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1Fpriority = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
             {typeof(ComboBoxElement),CgiReqT.H264FPRIORITY}
         };
         #endregion
         #region Stream2
-        private static readonly Dictionary<Type, object> Stream27 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2Fpriority = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             {typeof(ComboBoxElement),CgiReqT.H264FPRIORITY_2}
         };
         #endregion
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream37 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3Fpriority = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             {typeof(ComboBoxElement),CgiReqT.H264FPRIORITY_3}
         };
         #endregion
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream47 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4Fpriority = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             {typeof(ComboBoxElement),CgiReqT.H264FPRIORITY_4}
@@ -484,11 +484,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeFpriorityParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream17} },
-            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream27} },
-            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream37} },
-            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream47}},
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream17,Stream27,Stream37,Stream47} }
+            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1Fpriority} },
+            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2Fpriority} },
+            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3Fpriority} },
+            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4Fpriority}},
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1Fpriority,Stream2Fpriority,Stream3Fpriority,Stream4Fpriority} }
         };
         #endregion
 
@@ -567,7 +567,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// set. EnableT here is a single CgiReqT, whereas the frame-rate entries keep a list under
         /// the same key.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream18 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1RtspMode = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
                 { typeof(CameraTypeT), CameraTypeT.AI_X_Camera|CameraTypeT.AI_360Degree_Camera },
@@ -578,7 +578,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream2
-        private static readonly Dictionary<Type, object> Stream28 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2RtspMode = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             { typeof(CameraTypeT), CameraTypeT.AI_X_Camera|CameraTypeT.AI_360Degree_Camera },
@@ -589,7 +589,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream38 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3RtspMode = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             { typeof(CameraTypeT), CameraTypeT.AI_X_Camera|CameraTypeT.AI_360Degree_Camera },
@@ -600,7 +600,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream48 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4RtspMode = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             { typeof(CameraTypeT), CameraTypeT.AI_X_Camera|CameraTypeT.AI_360Degree_Camera },
@@ -611,11 +611,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeByRtspModeParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream18} },
-            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream28} },
-            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream38} },
-            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream48}},
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream18,Stream28,Stream38,Stream48} }
+            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1RtspMode} },
+            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2RtspMode} },
+            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3RtspMode} },
+            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4RtspMode}},
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1RtspMode,Stream2RtspMode,Stream3RtspMode,Stream4RtspMode} }
         };
         #endregion
 
@@ -625,7 +625,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         /// This is the same as the RTSP mode entries but without CameraTypeT and EnableT. The
         /// transmission type action gets no camera-type condition from its parameters.
         /// </summary>
-        private static readonly Dictionary<Type, object> Stream19 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream1TransmissionType = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream1},
             {typeof(ComboBoxElement),CgiReqT.H264MTD},
@@ -634,7 +634,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream2
-        private static readonly Dictionary<Type, object> Stream29 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream2TransmissionType = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream2},
             {typeof(ComboBoxElement),CgiReqT.H264MTD_2},
@@ -643,7 +643,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream3
-        private static readonly Dictionary<Type, object> Stream39 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream3TransmissionType = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream3},
             {typeof(ComboBoxElement),CgiReqT.H264MTD_3},
@@ -652,7 +652,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
 
         #region Stream4
-        private static readonly Dictionary<Type, object> Stream49 = new Dictionary<Type, object>()
+        private static readonly Dictionary<Type, object> Stream4TransmissionType = new Dictionary<Type, object>()
         {
             {typeof(StreamFlagT),StreamFlagT.Stream4},
             {typeof(ComboBoxElement),CgiReqT.H264MTD_4},
@@ -661,11 +661,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
         #endregion
         private static readonly Dictionary<StreamFlagT, List<Dictionary<Type, object>>> AutoChangeByTransmissionTypeParamDic = new Dictionary<StreamFlagT, List<Dictionary<Type, object>>>
         {
-            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream19} },
-            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream29} },
-            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream39} },
-            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream49}},
-            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream19,Stream29,Stream39,Stream49} }
+            { StreamFlagT.Stream1, new List<Dictionary<Type, object>>{Stream1TransmissionType} },
+            { StreamFlagT.Stream2, new List<Dictionary<Type, object>>{Stream2TransmissionType} },
+            { StreamFlagT.Stream3, new List<Dictionary<Type, object>>{Stream3TransmissionType} },
+            { StreamFlagT.Stream4, new List<Dictionary<Type, object>>{Stream4TransmissionType}},
+            { StreamFlagT.All, new List<Dictionary<Type, object>>{Stream1TransmissionType,Stream2TransmissionType,Stream3TransmissionType,Stream4TransmissionType} }
         };
         #endregion
 
