@@ -1,4 +1,4 @@
-// JpegStreamChangedBehavior.ParamTables.cs holds the copy of these five static fields that is built (issue 9); this piece's copy, with the
+// JpegStreamChangedBehavior.ParamTables.cs holds the copy of these five static fields that is built; this piece's copy, with the
 // ONVIF/old-protocol names it alone uses, is kept out with JPEGSTREAM_PROTOCOL_PIECE.
 #if JPEGSTREAM_PROTOCOL_PIECE
 using AcCommon.Configuration;

@@ -4,7 +4,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 {
     /// <summary>
     /// Zoom step tables: slider position -> zoom factor, one table a lens (chosen by the lens's
-    /// optical maximum: EL_930 3.1, EL_690 2.3, EL_600 2.0, 1050 2.5). Written for issue 9: the
+    /// optical maximum: EL_930 3.1, EL_690 2.3, EL_600 2.0, 1050 2.5). The
     /// cameras' own step tables are not in the first commit, so each table runs from x1.0 to the
     /// lens's optical maximum in steps of 0.1 (the values the camera reports as VZOOM / 100).
     /// </summary>

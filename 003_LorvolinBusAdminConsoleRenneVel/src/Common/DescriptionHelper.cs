@@ -5,7 +5,7 @@ using System.Reflection;
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 {
     /// <summary>
-    /// Reads the attributes that describe enum fields and other members. Written for issue 9 from
+    /// Reads the attributes that describe enum fields and other members. Written from
     /// its callers.
     /// </summary>
     public static class DescriptionHelper

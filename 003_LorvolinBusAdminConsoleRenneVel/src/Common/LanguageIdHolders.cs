@@ -2,7 +2,7 @@ using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
 
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 {
-    // Wording-id holders the setting elements (Control/) name. Written for issue 9 from their
+    // Wording-id holders the setting elements (Control/) name. Written from their
     // callers. Where the id is part of the name (ID_60534, E060534) it is that id; where LanConsts
     // has the same text (the elements' error line 60534 Common_CanNotSet, the range check, manual
     // time setting) it points there; the others are not in the first commit and are -1, which

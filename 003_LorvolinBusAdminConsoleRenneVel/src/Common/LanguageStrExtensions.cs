@@ -2,7 +2,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 {
     /// <summary>
     /// Extension form of CommonFunc.GetLanguageStr used on wording ids (JpegStreamChangedBehavior).
-    /// Written for issue 9 from its callers.
+    /// Written from its callers.
     /// </summary>
     public static class LanguageStrExtensions
     {

@@ -5,7 +5,7 @@ using System.Windows.Media;
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 {
     /// <summary>
-    /// Walks the visual and logical trees. Written for issue 9 from its callers (SearchComBoxBehavior).
+    /// Walks the visual and logical trees. Written from its callers (SearchComBoxBehavior).
     /// </summary>
     public static class TreeHelper
     {

@@ -2,7 +2,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 {
     /// <summary>
     /// Content of a ComboBoxItem built in code (the ALC/ELC and shutter list): the text shown, the
-    /// value key, the enum field it stands for and that field's camera value. Written for issue 9
+    /// value key, the enum field it stands for and that field's camera value. Written
     /// from its callers.
     /// </summary>
     public class ComboBoxItemModel

@@ -10,8 +10,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
     /// <summary>
     /// The password text box of PassWordElement. The secret is kept in SecureText; the box shows one
     /// mask character per secret character (or the secret itself while IsMasked is false). Each
-    /// change of the shown text is applied to the secret at the place it happened. Written for
-    /// issue 9 from its callers.
+    /// change of the shown text is applied to the secret at the place it happened. Written
+    /// from its callers.
     /// </summary>
     public class PasswordBoxCustom : TextBoxCustom
     {

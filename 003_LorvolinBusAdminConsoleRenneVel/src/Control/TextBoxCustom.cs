@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
     /// <summary>
     /// The text box of the setting elements. It knows its element (for the error line that Masking
     /// writes), whether an input-method composition is open, whether its element has loaded, and
-    /// the last text that passed the input check. Written for issue 9 from its callers.
+    /// the last text that passed the input check. Written from its callers.
     /// </summary>
     public class TextBoxCustom : TextBox
     {

@@ -6,7 +6,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Converts
 {
     /// <summary>
     /// Questions about the current camera that the converters, behaviours and pages share. Each one
-    /// asks the camera model of CameraInfoModelMgr's current camera. Written for issue 9 from its
+    /// asks the camera model of CameraInfoModelMgr's current camera. Written from its
     /// callers.
     /// </summary>
     public static class ConvertUtil

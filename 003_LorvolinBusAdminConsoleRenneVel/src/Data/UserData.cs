@@ -1,7 +1,7 @@
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
 {
     /// <summary>
-    /// One registered user of the camera as the user list shows it. Written for issue 9 from its
+    /// One registered user of the camera as the user list shows it. Written from its
     /// callers (DGDataManagerEx).
     /// </summary>
     public class UserData

@@ -2,7 +2,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 {
     /// <summary>
     /// Items of the RTSP transmission-type list (video, metadata) as JpegStreamChangedBehavior
-    /// compares the selected key with them. Written for issue 9 from its callers.
+    /// compares the selected key with them. Written from its callers.
     /// </summary>
     public enum EventMsgT
     {

@@ -1,7 +1,7 @@
 namespace Lorvolin.Bus.AdminConsole.RenneVel.Enums
 {
     // Settings and codes LiveControl passes to the camera view (AxipropsapionvifCtrl) and to the
-    // wording table. Written for issue 9 from the callers; the camera SDK's numbering is not in
+    // wording table. Written from the callers; the camera SDK's numbering is not in
     // the first commit.
 
     /// <summary>Device family of the camera view's connection.</summary>

@@ -2,7 +2,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Model
 {
     /// <summary>
     /// One box drawn on the live view: its id, line type, colour and corners, as LiveControl passes
-    /// them to the camera view's BoxOperation. Written for issue 9 from its callers.
+    /// them to the camera view's BoxOperation. Written from its callers.
     /// </summary>
     public class BoxModel
     {
