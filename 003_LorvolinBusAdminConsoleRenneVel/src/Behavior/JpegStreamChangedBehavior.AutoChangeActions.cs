@@ -156,7 +156,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Behavior
             int minBandWidth, maxBandWidth;
             // A scope counts only with exactly two entries, minimum then maximum; otherwise the
             // stored m_MinBandWidth and m_MaxBandWidth are used.
-            if (scope != null && scope.Length == 2)
+            if (scope != null && scope.Length == SCOPE_LENGTH)
             {
                 minBandWidth = scope[0];
                 maxBandWidth = scope[1];

@@ -174,7 +174,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                     Dictionary<CgiReqT, string> picDataDic = new Dictionary<CgiReqT, string>();
                     EnumAttribute offAttribute = CommonResource.GetEnumAttributeByField(EnableT.Off);
                     picDataDic.Add(CgiReqT.Sd, offAttribute.Value);
-                    picDataDic.Add(CgiReqT.Alc_elc_speed, "8");
+                    picDataDic.Add(CgiReqT.Alc_elc_speed, STR_Alc_elc_speed);
                     picDataDic.Add(CgiReqT.Wb_speed, "8");
                     picDataDic.Add(CgiReqT.Dnr, STR_Dnr);
                     picDataDic.Add(CgiReqT.Auto_adjust, offAttribute.Value);

@@ -22,11 +22,11 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
         /// </summary>
         private static Dictionary<FunctionIDT?, string[]> s_FunctionIDParamDic = new Dictionary<FunctionIDT?, string[]>()
         {
-            {FunctionIDT.AI360DegreeApp,new[]{"iVmdApp","271"}},
-            {FunctionIDT.HumanBestshotApp,new[]{"HumanBestshotApp","5"}},
-            {FunctionIDT.VehicleBestshotApp,new[]{"VehicleBestshotApp","5"}},
-            {FunctionIDT.FaceBestshotApp,new[]{"FaceBestshotApp","5"}},
-            {FunctionIDT.FaceBestShotOptionApp,new[]{"FaceBestshotApp","5"}}
+            {FunctionIDT.AI360DegreeApp,new[]{"iVmdApp",AI_VMD_APP_DATA_TYPE_VALUE_271}},
+            {FunctionIDT.HumanBestshotApp,new[]{"HumanBestshotApp",AI_VMD_APP_DATA_TYPE_VALUE_5}},
+            {FunctionIDT.VehicleBestshotApp,new[]{"VehicleBestshotApp",AI_VMD_APP_DATA_TYPE_VALUE_5}},
+            {FunctionIDT.FaceBestshotApp,new[]{"FaceBestshotApp",AI_VMD_APP_DATA_TYPE_VALUE_5}},
+            {FunctionIDT.FaceBestShotOptionApp,new[]{"FaceBestshotApp",AI_VMD_APP_DATA_TYPE_VALUE_5}}
         };
 
         private FunctionIDT? m_FunctionID;

@@ -303,7 +303,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                             // list, so slot N starts at (N - 1) * 5; for example slot 3 covers
                             // entries 10 through 14. The factor must stay equal to
                             // ScheduleDataTypeCount.
-                            int delIndex = ((int)i - 1) * 5;
+                            int delIndex = ((int)i - 1) * ScheduleDataTypeCount;
                             for (ActionScheduleDataTypeT j = ActionScheduleDataTypeT.StartHour; (int)j < ScheduleDataTypeCount; j++)
                             {
                                 int startOrEndIndex = (int)j;
