@@ -812,7 +812,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
         /// <returns></returns>
         public static double ToDouble(string value)
         {
-            double outNumber = Convert.ToDouble(0);
+            double outNumber = 0d;
             try
             {
                 var numberFormatInfo = GetNumberFormatInfo(true);

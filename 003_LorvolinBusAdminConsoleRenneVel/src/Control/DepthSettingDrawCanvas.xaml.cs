@@ -179,7 +179,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
         {
             var depthSettingDrawCanvas = d as DepthSettingDrawCanvas;
             Line line = null;
-            double temp = (double)0;
+            double temp = 0;
 
             if (depthSettingDrawCanvas != null)
             {

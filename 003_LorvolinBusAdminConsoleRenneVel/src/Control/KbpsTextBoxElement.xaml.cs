@@ -126,7 +126,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             // On reset, the literal "reset" is sent instead of the typed number.
             if (!isReset)
             {
-                return this.txtBox.Text.ToString();
+                return this.txtBox.Text;
             }
             else
             {

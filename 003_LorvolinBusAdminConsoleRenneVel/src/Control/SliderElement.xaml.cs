@@ -17,19 +17,19 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
             DependencyProperty.Register(nameof(IsDragging), typeof(bool), typeof(SliderElement), new PropertyMetadata(false));
 
         public static readonly DependencyProperty SliderValueProperty =
-            DependencyProperty.Register(nameof(SliderValue), typeof(double), typeof(SliderElement), new PropertyMetadata(Convert.ToDouble(0)));
+            DependencyProperty.Register(nameof(SliderValue), typeof(double), typeof(SliderElement), new PropertyMetadata(0d));
 
         public static readonly DependencyProperty TickFrequencyProperty =
             DependencyProperty.Register(nameof(TickFrequency), typeof(double), typeof(SliderElement),
-                new PropertyMetadata(Convert.ToDouble(1), new PropertyChangedCallback(SetTickFrequency)));
+                new PropertyMetadata(1d, new PropertyChangedCallback(SetTickFrequency)));
 
         public static readonly DependencyProperty SliderMaxNumProperty =
             DependencyProperty.Register(nameof(SliderMaxNum), typeof(double), typeof(SliderElement),
-                new PropertyMetadata(Convert.ToDouble(0), new PropertyChangedCallback(SetSliderMaxNum)));
+                new PropertyMetadata(0d, new PropertyChangedCallback(SetSliderMaxNum)));
 
         public static readonly DependencyProperty SliderMinNumProperty =
             DependencyProperty.Register(nameof(SliderMinNum), typeof(double), typeof(SliderElement),
-                new PropertyMetadata(Convert.ToDouble(0), new PropertyChangedCallback(SetSliderMinNum)));
+                new PropertyMetadata(0d, new PropertyChangedCallback(SetSliderMinNum)));
 
         public static readonly DependencyProperty ResetBtnVisibilityProperty =
             DependencyProperty.Register(nameof(ResetBtnVisibility), typeof(Visibility), typeof(SliderElement), new PropertyMetadata(Visibility.Visible));
@@ -277,7 +277,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                 }
                 catch
                 {
-                    this.ValueByCamera = Convert.ToDouble(0);
+                    this.ValueByCamera = 0d;
                 }
                 // For parameters in MultipleCgiDic, the CGI range is divided by that factor. With
                 // Max 1000 and a factor of 10, for example, the slider runs to 100.
@@ -356,7 +356,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
                         }
                         break;
                     case Enums.CgiReqT.DistComp:
-                        this.slider.SetValue(RangeBase.ValueProperty, Convert.ToDouble(0));
+                        this.slider.SetValue(RangeBase.ValueProperty, 0d);
                         break;
                     default:
                         if (this.ResetButtonCommand != null)

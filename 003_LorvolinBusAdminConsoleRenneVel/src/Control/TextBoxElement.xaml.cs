@@ -391,7 +391,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Control
 			if (this.CgiReq.IsHttpUrlByCgiReq())
 			{
 				if (!txtBox.Text.ToLower().StartsWith("http://") &&
-					!txtBox.Text.ToString().ToLower().StartsWith("https://"))
+					!txtBox.Text.ToLower().StartsWith("https://"))
 				{
 					return "http://" + this.txtBox.Text;
 				}

@@ -175,7 +175,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
                 {
                     // This holds the 1440 minutes of a day. The three columns are star widths
                     // given as fractions of the day, so 06:00-18:00 gives 0.25, 0.5 and 0.25.
-                    double tickPerMinute = (double)24 * 60;
+                    double tickPerMinute = 24 * 60;
                     column1 = startTick / tickPerMinute;
                     column2 = (endTick - startTick) / tickPerMinute;
 
