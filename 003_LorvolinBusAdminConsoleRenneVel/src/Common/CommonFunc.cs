@@ -927,8 +927,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 // The image is always re-encoded as JPEG, whatever its original format.
                 image.Save(ms, ImageFormat.Jpeg);
                 byte[] imageBytes = ms.ToArray();
-                string base64String = Convert.ToBase64String(imageBytes);
-                return base64String;
+                return Convert.ToBase64String(imageBytes);
             }
         }
 

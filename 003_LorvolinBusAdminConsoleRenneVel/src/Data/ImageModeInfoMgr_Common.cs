@@ -319,8 +319,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
             // Anything that is not an ImageModeT, including null, is treated as ImageMode_4, so a
             // wrong argument type gives mode 4 data and raises no error.
             ImageModeT imageMode = (obj is ImageModeT) ? (ImageModeT)obj : ImageModeT.ImageMode_4;
-            ImageModeInfoBase tarImagemodeInfo = GetImageModeInfoByMode(imageMode);
-            return tarImagemodeInfo;
+            return GetImageModeInfoByMode(imageMode);
         }
 
         /// <summary>

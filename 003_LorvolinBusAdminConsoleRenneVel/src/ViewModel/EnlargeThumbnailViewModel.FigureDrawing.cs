@@ -647,8 +647,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                 {
                     if (posValue != 0)
                     {
-                        result = false;
-                        return result; ;
+                        return false;
                     }
                 }
             }
@@ -660,8 +659,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
                     // length must stay within whichever list is active.
                     if ((!IsDepthUse && (CoordinateListInit[i][0] != 0 || CoordinateListInit[i][1] != 0)) || (IsDepthUse && (CoordinateDepthList[i][0] != 0 || CoordinateDepthList[i][1] != 0)))
                     {
-                        result = false;
-                        return result; ;
+                        return false;
                     }
                 }
             }

@@ -466,8 +466,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.ViewModel
             {
                 return null;
             }
-            string XmlPath = "ImageAdjust.xml";
-            return XmlPath;
+            return "ImageAdjust.xml";
         }
 
         private void SetPageMargin()
