@@ -210,7 +210,7 @@ namespace GarsaVik.AiOnsiteOfflineTools.ViewModel
                 // ShowMemo runs before the new value is stored and reads MemoExpendStyle rather
                 // than the value, so each set toggles the panel even if the value is unchanged.
                 ShowMemo();
-                SetProperty(ref (this.memoExpendStyleIsChecked), value); ;
+                SetProperty(ref (this.memoExpendStyleIsChecked), value);
             }
         }
 

@@ -1879,7 +1879,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                 else
                 {
                     //CGI用URLを生成する
-                    string strURL = ""; ;
+                    string strURL = "";
                     strURL = model.NetworkTP + model.IpAddress + ":" + model.HttpPort.ToString() + "/cgi-bin/camera?resolution=" + size.ToString();
                     if (cameraChannelNo != null && cameraChannelNo.HasValue)
                     {
@@ -1887,7 +1887,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                         strURL += GetChannelNoParameter((CameraChannelNoT)cameraChannelNo);
                     }
 
-                    hreq = (HttpWebRequest)WebRequest.Create(strURL); ;
+                    hreq = (HttpWebRequest)WebRequest.Create(strURL);
                     hreq.Method = "GET";
                     hreq.KeepAlive = false;
                     hreq.Timeout = 5 * 1000;
@@ -2166,13 +2166,13 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             {
                 returnStr = GetHttpWebResponseCode(ex.Response);
                 LogHelper.WriteLog(ex, string.Format("HttpCode={0}", returnStr));
-                return new Tuple<string, string>(returnStr, string.Empty); ;
+                return new Tuple<string, string>(returnStr, string.Empty);
             }
             catch (Exception ex)
             {
                 returnStr = "500";
                 LogHelper.WriteLog(ex, string.Empty);
-                return new Tuple<string, string>(returnStr, string.Empty); ;
+                return new Tuple<string, string>(returnStr, string.Empty);
             }
             finally
             {

@@ -270,7 +270,7 @@ namespace GarsaVik.AiOnsiteCommonLib.Utils
                     Upshot_Ymin = _tmp.Upshot_ymin,
                     Upshot_Xmax = _tmp.Upshot_xmax,
                     Upshot_Ymax = _tmp.Upshot_ymax,
-                }); ;
+                });
             }
 
 

@@ -189,7 +189,7 @@ namespace GarsaVik.AiOnsiteCommonLib.Utils
             sb.Append("\"version\": \"1.0.0\",\r\n");
             sb.Append("\"request\": \"train_stop\"\r\n");
             sb.Append("}");
-            return await NamedPipeProcess(sb.ToString()); ;
+            return await NamedPipeProcess(sb.ToString());
         }
 
         /// <summary>

@@ -101,7 +101,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandControl
             {
                 // Columns without a DisplayMemberBinding, such as templated cells, fall back to
                 // sorting by this fixed property name.
-                sortByPath = "ListViewInfoIndex2"; ;
+                sortByPath = "ListViewInfoIndex2";
             }
 
             //Sort the data! 
