@@ -114,6 +114,8 @@ namespace Tests.Part003
             Assert.Equal("401", result[2]);
             Assert.Equal("401", HttpHelper.HttpPost(Mac, "setdata", new Dictionary<string, string> { { "Audio", "off" } })[0]);
             Assert.Equal("inout", m_Camera.Parameters["Audio"]);
+            Image image;
+            Assert.Equal("401", HttpHelper.GetStillPicture(Mac, 640, out image).Value);
 
             m_Camera.Stop();
             result = HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Audio });

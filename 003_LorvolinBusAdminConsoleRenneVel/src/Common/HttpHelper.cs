@@ -1914,7 +1914,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             }
             catch (WebException ex)
             {
-                string tempResCode = GetHttpWebResponseCode(hres);
+                string tempResCode = GetHttpWebResponseCode(ex.Response);
                 LogHelper.WriteLog(ex, string.Format("HttpCode={0}", tempResCode));
                 returnResult = new KeyValuePair<bool, string>(false, tempResCode);
             }
