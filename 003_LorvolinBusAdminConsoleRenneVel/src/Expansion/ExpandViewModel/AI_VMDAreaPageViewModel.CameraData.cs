@@ -512,7 +512,8 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
         public override string CameraModifyHttpProcess(Dictionary<string, string> changedDic)
         {
             // Starts as "200" so a save with no payloads to send reports success; each later step
-            // only replaces it when a post is actually made.
+            // only replaces it when a post is actually made, and an exception replaces it with an
+            // empty code, so a failed save is not reported as success.
             string responseCode = "200";
             try
             {
@@ -598,6 +599,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex, "");
+                responseCode = string.Empty;
             }
             return responseCode;
         }

@@ -997,6 +997,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Expansion.ExpandViewModel
             catch (Exception ex)
             {
                 LogHelper.WriteLog(ex);
+                resultHttpRes = string.Empty;
             }
             return resultHttpRes;
         }
