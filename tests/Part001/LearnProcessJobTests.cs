@@ -146,6 +146,21 @@ namespace Tests.Part001
         }
 
         [Fact]
+        public void ExportPackage_WithDeleteSource_ZipsThenRemovesTheSourceAndTheBackup()
+        {
+            File.WriteAllText(GlobalVariable.ImageMapTextPath, "FFFFFFFFFFFF_20240102030405006-640x360:photo.png\n");
+            lib.InitCgiParameterData();
+            string zipFolder = Path.Combine(folder.Root, "export");
+            Directory.CreateDirectory(zipFolder);
+
+            Assert.True(lib.CreateFilesToZip(folder.Output, zipFolder, true));
+
+            Assert.Single(Directory.GetFiles(zipFolder));
+            Assert.False(Directory.Exists(folder.Output));
+            Assert.False(Directory.Exists(Path.Combine(folder.Root, "_backup")));
+        }
+
+        [Fact]
         public void DeleteImages_RemovesTheirFilesMapLinesAndCsv()
         {
             const string gone = "FFFFFFFFFFFF_20240102030405006";

@@ -834,7 +834,7 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
             string backupPath = Path.Combine(srcParent, "_backup");
             // A full copy of srcPath is made in a "_backup" folder next to it. The learning list
             // and the train folder are deleted so the archive leaves them out, and srcPath is
-            // rebuilt from this copy afterwards.
+            // rebuilt from this copy afterwards unless isDelSrc deletes it.
             CommonUtils.CopyDirectory(srcPath, backupPath);
             //複製時，刪除學習模式資料
             if (File.Exists(GlobalVariable.DataModelImageListCsvPath))
@@ -864,10 +864,12 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
             {
                 source.Delete(true);
             }
-
-            // Restores srcPath from the backup, then removes the backup.
-            Directory.Delete(srcPath, true);
-            CommonUtils.CopyDirectory(backupPath, srcPath);
+            else
+            {
+                // Restores srcPath from the backup; the backup is removed in either case.
+                Directory.Delete(srcPath, true);
+                CommonUtils.CopyDirectory(backupPath, srcPath);
+            }
             Directory.Delete(backupPath, true);
 
             // Returns true whenever the dialog was not cancelled. Errors during copying or zipping
