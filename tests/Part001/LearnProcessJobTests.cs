@@ -161,6 +161,17 @@ namespace Tests.Part001
         }
 
         [Fact]
+        public void ImageMap_WrittenWithAppend_KeepsTheLinesAlreadyThere()
+        {
+            var learn = new LearnProcessImpl();
+
+            Assert.True(learn.WriteImageMap(new List<string> { "idA-640x360:a.png" }));
+            Assert.True(learn.WriteImageMap(new List<string> { "idB-640x360:b.png" }, true));
+
+            Assert.Equal(new[] { "idA-640x360:a.png", "idB-640x360:b.png" }, File.ReadAllLines(GlobalVariable.ImageMapTextPath));
+        }
+
+        [Fact]
         public void DeleteImages_RemovesTheirFilesMapLinesAndCsv()
         {
             const string gone = "FFFFFFFFFFFF_20240102030405006";

@@ -1008,9 +1008,9 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
             {
                 string fname = GlobalVariable.DataImagePath;
                 fname = Path.Combine(fname, "ImageMap.txt");
-                // The file is deleted before writing, so isAppend gives the same result as a full
-                // rewrite.
-                if (File.Exists(fname))
+                // Without isAppend the file is deleted before writing; with it the new lines go
+                // after the existing ones.
+                if (!isAppend && File.Exists(fname))
                 {
                     File.Delete(fname);
                 }
