@@ -895,15 +895,18 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
             }
 
             // Only top-level files are deleted. Subfolders survive, apart from the files directly
-            // inside the train folder.
+            // inside the train folder, when there is one.
             foreach (string file in Directory.GetFiles(GlobalVariable.DataModelPath))
             {
                 File.Delete(file);
             }
 
-            foreach (string file in Directory.GetFiles(GlobalVariable.DataModelTrainPath))
+            if (Directory.Exists(GlobalVariable.DataModelTrainPath))
             {
-                File.Delete(file);
+                foreach (string file in Directory.GetFiles(GlobalVariable.DataModelTrainPath))
+                {
+                    File.Delete(file);
+                }
             }
 
             // Resets only the per-label parameters to their defaults and reloads the saved file.
