@@ -220,6 +220,25 @@ namespace Tests.Part001
         }
 
         [Fact]
+        public void ResetLearnData_WithoutATrainFolder_ResetsTheLabelsAndKeepsTheOtherSettings()
+        {
+            lib.InitCgiParameterData();
+            var saved = lib.GetOnsiteCgiJsonData();
+            saved.Model1_Name = "Helmets";
+            saved.Model1_label1_stat = "TRUE";
+            saved.Model1_label1_augmentation = "FALSE";
+            lib.SetOnsiteCgiJsonData(saved);
+            Directory.Delete(GlobalVariable.DataModelTrainPath);
+
+            var reset = lib.InitLearnData(saved);
+
+            Assert.Equal("FALSE", reset.Model1_label1_stat);
+            Assert.Equal("FALSE", reset.Model1_label1_augmentation);
+            Assert.Equal("Helmets", reset.Model1_Name);
+            Assert.Equal("8098", reset.Websocket_port);
+        }
+
+        [Fact]
         public void LearnImageIds_AreReadFromTheImageListAndWrittenAsBase64()
         {
             File.WriteAllLines(GlobalVariable.DataModelImageListCsvPath, new[] { "idA,1", "", "idB,0" });

@@ -1067,10 +1067,10 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
         {
             string fullPath = Path.Combine(GlobalVariable.CgiPath, "AiOnsiteParameter.json");
 
-            OnsiteCgiJsonData jsonData = new OnsiteCgiJsonData();
+            OnsiteCgiJsonData jsonData = isLabel ? GetOnsiteCgiJsonData() : new OnsiteCgiJsonData();
             PropertyInfo[] propertyFiles = typeof(OnsiteCgiJsonData).GetProperties();
-            // Label mode resets only the Model1_label fields and keeps each label's augmentation
-            // setting.
+            // Label mode starts from the saved file and resets only the Model1_label fields,
+            // keeping each label's augmentation setting.
             if(isLabel)
             {
                 propertyFiles = propertyFiles.Where(x => (x.Name.ToLower().Contains("model1_label")) 
@@ -1086,16 +1086,16 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.ServiceImpl
             foreach (PropertyInfo propertyFile in propertyFiles)
             {
                 var attributes = propertyFile.GetCustomAttributes<OnsiteExtendAttribute>();
-                // Properties without OnsiteExtendAttribute keep the default from the
-                // OnsiteCgiJsonData constructor.
+                // Properties without OnsiteExtendAttribute keep the value jsonData started with: the
+                // OnsiteCgiJsonData constructor default, or in label mode the saved value.
                 if (attributes != null && attributes.Count() > 0)
                 {
                     var attr = attributes.First();
                     propertyFile.SetValue(jsonData, attr.CgiDefaultVal);
                 }
             }
-            // The whole file is overwritten. In label mode all non-label properties therefore hold
-            // constructor defaults too.
+            // The whole file is overwritten. In label mode all non-label properties keep their
+            // saved values.
             CommonUtils.SaveDataToLocalFile(jsonData, fullPath, false);
         }
         public void SaveImageToFile(Bitmap bitmap, string path)
