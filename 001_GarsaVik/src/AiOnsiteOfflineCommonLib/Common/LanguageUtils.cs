@@ -79,9 +79,9 @@ namespace GarsaVik.AiOnsiteOfflineCommonLib.Common
             {
                 throw ex;
             }
-            LangT lang = LangT.LANG_ENG;
             foreach (String s in files)
             {
+                LangT lang = LangT.LANG_ENG;
                 if (File.Exists(s))
                 {
                     // The file language is chosen by a substring of its lower-cased path.
