@@ -1,6 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using CameraStandIn;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
@@ -121,6 +127,41 @@ namespace Tests.Part003
             result = HttpHelper.InitCameraInfo(Mac, new List<CgiReqT> { CgiReqT.Audio });
             Assert.Equal(true, result[0]);
             Assert.Equal("500", result[2]);
+        }
+
+        [Fact]
+        public void APluginDownloadCutShortIsAFailure()
+        {
+            // A camera that sends the first part of each reply, then resets the connection.
+            var camera = new TcpListener(IPAddress.Loopback, 0);
+            camera.Start();
+            Task.Run(() =>
+            {
+                while (true)
+                {
+                    using (TcpClient client = camera.AcceptTcpClient())
+                    {
+                        client.GetStream().Read(new byte[8192], 0, 8192);
+                        byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 4096\r\n\r\n");
+                        client.GetStream().Write(head, 0, head.Length);
+                        client.GetStream().Write(new byte[1024], 0, 1024);
+                        Thread.Sleep(500);
+                        client.Client.LingerState = new LingerOption(true, 0);
+                        client.Client.Close();
+                    }
+                }
+            });
+            CoreTablesTests.UseCurrentCamera(CameraTypeT.AI_X_Camera, ((IPEndPoint)camera.LocalEndpoint).Port);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".exe");
+            try
+            {
+                Assert.Equal("500", HttpHelper.HttpPost(Mac, "data_download", new Dictionary<string, string> { { "kind", "plugin" } }, null, string.Empty, path)[0]);
+                Assert.False(File.Exists(path));
+            }
+            finally
+            {
+                camera.Stop();
+            }
         }
     }
 }

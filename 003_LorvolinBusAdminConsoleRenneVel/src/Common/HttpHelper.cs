@@ -954,7 +954,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
 
                     if (!string.IsNullOrEmpty(downLoadFilePath))
                     {
-                        DownLoadFile(response, downLoadFilePath);
+                        returnResult = DownLoadFile(response, downLoadFilePath) ? returnResult : "500";
                     }
 
                     else
