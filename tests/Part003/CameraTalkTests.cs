@@ -4,13 +4,17 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using CameraStandIn;
+using Lorvolin.Bus.AdminConsole.AcWpfControl;
 using Lorvolin.Bus.AdminConsole.RenneVel.Common;
 using Lorvolin.Bus.AdminConsole.RenneVel.Data;
 using Lorvolin.Bus.AdminConsole.RenneVel.Enums;
+using Lorvolin.Bus.AdminConsole.RenneVel.Model;
+using Lorvolin.Bus.AdminConsole.RenneVel.Xml;
 using Xunit;
 
 namespace Tests.Part003
@@ -161,6 +165,24 @@ namespace Tests.Part003
             finally
             {
                 camera.Stop();
+            }
+        }
+
+        [Fact]
+        public void ValueRangesAreReadForTheirOwnCamera()
+        {
+            // A second camera, a multi-sensor one showing channel 2, asks for that channel's ranges.
+            const string other = "00-80-45-00-00-0C";
+            m_Camera.Handle("/cgi-bin/get_value_range", (q, r) => CameraServer.Reply(r, 200, "text/plain", "bright=ch" + q.Arg("ch")));
+            CameraInfoModelMgr.Instance.SetCameraModelInfo(CoreTablesTests.StartUp(other, "127.0.0.1", m_Camera.Port, CameraTypeT.Next_Multi_Camera, CameraChannelNoT.Ch2), new GarsaVikSettingData());
+            try
+            {
+                CameraPictureAdjustValueRange.Instance.SetPictureAdjustValueRange(other);
+                Assert.Equal("ch2", CameraPictureAdjustValueRange.Instance.GetPictureAdjustValueRangeOfCGI(other, "bright"));
+            }
+            finally
+            {
+                ((Dictionary<string, CameraInfoModel>)typeof(CameraInfoModelMgr).GetField("cameraModelByMac", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CameraInfoModelMgr.Instance)).Remove(other);
             }
         }
     }

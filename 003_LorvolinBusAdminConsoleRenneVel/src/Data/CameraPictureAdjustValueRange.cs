@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Data
             // Holds the value ranges read from each camera, keyed by MAC address, for use by the
             // white balance and exposure tabs.
             Dictionary<string, string> pictureAdjustValueRangeInfo = null;
-            CameraInfoModel camInfoModel = CameraInfoModelMgr.Instance.GetCameraModelInfo();
+            CameraInfoModel camInfoModel = CameraInfoModelMgr.Instance.GetCameraModelInfoByMac(macAddress);
 
             //複数カメラ対応機種かつ非パノラマ且つ非４画面のとき
             if (camInfoModel.IsNextMultiCamera())
