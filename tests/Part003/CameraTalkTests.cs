@@ -3,8 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -183,6 +185,29 @@ namespace Tests.Part003
             finally
             {
                 ((Dictionary<string, CameraInfoModel>)typeof(CameraInfoModelMgr).GetField("cameraModelByMac", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CameraInfoModelMgr.Instance)).Remove(other);
+            }
+        }
+
+        [Fact]
+        public void AnUntrustedCertificateIsRefusedWhenAlsoExpired()
+        {
+            // A self-signed certificate (CN=camera) valid only through 2020.
+            var certificate = new X509Certificate2(Convert.FromBase64String(
+                "MIIBlTCB/6ADAgECAgEBMA0GCSqGSIb3DQEBCwUAMBExDzANBgNVBAMMBmNhbWVyYTAeFw0yMDAxMDEwMDAwMDBaFw0yMTAxMDEwMDAwMDBaMBExDzANBgNVBAMMBmNhbWVyYTCBnzANBgkqhkiG9w0BAQEFAAOBjQAwgYkCgYEArm1AouEzXXViBSzbnvNZlqgmHCS58JiaWeN0TbP0aK8VT7fVHzByeM2OB8SJGUnSRZsoJwFjh7T5kBDNWbf3vcObepv4vohbC2IrFKpzjN1UX1szOEog01iUC+kntWNMJ6vLD/EzkUJzaavtwiwnrsm2oqJuF+vTEknAW3hq0VECAwEAATANBgkqhkiG9w0BAQsFAAOBgQADmmn49zBIz0/Ny5kNa0xoygDmMUw+Fgte4wW3bzPOtdpKGNtQND7eawmejktM+I1xry7/I0aIUjQzj0BFb6j5UXx7WyxZX4xf+qiF7mruOjBWHambF69OD4/2WJwMlbtDSNFZvFhTEYC8jCBAR85UHHsS6simk8ApH0MdgvFRlw=="));
+            var chain = new X509Chain();
+            chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+            chain.Build(certificate);
+            MethodInfo check = typeof(HttpHelper).GetMethod("OnRemoteCertificateValidationCallback", BindingFlags.NonPublic | BindingFlags.Static);
+
+            // Certificate checks on, the time check off.
+            HttpHelper.SetCertValidOption(true, false);
+            try
+            {
+                Assert.False((bool)check.Invoke(null, new object[] { WebRequest.Create("https://127.0.0.1/"), certificate, chain, SslPolicyErrors.RemoteCertificateChainErrors }));
+            }
+            finally
+            {
+                HttpHelper.SetCertValidOption(false, false);
             }
         }
     }

@@ -450,6 +450,7 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
             {
                 //InvalidTimeがエラーか否かを判定しておく
                 bool INVALID_TIME = false;
+                bool OTHER_ERROR = false;
                 foreach (var ChainStatus in chain.ChainStatus)
                 {
                     //InvalidTimeならば
@@ -457,11 +458,16 @@ namespace Lorvolin.Bus.AdminConsole.RenneVel.Common
                     {
                         INVALID_TIME = true;
                     }
+                    //InvalidTime以外のエラーならば
+                    if ((ChainStatus.Status & ~(X509ChainStatusFlags.NotTimeValid | X509ChainStatusFlags.NotTimeNested)) != X509ChainStatusFlags.NoError)
+                    {
+                        OTHER_ERROR = true;
+                    }
                     LogHelper.WriteDebugLog(null, request.Host + "->" + attributes + "->" + info + " チェーンエラー:" + ChainStatus.Status.ToString());
                 }
 
                 //InvalidTime以外のエラーの場合
-                if (!INVALID_TIME)
+                if (!INVALID_TIME || OTHER_ERROR)
                 {
                     certValiddata.bTrustedChain = false;
                     returnValue = false;
