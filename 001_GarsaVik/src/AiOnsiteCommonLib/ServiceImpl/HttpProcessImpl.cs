@@ -42,6 +42,7 @@ namespace GarsaVik.AiOnsiteCommonLib.ServiceImpl
         public HttpOutputData GetStillPicture(HttpInputData httpInputData)
         {
             List<string> ips = new List<string>();
+            string adapterIp = IPEndPoint;
             // Once an address has worked it is the only one tried; otherwise every address found
             // for the adapter is tried.
             if (string.IsNullOrEmpty(IPEndAddress))
@@ -152,9 +153,10 @@ namespace GarsaVik.AiOnsiteCommonLib.ServiceImpl
                     break;
                 }
             }
-            //全數無法才會給IPEndPoint
+            // When every address failed none is kept, and the adapter is set back so that the next
+            // call tries all of its addresses again.
             if(string.IsNullOrEmpty(IPEndAddress))
-                IPEndAddress = IPEndPoint;
+                IPEndPoint = adapterIp;
             return httpOutputData;
         }
         #endregion
